@@ -33,6 +33,14 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 	}
 
 	/// <summary>
+	/// Click event of the range rows, re-raised by the collection with the clicked row as target.
+	/// </summary>
+	public interface IAgB2900ASmuRangeParamEditorEvent : IParamEditorUIEvent
+	{
+		new event ParamEditEventHandler Item_Clicked;
+	}
+
+	/// <summary>
 	/// Mode, Range, Rule and Rate are the editable text fields. Unit and Name only label the row.
 	/// </summary>
 	public interface IAgB2900ASmuRangeParamEditorManip : IParamEditorUIManipulator,

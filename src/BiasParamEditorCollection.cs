@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Agilent.B1500.GuiModels;
+using static Agilent.B1500.GuiModels.MenuStateList;
 using Agilent.B1500.GuiModels.Composition;
 using Agilent.B1500.DataModels;
 using Agilent.B1500.Nls;

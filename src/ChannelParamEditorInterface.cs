@@ -24,4 +24,19 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		IChannelParamEditor this[ int index ] { get;}
 		void Clear();
 	}
+
+	/// <summary>
+	/// Click event of the channel rows, re-raised by the collection with the clicked row as target.
+	/// </summary>
+	public interface IChannelParamEditorEvent : IParamEditorUIEvent
+	{
+		new event ParamEditEventHandler Item_Clicked;
+	}
+
+	/// <summary>
+	/// Channel row: selection, itemizer and messenger of the row.
+	/// </summary>
+	public interface IChannelParamEditorManip : IParamEditorUIManipulator, IItemizing, IMessaging
+	{
+	}
 }

@@ -490,6 +490,17 @@ namespace  Agilent.B1500.Test.Operation.PrimitiveTest {
 
     #endregion [ IVersatileChannelParamCollectionEditPane ]
 
+    #region [ IVersatileCommandParamEditorEvent ]
+
+    /// <summary>
+    /// Click event of the command rows, re-raised by the collection with the clicked row as target.
+    /// </summary>
+    public interface IVersatileCommandParamEditorEvent : IParamEditorUIEvent {
+        new event ParamEditEventHandler Item_Clicked;
+    }
+
+    #endregion [ IVersatileCommandParamEditorEvent ]
+
     #region [ IVersatileCommandParamEditorCollection ]
 
     /// <summary>
@@ -525,6 +536,17 @@ namespace  Agilent.B1500.Test.Operation.PrimitiveTest {
 
     #endregion [ IVersatileCommandParamEditorCollection ]
 
+    #region [ IVersatileMeasurementDataParamEditorEvent ]
+
+    /// <summary>
+    /// Click event of the measurement data rows, re-raised by the collection with the clicked row as target.
+    /// </summary>
+    public interface IVersatileMeasurementDataParamEditorEvent : IParamEditorUIEvent {
+        new event ParamEditEventHandler Item_Clicked;
+    }
+
+    #endregion [ IVersatileMeasurementDataParamEditorEvent ]
+
     #region [ IVersatileMeasurementDataParamEditorCollection ]
 
     /// <summary>
@@ -557,6 +579,17 @@ namespace  Agilent.B1500.Test.Operation.PrimitiveTest {
     }
 
     #endregion [ IVersatileMeasurementDataParamEditorCollection ]
+
+    #region [ IVersatileChannelParamEditorEvent ]
+
+    /// <summary>
+    /// Click event of the channel rows, re-raised by the collection with the clicked row as target.
+    /// </summary>
+    public interface IVersatileChannelParamEditorEvent : IParamEditorUIEvent {
+        new event ParamEditEventHandler Item_Clicked;
+    }
+
+    #endregion [ IVersatileChannelParamEditorEvent ]
 
     #region [ IVersatileChannelParamEditorCollection ]
 
@@ -591,6 +624,19 @@ namespace  Agilent.B1500.Test.Operation.PrimitiveTest {
     }
 
     #endregion [ IVersatileChannelParamEditorCollection ]
+
+    #region [ IVersatileCommandParamEditorManip ]
+
+    /// <summary>
+    /// Command row: its proxy, its edit menu requests and where its fields sit.
+    /// </summary>
+    public interface IVersatileCommandParamEditorManip : IParamEditorUIManipulator {
+        VersatileCommandParamProxy Proxy { get; set; }
+        event EditMenuChangeRequestEventHandler EditMenuChangeRequest;
+        FieldLocations FieldLocations { get; }
+    }
+
+    #endregion [ IVersatileCommandParamEditorManip ]
 
     #region [ IVersatileCommandParamEditor ]
 
@@ -650,9 +696,27 @@ namespace  Agilent.B1500.Test.Operation.PrimitiveTest {
         /// The field locations.
         /// </value>
         new FieldLocations FieldLocations { get; }
+
+        /// <summary>
+        /// Whether the row is the selected one (its radio button).
+        /// </summary>
+        new bool Selected { get; set; }
     }
 
     #endregion [ IVersatileMeasurementDataParamEditor ]
+
+    #region [ IVersatileChannelParamEditorManip ]
+
+    /// <summary>
+    /// Channel row: its proxy, its edit menu requests and where its fields sit.
+    /// </summary>
+    public interface IVersatileChannelParamEditorManip : IParamEditorUIManipulator {
+        VersatileChannelParamProxy Proxy { get; set; }
+        event EditMenuChangeRequestEventHandler EditMenuChangeRequest;
+        FieldLocations FieldLocations { get; }
+    }
+
+    #endregion [ IVersatileChannelParamEditorManip ]
 
     #region [ IVersatileChannelParamEditor ]
 

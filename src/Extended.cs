@@ -96,6 +96,14 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         void SetKeypad(NumericKeyPad keypad);
     }
 
+    /// <summary>
+    /// Click event of the range rows, re-raised by the collection with the clicked row as target.
+    /// </summary>
+    public interface ISmuRangeParamEditorEvent : IParamEditorUIEvent
+    {
+        new event ParamEditEventHandler Item_Clicked;
+    }
+
     public interface ISmuRangeParamEditor : ISmuRangeParamEditorManip
     {
         SmuRangeParamProxy Proxy { get; set; }

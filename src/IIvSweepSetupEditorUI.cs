@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using Agilent.B1500.Analysis.Operation;
 using Agilent.B1500.GuiModels;
-using Agilent.B1500.GuiModels.MenuStateList;
+using static Agilent.B1500.GuiModels.MenuStateList;
 
 namespace Agilent.B1500.Test.Operation.PrimitiveTest
 {

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Agilent.B1500.GuiModels;
-using Agilent.B1500.GuiModels.MenuStateList;
+using static Agilent.B1500.GuiModels.MenuStateList;
 using Agilent.B1500.Analysis.Operation;
 
 namespace Agilent.B1500.Test.Operation.PrimitiveTest

@@ -8,7 +8,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 	/// <summary>
 	/// IvListSweepVar1ParamEditor の概要説明です。
 	/// </summary>
-	public class IvListSweepVar1ParamEditor : Composition.ParamEditor, IItemizing, IMessaging {
+	public class IvListSweepVar1ParamEditor : GuiModels.Composition.ParamEditor, IItemizing, IMessaging {
 		private MenuStateList.UserAccountState userAccountState;
 		private MenuStateList stateList = new MenuStateList();
 		private IvListSweepVar1ParamProxy	proxy;

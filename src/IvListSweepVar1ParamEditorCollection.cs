@@ -7,7 +7,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 	/// <summary>
 	/// IvListSweepVar1ParamEditorCollection の概要の説明です。
 	/// </summary>
-	public class IvListSweepVar1ParamEditorCollection : Composition.ParamEditorCollection, IIvListSweepVar1ParamEditorCollection, IItemizing, IMessaging {
+	public class IvListSweepVar1ParamEditorCollection : GuiModels.Composition.ParamEditorCollection, IIvListSweepVar1ParamEditorCollection, IItemizing, IMessaging {
 		private MenuStateList.UserAccountState userAccountState;
         /// <summary>
         /// These values are cached so editors added later receive the same itemizer, messenger and
@@ -74,7 +74,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 			}
 		}
 
-		public override int AddEditor(ParamProxy proxy) {
+		public override int AddEditor(GuiModels.Composition.ParamProxy proxy) {
 			if (proxy == null) {
 				 throw new ArgumentNullException();
 			}

@@ -5,6 +5,7 @@ using Agilent.B1500.Nls ;
 using Agilent.B1500.DataModels ;
 using Agilent.B1500.GuiModels.Applications ;
 using Agilent.B1500.GuiModels ;
+using Agilent.B1500.InterOpModels ;
 using Agilent.B1500.Profile ;
 
 

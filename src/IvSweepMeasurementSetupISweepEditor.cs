@@ -13,7 +13,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		/// The "as" cast yields null if the script is not also an ISmuPrimarySweepScript, which the
 		/// base constructor then rejects with ArgumentNullException.
 		/// </summary>
-		public IvSweepMeasurementSetupISweepEditor(Methods.ISmuPrimaryISweepScript abs, IIvSweepVar1SetupUI gui, int MainFrameType) : base(abs as Methods.ISmuPrimarySweepScript, gui, MainFrameType) { }
+		public IvSweepMeasurementSetupISweepEditor(Methods::ISmuPrimaryISweepScript abs, IIvSweepVar1SetupUI gui, int MainFrameType) : base(abs as Methods::ISmuPrimarySweepScript, gui, MainFrameType) { }
 		protected override string GetVar1StartUnit() { return PhysicalUnit.Current.ToString(); }
 		protected override string GetVar1StopUnit() { return PhysicalUnit.Current.ToString(); }
 		protected override string GetVar1StepUnit() { return PhysicalUnit.Current.ToString(); }

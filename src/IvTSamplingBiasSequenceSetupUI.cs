@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Agilent.B1500.GuiModels;
-using Agilent.B1500.GuiModels.MenuStateList;
+using static Agilent.B1500.GuiModels.MenuStateList;
 using Agilent.B1500.GuiModels.Composition;
 
 namespace Agilent.B1500.Test.Operation.PrimitiveTest

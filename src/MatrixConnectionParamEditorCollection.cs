@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Agilent.B1500.GuiModels.Composition;
 using Agilent.B1500.GuiModels;
 using Agilent.B1500.GuiModels.Applications;
-using Agilent.B1500.GuiModels.MenuStateList;
+using static Agilent.B1500.GuiModels.MenuStateList;
 
 namespace Agilent.B1500.Test.Operation.PrimitiveTest
 {

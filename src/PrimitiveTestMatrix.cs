@@ -60,6 +60,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
     }
 
     /// <summary>
+    /// Connection row: selection, itemizer and messenger of the row.
+    /// </summary>
+    public interface IMatrixConnectionParamEditorManip : AgC.IParamEditorUIManipulator, AgS.IItemizing, AgS.IMessaging
+    {
+    }
+
+    /// <summary>
     /// Matrix operation window made of connection, stored-list, control and register panes.
     /// </summary>
     public interface IMatrixOperationUI
@@ -161,6 +168,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         CheckState CheckAll { get; set; }
     }
 
+    /// <summary>
+    /// Input row of the operation table: selection, itemizer and messenger of the row.
+    /// </summary>
+    public interface IMatrixOperationParamEditorManip : AgC.IParamEditorUIManipulator, AgS.IItemizing, AgS.IMessaging
+    {
+    }
+
     public interface IMatrixOperationSwitchEditorCollection : AgC.IParamEditorCollectionUI, IMatrixOperationSwitchEditorEvent
     {
         new IMatrixOperationSwitchEditor this[int index] { get; }
@@ -180,6 +194,22 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// </summary>
         int ClickedPort { get; }
         int SwitchCount { get; set; }
+    }
+
+    /// <summary>
+    /// Events of the switch rows: a row clicked, and a row added to the collection.
+    /// </summary>
+    public interface IMatrixOperationSwitchEditorEvent : AgC.IParamEditorUIEvent
+    {
+        new event AgC.ParamEditEventHandler Item_Clicked;
+        event AgC.ParamEditEventHandler EditorAdded;
+    }
+
+    /// <summary>
+    /// Switch row: selection, itemizer and messenger of the row.
+    /// </summary>
+    public interface IMatrixOperationSwitchEditorManip : AgC.IParamEditorUIManipulator, AgS.IItemizing, AgS.IMessaging
+    {
     }
 
     /// <summary>

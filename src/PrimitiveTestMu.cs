@@ -237,6 +237,21 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         SpguPulseParamProxy Proxy { get; set; }
     }
 
+    /// <summary>
+    /// Click event of the pulse rows, re-raised by the collection with the clicked row as target.
+    /// </summary>
+    public interface ISpguPulseParamEditorEvent : AgC.IParamEditorUIEvent
+    {
+        new event AgC.ParamEditEventHandler Item_Clicked;
+    }
+
+    /// <summary>
+    /// Pulse row: selection, itemizer and messenger of the row.
+    /// </summary>
+    public interface ISpguPulseParamEditorManip : AgC.IParamEditorUIManipulator, IItemizing, IMessaging
+    {
+    }
+
     #endregion
 
     #region SPGU load
@@ -255,6 +270,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
     public interface ISpguLoadParamEditor : ISpguLoadParamEditorManip
     {
         SpguLoadParamProxy Proxy { get; set; }
+    }
+
+    /// <summary>
+    /// Load row: selection, itemizer and messenger of the row.
+    /// </summary>
+    public interface ISpguLoadParamEditorManip : AgC.IParamEditorUIManipulator, IItemizing, IMessaging
+    {
     }
 
     #endregion
@@ -277,6 +299,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         SpguOutputImpedanceParamProxy Proxy { get; set; }
     }
 
+    /// <summary>
+    /// Output impedance row: selection, itemizer and messenger of the row.
+    /// </summary>
+    public interface ISpguOutputImpedanceParamEditorManip : AgC.IParamEditorUIManipulator, IItemizing, IMessaging
+    {
+    }
+
     #endregion
 
     #region SPGU pulse switch
@@ -295,6 +324,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
     public interface ISpguPulseSwitchParamEditor : ISpguPulseSwitchParamEditorManip
     {
         SpguPulseSwitchParamProxy Proxy { get; set; }
+    }
+
+    /// <summary>
+    /// Pulse switch row: selection, itemizer and messenger of the row.
+    /// </summary>
+    public interface ISpguPulseSwitchParamEditorManip : AgC.IParamEditorUIManipulator, IItemizing, IMessaging
+    {
     }
 
     #endregion

@@ -54,7 +54,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
                 return;
             int index = indieces[0];
 
-            switch (e.Direction) {
+            switch ((ListDirection)e.Direction) {
                 case ListDirection.Up:
                 ((IParamEditorCollectionUI)this.uiEditors).MoveTo(index, index - 1);
                 this.definitions.Move(definitions[index],-1);

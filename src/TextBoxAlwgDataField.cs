@@ -213,6 +213,14 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			}
 		}
 
+		/// <summary>
+		/// Empty handler preloaded into the button click events so raising them never meets a
+		/// null delegate.
+		/// </summary>
+		private static void Fallback(object sender, System.EventArgs args)
+		{
+		}
+
 		#endregion
 
 		#region Auto Generated Code

@@ -5,16 +5,6 @@ using Agilent.B1500.GuiModels.Composition;
 using Agilent.B1500.InterOpModels;
 
 namespace Agilent.B1500.Test.Operation.PrimitiveTest {
-	public interface IVersatileMeasurementDataParamEditor :
-		global::Agilent.B1500.GuiModels.Composition.IParamEditorUI {
-
-		bool Selected { get; set; }
-
-		string Unit { get; set; }
-		string Type { get; set; }
-		string DataName { get; set; }
-	}
-
 	public interface IVersatileMeasurementDataParamEditorManip : global::Agilent.B1500.GuiModels.Composition.IParamEditorUIManipulator {
 		VersatileMeasurementDataParamProxy Proxy { get; set; }
 		event global::Agilent.B1500.GuiModels.EditMenuChangeRequestEventHandler EditMenuChangeRequest;

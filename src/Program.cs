@@ -1,0 +1,51 @@
+using System;
+using System.Windows.Forms;
+using Agilent.B1500.Test.Methods.PrimitiveTest;
+
+namespace Agilent.B1500.Test.Operation.PrimitiveTest
+{
+    /// <summary>
+    /// The start: does the part of the host program that loads these editors. Its first argument names the
+    /// instrument's configuration (AgB1500A, the default; AgB1505A, Ag415x, AgB2900A, AgE5270B), or "matrix" for
+    /// the matrix operation window.
+    /// </summary>
+    internal static class Program
+    {
+        [STAThread]
+        private static void Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            string name = args.Length > 0 ? args[0] : "AgB1500A";
+            if (name == "matrix")
+            {
+                Application.Run(new MatrixOperationCoordinator(new MatrixManipulation()).Form);
+                return;
+            }
+            Form form = new Form();
+            form.Text = "Primitive Test Setup - " + name;
+            form.ClientSize = new System.Drawing.Size(1000, 700);
+            PrimitiveTestSetupUI gui = new PrimitiveTestSetupUI();
+            gui.Dock = DockStyle.Fill;
+            form.Controls.Add(gui);
+            PrimitiveTestSetupCoordinator coordinator = new PrimitiveTestSetupCoordinator(new PrimitiveTestSetupFixture(), gui, CreateConfiguration(name));
+            coordinator.ShowTestSetupUI();
+            Application.Run(form);
+        }
+
+        /// <summary>
+        /// The configuration class of the named instrument.
+        /// </summary>
+        internal static IPrimitiveTestOperationConfiguration CreateConfiguration(string name)
+        {
+            switch (name)
+            {
+                case "AgB1500A": return new AgB1500APrimitiveTestOperationConfiguration();
+                case "AgB1505A": return new AgB1505APrimitiveTestOperationConfiguration();
+                case "Ag415x": return new Ag415xPrimitiveTestOperationConfiguration();
+                case "AgB2900A": return new AgB2900APrimitiveTestOperationConfiguration();
+                case "AgE5270B": return new AgE5270BPrimitiveTestOperationConfiguration();
+                default: throw new ArgumentException("Unknown instrument: " + name);
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the GUI framework's Agilent.B1500.GuiModels.Applications.INamedEditor.
+namespace Agilent.B1500.GuiModels.Applications
+{
+    // An editor that the host lists under a display name.
+    public interface INamedEditor
+    {
+        string Name { get; }
+    }
+}

@@ -1,0 +1,410 @@
+// Stand-in for the GUI framework's Agilent.B1500.GuiModels proxies: delegate bundles that connect a field coordinator to a model value.
+using System;
+using Agilent.B1500.DataModels;
+
+namespace Agilent.B1500.GuiModels
+{
+    // Common change events. The protected handlers are never null, so subclasses may Invoke them directly.
+    public abstract class ProxyBase
+    {
+        protected EventHandler onValueChanged = delegate { };
+        protected EventHandler onCandidatesChanged = delegate { };
+
+        public event EventHandler ValueChanged
+        {
+            add { onValueChanged += value; }
+            remove { onValueChanged -= value; }
+        }
+
+        public event EventHandler CandidatesChanged
+        {
+            add { onCandidatesChanged += value; }
+            remove { onCandidatesChanged -= value; }
+        }
+
+        // Raised by the project after it changed the model value.
+        protected void RaiseValueChanged()
+        {
+            onValueChanged.Invoke(this, EventArgs.Empty);
+        }
+
+        // Raised by the project after the list of candidates changed.
+        protected void RaiseCandidatesChanged()
+        {
+            onCandidatesChanged.Invoke(this, EventArgs.Empty);
+        }
+    }
+
+    // ---------------- numeric ----------------
+
+    public interface INumericProxy
+    {
+        event EventHandler ValueChanged;
+        event EventHandler CandidatesChanged;
+        IQualifiedDouble GetValue();
+        void SetValue(IQualifiedDouble value);
+        string GetScript();
+        void SetScript(string script);
+        IQualifiedDouble[] GetCandidates();
+        string GetUnit();
+        void AssertValueChange();
+        void AssertCandidatesChange();
+    }
+
+    public interface INumericProxyManip
+    {
+        void AssertValueChange();
+        void AssertCandidatesChange();
+    }
+
+    // A numeric value with an optional script (variable / expression), candidates and unit.
+    // A null setter makes the value read-only, a null script pair means scripts are not accepted,
+    // a null enumerator means no candidates, a null unit getter means no unit.
+    public class NumericProxy : ProxyBase, INumericProxy, INumericProxyManip
+    {
+        public delegate void SetValueMethod(IQualifiedDouble value);
+        public delegate IQualifiedDouble GetValueMethod();
+        public delegate void SetScriptMethod(string script);
+        public delegate string GetScriptMethod();
+        public delegate IQualifiedDouble[] EnumeratingMethod();
+        public delegate string GettingUnitMethod();
+
+        private readonly SetValueMethod setValue;
+        private readonly GetValueMethod getValue;
+        private readonly SetScriptMethod setScript;
+        private readonly GetScriptMethod getScript;
+        private readonly EnumeratingMethod enumerating;
+        private readonly GettingUnitMethod getUnit;
+
+        // A dummy proxy: an invalid value, nothing settable.
+        public NumericProxy() { }
+
+        public NumericProxy(SetValueMethod setValue, GetValueMethod getValue, SetScriptMethod setScript,
+            GetScriptMethod getScript, EnumeratingMethod enumerating = null, GettingUnitMethod getUntil = null)
+        {
+            this.setValue = setValue;
+            this.getValue = getValue;
+            this.setScript = setScript;
+            this.getScript = getScript;
+            this.enumerating = enumerating;
+            this.getUnit = getUntil;
+        }
+
+        public bool CanSetValue { get { return setValue != null; } }
+        public bool CanSetScript { get { return setScript != null; } }
+
+        public IQualifiedDouble GetValue()
+        {
+            IQualifiedDouble value = getValue != null ? getValue() : null;
+            return value ?? new QualifiedDouble(0, 0, 0, new InvalidValidityQualifier());
+        }
+
+        public void SetValue(IQualifiedDouble value)
+        {
+            if (setValue != null) setValue(value);
+        }
+
+        public string GetScript()
+        {
+            return getScript != null ? getScript() : null;
+        }
+
+        public void SetScript(string script)
+        {
+            if (setScript != null) setScript(script);
+        }
+
+        public IQualifiedDouble[] GetCandidates()
+        {
+            IQualifiedDouble[] candidates = enumerating != null ? enumerating() : null;
+            return candidates ?? new IQualifiedDouble[0];
+        }
+
+        public string GetUnit()
+        {
+            string unit = getUnit != null ? getUnit() : null;
+            return unit ?? string.Empty;
+        }
+
+        public void AssertValueChange() { RaiseValueChanged(); }
+        public void AssertCandidatesChange() { RaiseCandidatesChanged(); }
+    }
+
+    // ---------------- descriptor ----------------
+
+    public interface IDescriptorProxy
+    {
+        event EventHandler ValueChanged;
+        event EventHandler CandidatesChanged;
+        IDescriptor GetValue();
+        void SetValue(IDescriptor value);
+        string GetScript();
+        void SetScript(string script);
+        IDescriptorSet GetCandidates();
+        void AssertValueChange();
+        void AssertCandidatesChange();
+    }
+
+    public interface IDescriptorProxyManip
+    {
+        void AssertValueChange();
+        void AssertCandidatesChange();
+    }
+
+    // A choice among named descriptors, with an optional script.
+    public class DescriptorProxy : ProxyBase, IDescriptorProxy, IDescriptorProxyManip
+    {
+        public delegate void SetValueMethod(IDescriptor value);
+        public delegate IDescriptor GetValueMethod();
+        public delegate void SetScriptMethod(string script);
+        public delegate string GetScriptMethod();
+        public delegate IDescriptorSet EnumeratingMethod();
+
+        private readonly SetValueMethod setValue;
+        private readonly GetValueMethod getValue;
+        private readonly SetScriptMethod setScript;
+        private readonly GetScriptMethod getScript;
+        private readonly EnumeratingMethod enumerating;
+
+        public DescriptorProxy(SetValueMethod setValue, GetValueMethod getValue, SetScriptMethod setScript,
+            GetScriptMethod getScript, EnumeratingMethod enumerating)
+        {
+            this.setValue = setValue;
+            this.getValue = getValue;
+            this.setScript = setScript;
+            this.getScript = getScript;
+            this.enumerating = enumerating;
+        }
+
+        public bool CanSetValue { get { return setValue != null; } }
+        public bool CanSetScript { get { return setScript != null; } }
+
+        public IDescriptor GetValue()
+        {
+            return getValue != null ? getValue() : null;
+        }
+
+        public void SetValue(IDescriptor value)
+        {
+            if (setValue != null) setValue(value);
+        }
+
+        public string GetScript()
+        {
+            return getScript != null ? getScript() : null;
+        }
+
+        public void SetScript(string script)
+        {
+            if (setScript != null) setScript(script);
+        }
+
+        public IDescriptorSet GetCandidates()
+        {
+            IDescriptorSet candidates = enumerating != null ? enumerating() : null;
+            return candidates ?? new DescriptorSet();
+        }
+
+        public void AssertValueChange() { RaiseValueChanged(); }
+        public void AssertCandidatesChange() { RaiseCandidatesChanged(); }
+    }
+
+    // ---------------- string ----------------
+
+    public interface IStringProxy
+    {
+        event EventHandler ValueChanged;
+        event EventHandler CandidatesChanged;
+        string GetValue();
+        void SetValue(string value);
+        string[] GetCandidates();
+        void AssertValueChange();
+        void AssertCandidatesChange();
+    }
+
+    public interface IStringProxyManip
+    {
+        void AssertValueChange();
+        void AssertCandidatesChange();
+    }
+
+    // A free text value with optional candidates. The script pair is accepted for symmetry; a string
+    // field always writes through SetValue.
+    public class StringProxy : ProxyBase, IStringProxy, IStringProxyManip
+    {
+        public delegate void SetValueMethod(string value);
+        public delegate string GetValueMethod();
+        public delegate void SetScriptMethod(string script);
+        public delegate string GetScriptMethod();
+        public delegate string[] EnumeratingMethod();
+
+        private readonly SetValueMethod setValue;
+        private readonly GetValueMethod getValue;
+        private readonly SetScriptMethod setScript;
+        private readonly GetScriptMethod getScript;
+        private readonly EnumeratingMethod enumerating;
+
+        public StringProxy(SetValueMethod setValue, GetValueMethod getValue)
+            : this(setValue, getValue, null, null, null)
+        {
+        }
+
+        public StringProxy(SetValueMethod setValue, GetValueMethod getValue, SetScriptMethod setScript,
+            GetScriptMethod getScript, EnumeratingMethod enumerating)
+        {
+            this.setValue = setValue;
+            this.getValue = getValue;
+            this.setScript = setScript;
+            this.getScript = getScript;
+            this.enumerating = enumerating;
+        }
+
+        public bool CanSetValue { get { return setValue != null; } }
+
+        public string GetValue()
+        {
+            string value = getValue != null ? getValue() : null;
+            return value ?? string.Empty;
+        }
+
+        public void SetValue(string value)
+        {
+            if (setValue != null) setValue(value);
+        }
+
+        public string GetScript()
+        {
+            return getScript != null ? getScript() : null;
+        }
+
+        public void SetScript(string script)
+        {
+            if (setScript != null) setScript(script);
+        }
+
+        public string[] GetCandidates()
+        {
+            string[] candidates = enumerating != null ? enumerating() : null;
+            return candidates ?? new string[0];
+        }
+
+        public void AssertValueChange() { RaiseValueChanged(); }
+        public void AssertCandidatesChange() { RaiseCandidatesChanged(); }
+    }
+
+    // ---------------- read-only string ----------------
+
+    public interface IStringReadProxy
+    {
+        event EventHandler ValueChanged;
+        string GetValue();
+    }
+
+    public interface IStringReadProxyManip
+    {
+        void AssertValueChange();
+    }
+
+    public class StringReadProxy : ProxyBase, IStringReadProxy, IStringReadProxyManip
+    {
+        public delegate string GetValueMethod();
+
+        private readonly GetValueMethod getValue;
+
+        public StringReadProxy(GetValueMethod getValue)
+        {
+            this.getValue = getValue;
+        }
+
+        public string GetValue()
+        {
+            string value = getValue != null ? getValue() : null;
+            return value ?? string.Empty;
+        }
+
+        public void AssertValueChange() { RaiseValueChanged(); }
+    }
+
+    // ---------------- vector (a table of values behind a named field) ----------------
+
+    public interface IVectorProxy
+    {
+        event EventHandler ValueChanged;
+    }
+
+    public interface IVectorProxyManip
+    {
+        void AssertValueChange();
+        void AssertCandidatesChange();
+    }
+
+    // The field shows a script (the name of the vector); the data is a table of values with a range
+    // per cell and per dimension.
+    public class VectorProxy : ProxyBase, IVectorProxy, IVectorProxyManip
+    {
+        public delegate void SetFieldValueMethod(IDescriptor value);
+        public delegate IDescriptor GetFieldValueMethod();
+        public delegate void SetFieldScriptMethod(string script);
+        public delegate string GetFieldScriptMethod();
+        public delegate IDescriptorSet EnumeratingFieldMethod();
+        public delegate void SetDataMethod(QualifiedDoubleTable data);
+        public delegate QualifiedDoubleTable GetDataMethod();
+        public delegate IQualifiedDoubleRange GetRangeMethod();
+        public delegate string GettingCellUnitMethod();
+        public delegate IQualifiedDoubleRange GetDimensionRangeMethod();
+
+        private readonly SetFieldValueMethod setFieldValue;
+        private readonly GetFieldValueMethod getFieldValue;
+        private readonly SetFieldScriptMethod setFieldScript;
+        private readonly GetFieldScriptMethod getFieldScript;
+        private readonly EnumeratingFieldMethod fieldCandidates;
+        private readonly SetDataMethod setData;
+        private readonly GetDataMethod getData;
+        private readonly GetRangeMethod getRange;
+        private readonly GettingCellUnitMethod getCellUnit;
+        private readonly GetDimensionRangeMethod getRowRange;
+        private readonly GetDimensionRangeMethod getColumnRange;
+
+        public VectorProxy(SetFieldValueMethod setFieldValue, GetFieldValueMethod getFieldValue,
+            SetFieldScriptMethod setFieldScript, GetFieldScriptMethod getFieldScript,
+            EnumeratingFieldMethod fieldCandidates, SetDataMethod setData, GetDataMethod getData,
+            GetRangeMethod getRange, GettingCellUnitMethod getCellUnit,
+            GetDimensionRangeMethod getRowRange, GetDimensionRangeMethod getColumnRange)
+        {
+            this.setFieldValue = setFieldValue;
+            this.getFieldValue = getFieldValue;
+            this.setFieldScript = setFieldScript;
+            this.getFieldScript = getFieldScript;
+            this.fieldCandidates = fieldCandidates;
+            this.setData = setData;
+            this.getData = getData;
+            this.getRange = getRange;
+            this.getCellUnit = getCellUnit;
+            this.getRowRange = getRowRange;
+            this.getColumnRange = getColumnRange;
+        }
+
+        public bool CanSetFieldScript { get { return setFieldScript != null; } }
+
+        public void SetFieldValue(IDescriptor value) { if (setFieldValue != null) setFieldValue(value); }
+        public IDescriptor GetFieldValue() { return getFieldValue != null ? getFieldValue() : null; }
+        public void SetFieldScript(string script) { if (setFieldScript != null) setFieldScript(script); }
+        public string GetFieldScript() { return getFieldScript != null ? getFieldScript() : null; }
+        public IDescriptorSet GetFieldCandidates() { return (fieldCandidates != null ? fieldCandidates() : null) ?? new DescriptorSet(); }
+        public void SetData(QualifiedDoubleTable data) { if (setData != null) setData(data); }
+        public QualifiedDoubleTable GetData() { return getData != null ? getData() : null; }
+        public IQualifiedDoubleRange GetRange() { return getRange != null ? getRange() : null; }
+        public string GetCellUnit() { return (getCellUnit != null ? getCellUnit() : null) ?? string.Empty; }
+        public IQualifiedDoubleRange GetRowRange() { return getRowRange != null ? getRowRange() : null; }
+        public IQualifiedDoubleRange GetColumnRange() { return getColumnRange != null ? getColumnRange() : null; }
+
+        public void AssertValueChange() { RaiseValueChanged(); }
+        public void AssertCandidatesChange() { RaiseCandidatesChanged(); }
+    }
+
+    // Named by the project only as a type; no member is used.
+    public interface ITableProxy { }
+
+    // Named by the project only as a type; no member is used.
+    public interface IDynamicNumericTextFieldFormat { }
+}
