@@ -225,11 +225,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.AlwgEditor
             // 
             // buttons
             // 
-            SetupButton(this.button_ImportPattern, "button_ImportPattern", "Import Pattern...", 0, 1);
-            SetupButton(this.button_ExportPattern, "button_ExportPattern", "Export Pattern...", 1, 2);
-            SetupButton(this.button_ImportData, "button_ImportData", "Import Data...", 2, 3);
-            SetupButton(this.button_ExportData, "button_ExportData", "Export Data...", 3, 4);
-            SetupButton(this.button_Close, "button_Close", "Close", 5, 5);
+            SetupButton(this.button_ImportPattern, "button_ImportPattern", "Import Pattern...", 8, 1);
+            SetupButton(this.button_ExportPattern, "button_ExportPattern", "Export Pattern...", 128, 2);
+            SetupButton(this.button_ImportData, "button_ImportData", "Import Data...", 248, 3);
+            SetupButton(this.button_ExportData, "button_ExportData", "Export Data...", 368, 4);
+            SetupButton(this.button_Close, "button_Close", "Close", 520, 5);
             this.button_ImportPattern.Click += new EventHandler(this.button_ImportPattern_Click);
             this.button_ExportPattern.Click += new EventHandler(this.button_ExportPattern_Click);
             this.button_ImportData.Click += new EventHandler(this.button_ImportData_Click);
@@ -267,14 +267,14 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.AlwgEditor
         }
 
         /// <summary>
-        /// Places a button in the bottom row; slot 5 is the right end.
+        /// Places a button in the bottom row at the given x.
         /// </summary>
-        private static void SetupButton(Button button, string name, string text, int slot, int tabIndex)
+        private static void SetupButton(Button button, string name, string text, int x, int tabIndex)
         {
             button.Name = name;
             button.Text = text;
             button.Size = new Size(112, 28);
-            button.Location = new Point(8 + slot * 120 + (slot == 5 ? 16 : 0), 6);
+            button.Location = new Point(x, 6);
             button.TabIndex = tabIndex;
         }
     }

@@ -9,7 +9,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.AlwgEditor
     /// <summary>
     /// Maps the channels of imported ALWG data onto the channels of the data being edited. Each
     /// imported channel gets a choice of the current channels (or none); a channel of the same
-    /// name is proposed first, otherwise the channel at the same position.
+    /// name is proposed first, otherwise the next current channel not yet proposed.
     /// </summary>
     public class ChannelMappingEditController : IDisposable
     {
@@ -28,13 +28,33 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.AlwgEditor
             currentNames = GetChannelNames(current);
             importedNames = GetChannelNames(imported);
 
+            // First the channels of the same name, then the rest in order onto the current
+            // channels still free.
             int[] proposal = new int[importedNames.Length];
+            bool[] taken = new bool[currentNames.Length];
             for (int i = 0; i < importedNames.Length; i++)
             {
                 proposal[i] = Array.IndexOf(currentNames, importedNames[i]);
-                if (proposal[i] < 0 && i < currentNames.Length)
+                if (proposal[i] >= 0)
                 {
-                    proposal[i] = i;
+                    taken[proposal[i]] = true;
+                }
+            }
+            int free = 0;
+            for (int i = 0; i < importedNames.Length; i++)
+            {
+                if (proposal[i] >= 0)
+                {
+                    continue;
+                }
+                while (free < taken.Length && taken[free])
+                {
+                    free++;
+                }
+                if (free < taken.Length)
+                {
+                    proposal[i] = free;
+                    taken[free] = true;
                 }
             }
             ui.SetRows(importedNames, currentNames, proposal);

@@ -628,11 +628,10 @@ namespace  Agilent.B1500.Test.Operation.PrimitiveTest {
     #region [ IVersatileCommandParamEditorManip ]
 
     /// <summary>
-    /// Command row: its proxy, its edit menu requests and where its fields sit.
+    /// Command row: its proxy and where its fields sit (IVersatileCommandParamEditor narrows both).
     /// </summary>
     public interface IVersatileCommandParamEditorManip : IParamEditorUIManipulator {
         VersatileCommandParamProxy Proxy { get; set; }
-        event EditMenuChangeRequestEventHandler EditMenuChangeRequest;
         FieldLocations FieldLocations { get; }
     }
 
@@ -708,11 +707,10 @@ namespace  Agilent.B1500.Test.Operation.PrimitiveTest {
     #region [ IVersatileChannelParamEditorManip ]
 
     /// <summary>
-    /// Channel row: its proxy, its edit menu requests and where its fields sit.
+    /// Channel row: its proxy and where its fields sit (IVersatileChannelParamEditor narrows both).
     /// </summary>
     public interface IVersatileChannelParamEditorManip : IParamEditorUIManipulator {
         VersatileChannelParamProxy Proxy { get; set; }
-        event EditMenuChangeRequestEventHandler EditMenuChangeRequest;
         FieldLocations FieldLocations { get; }
     }
 
