@@ -9,7 +9,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
     /// instrument's configuration (AgB1500A, the default; AgB1505A, Ag415x, AgB2900A, AgE5270B), or "matrix" for
     /// the matrix operation window.
     /// </summary>
-    internal static class Program
+    public static class Program
     {
         [STAThread]
         private static void Main(string[] args)
@@ -35,7 +35,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// <summary>
         /// The configuration class of the named instrument.
         /// </summary>
-        internal static IPrimitiveTestOperationConfiguration CreateConfiguration(string name)
+        public static IPrimitiveTestOperationConfiguration CreateConfiguration(string name)
         {
             switch (name)
             {

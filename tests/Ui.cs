@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Agilent.B1500.GuiModels;
+using Agilent.B1500.GuiModels.Applications;
 
 namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
 {
@@ -24,6 +25,20 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
 
         /// <summary>Picks the named choice of a combo field.</summary>
         public static void Pick(ComboBoxDescriptorField field, string name) { field.Text = name; field.Coordinator.ValidateField(); }
+
+        /// <summary>
+        /// Picks the named test in the selector and presses the pop-up's Select button, as a user does.
+        /// </summary>
+        public static void PickTest(PrimitiveTestSetupUI gui, string name)
+        {
+            ListView list = Find<ListView>(gui, "testListView");
+            ListViewItem item = list.Items.Cast<ListViewItem>().First(i => i.Text == name);
+            item.EnsureVisible();
+            item.Selected = true;
+            Application.DoEvents();
+            Application.OpenForms.OfType<TestSelectForm>().First(f => f.Visible).SelectButton.PerformClick();
+            Application.DoEvents();
+        }
 
         /// <summary>
         /// Runs the action on the next modal dialog once it shows; the action ends it (OK or Cancel).

@@ -147,7 +147,7 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
             this.setup = setup;
         }
 
-        public ScriptList<GraphAxis> GraphAxes { get; } = new ScriptList<GraphAxis>(3);
+        public ScriptList<GraphAxis> GraphAxes { get; } = new ScriptList<GraphAxis>(9);
         public ScriptList<DisplayDatum> ListedData { get; } = new ScriptList<DisplayDatum>(20);
         public ScriptList<DisplayDatum> OutputValues { get; } = new ScriptList<DisplayDatum>(20);
         public ExternalVariableSetup ExternalVariables { get; } = new ExternalVariableSetup();

@@ -20,7 +20,7 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         public bool IsCurrent { get; private set; }
         public Gen.IResourceDescriptor SmuDscr { get; private set; }
         public string DatumName { get; private set; }
-        public bool Enabled { get; set; }
+        public bool Enabled { get; private set; }
 
         // Takes the unit and the forced data name from the channel (null: no channel has this role).
         public void Bind(ChannelAssignment channel)

@@ -20,7 +20,7 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
             MaxCount = maxCount;
         }
 
-        public int MaxCount { get; set; }
+        public int MaxCount { get; private set; }
 
         // Appends the item and returns it, typed as given.
         public TItem Append<TItem>(TItem item) where TItem : T
