@@ -695,6 +695,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			// 
 			this.Controls.Add(this.panel);
 			this.Name = "MatrixConnectionParamEditor";
+			this.Size = new System.Drawing.Size(600, 32);
 			this.Enter += new System.EventHandler(this.MatrixConnectionParamEditor_Enter);
 			this.Leave += new System.EventHandler(this.MatrixConnectionParamEditor_Leave);
 			this.panel.ResumeLayout(false);

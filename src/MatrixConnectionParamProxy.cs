@@ -618,7 +618,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
     /// <summary>
     /// Shared buffer for output 1 used by both the getter and setter above.
     /// </summary>
-    IntegralQualifiedDouble out1;
+    IntegralQualifiedDouble out1 = new IntegralQualifiedDouble(0);
 
     public Agilent.B1500.GuiModels.INumericProxy Output1Proxy
     {
@@ -669,7 +669,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
       return Output2Script;
     }
 
-    IntegralQualifiedDouble out2;
+    IntegralQualifiedDouble out2 = new IntegralQualifiedDouble(0);
 
     public Agilent.B1500.GuiModels.INumericProxy Output2Proxy
     {
@@ -717,7 +717,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
       return Output3Script;
     }
 
-    IntegralQualifiedDouble out3;
+    IntegralQualifiedDouble out3 = new IntegralQualifiedDouble(0);
 
     public Agilent.B1500.GuiModels.INumericProxy Output3Proxy
     {
@@ -765,7 +765,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
       return Output4Script;
     }
 
-    IntegralQualifiedDouble out4;
+    IntegralQualifiedDouble out4 = new IntegralQualifiedDouble(0);
 
     public Agilent.B1500.GuiModels.INumericProxy Output4Proxy
     {

@@ -97,11 +97,16 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 			MSG lpMsg = new MSG();
 			// Window handle 0 with filter range 0..0 matches all messages of this thread, and
 			// PM_REMOVE takes each one off the queue as it is read.
-			while (PeekMessage(ref lpMsg, 0, 0, 0, PeekMsgOption.PM_REMOVE)) {
-				int msg = lpMsg.Msg;
-				if (msg == WM_PAINT) {
-					DispatchMessage(ref lpMsg);
+			try {
+				while (PeekMessage(ref lpMsg, 0, 0, 0, PeekMsgOption.PM_REMOVE)) {
+					int msg = lpMsg.Msg;
+					if (msg == WM_PAINT) {
+						DispatchMessage(ref lpMsg);
+					}
 				}
+			} catch (EntryPointNotFoundException) {
+				// No user32 message queue (Mono outside Windows): there is nothing to drain.
+			} catch (DllNotFoundException) {
 			}
 		}
 

@@ -18,7 +18,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             string name = args.Length > 0 ? args[0] : "AgB1500A";
             if (name == "matrix")
             {
-                Application.Run(new MatrixOperationCoordinator(new MatrixManipulation()).Form);
+                // The host opens the window with the instrument on line, so the control buttons operate it.
+                MatrixOperationCoordinator matrix = new MatrixOperationCoordinator(new MatrixManipulation());
+                matrix.SetOperability(true);
+                Application.Run(matrix.Form);
                 return;
             }
             Form form = new Form();

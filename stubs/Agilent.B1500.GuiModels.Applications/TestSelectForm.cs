@@ -6,7 +6,7 @@ namespace Agilent.B1500.GuiModels.Applications
 {
     // A small borderless pop-up shown beside the selected test in the selector list: the test's
     // description and a Select button. The selector positions it (screen coordinates), shows and
-    // hides it, and handles SelectButton.Click.
+    // hides it, and handles SelectButton.Click; the pop-up hides itself when Select is clicked.
     public class TestSelectForm : Form
     {
         private readonly Label descriptionLabel;
@@ -39,6 +39,9 @@ namespace Agilent.B1500.GuiModels.Applications
             selectButton.Location = new Point(154, 64);
             selectButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             selectButton.TabIndex = 0;
+            // The pop-up has done its job once a test is selected, so it hides itself (subscribed
+            // before the selector's handler, so it hides first).
+            selectButton.Click += delegate { Hide(); };
 
             Controls.Add(descriptionLabel);
             Controls.Add(selectButton);

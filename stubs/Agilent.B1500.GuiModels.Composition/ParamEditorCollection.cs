@@ -145,6 +145,7 @@ namespace Agilent.B1500.GuiModels.Composition
             IParamEditorUIEvent row = e.Control as IParamEditorUIEvent;
             if (row != null)
                 row.Item_Clicked += Row_ItemClicked;
+            e.Control.Enter += Row_Enter;
         }
 
         private void Rows_ControlRemoved(object sender, ControlEventArgs e)
@@ -152,6 +153,21 @@ namespace Agilent.B1500.GuiModels.Composition
             IParamEditorUIEvent row = e.Control as IParamEditorUIEvent;
             if (row != null)
                 row.Item_Clicked -= Row_ItemClicked;
+            e.Control.Enter -= Row_Enter;
+        }
+
+        // Focus entering a row unselects the other rows: a row focused from code (e.g. a new row)
+        // gets its radio button checked by the focus alone, without the click that would select it
+        // alone (so under Mono).
+        private void Row_Enter(object sender, EventArgs e)
+        {
+            if (!(sender is IParamEditorUIManipulator)) return;
+            foreach (Control c in Controls)
+            {
+                IParamEditorUIManipulator row = c as IParamEditorUIManipulator;
+                if (row != null && !ReferenceEquals(c, sender) && row.Selected)
+                    row.Selected = false;
+            }
         }
 
         // The clicked row becomes the only selected one, then the click is passed on.

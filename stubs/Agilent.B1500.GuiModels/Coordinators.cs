@@ -585,19 +585,48 @@ namespace Agilent.B1500.GuiModels
 
         protected override bool HasProxy { get { return proxy != null; } }
 
+        // The script, or without one the values of the table, comma-separated (the field is the
+        // only place the list can be seen and typed, as the framework's grid is not stood in for).
         protected override string ReadText(out bool shown)
         {
             shown = true;
             VectorProxy known = proxy as VectorProxy;
-            return known != null ? known.GetFieldScript() : string.Empty;
+            if (known == null) return string.Empty;
+            string script = known.GetFieldScript();
+            if (!string.IsNullOrEmpty(script)) return script;
+            QualifiedDoubleTable data = known.GetData();
+            if (data == null) return string.Empty;
+            string unit = known.GetCellUnit();
+            System.Collections.Generic.List<string> cells = new System.Collections.Generic.List<string>();
+            foreach (double value in data.Values)
+                cells.Add(EngineeringNumber.Format(value, unit));
+            return string.Join(", ", cells);
         }
 
+        // A list of numbers becomes the table's data (one column, or one row if the table has one
+        // row and several columns); any other text is the script.
         protected override bool WriteText(string text)
         {
             VectorProxy known = proxy as VectorProxy;
-            if (known == null || !known.CanSetFieldScript) return false;
+            if (known == null) return false;
             text = text.Trim();
             if (text.Length == 0) return false;
+            string[] parts = text.Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries);
+            double[] values = new double[parts.Length];
+            bool numbers = parts.Length > 0;
+            for (int i = 0; i < parts.Length && numbers; i++)
+                numbers = EngineeringNumber.TryParse(parts[i], known.GetCellUnit(), out values[i]);
+            if (numbers)
+            {
+                QualifiedDoubleTable old = known.GetData();
+                bool row = old != null && old.Rows == 1 && old.Columns > 1;
+                double[,] table = row ? new double[1, values.Length] : new double[values.Length, 1];
+                for (int i = 0; i < values.Length; i++)
+                    table[row ? 0 : i, row ? i : 0] = values[i];
+                known.SetData(new QualifiedDoubleTable(table));
+                return true;
+            }
+            if (!known.CanSetFieldScript) return false;
             known.SetFieldScript(text);
             return true;
         }
@@ -744,9 +773,11 @@ namespace Agilent.B1500.GuiModels
             string script;
             try
             {
+                // Script first and the value only without one, as the text fields do (proxies set
+                // their enabled flags as they are read, so the last read decides).
                 candidates = proxy.GetCandidates();
-                value = proxy.GetValue();
                 script = proxy.GetScript();
+                value = script == null ? proxy.GetValue() : null;
             }
             catch (Exception ex)
             {
@@ -852,6 +883,9 @@ namespace Agilent.B1500.GuiModels
                 if (proxy != null) proxy.ValueChanged -= Proxy_ValueChanged;
                 proxy = null;
             };
+            // Shows the empty text until a proxy is set, so a field never holds a null text
+            // (a subclass keeping its text elsewhere would hand null to the window system).
+            Refresh();
         }
 
         public IStringReadProxy Proxy

@@ -87,12 +87,12 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
     public class SweepTimingScript : IIvSweepTimingScript, ICvSweepTimingScript
     {
         private readonly Scripted<IQualifiedDouble> holdTime = new Scripted<IQualifiedDouble>(Values.Of(0));
-        public IQualifiedDouble HoldTime { get { return holdTime.Value; } set { holdTime.Value = value; } }
+        public IQualifiedDouble HoldTime { get { return holdTime.Value; } set { holdTime.Value = Values.Within(value, 0, 655.35, "The hold time (s)"); } }
         public IQualifiedDouble[] HoldTimes { get { return Presets.Times(); } }
         public string HoldTimeScript { get { return holdTime.Script; } set { holdTime.Script = value; } }
 
         private readonly Scripted<IQualifiedDouble> delayTime = new Scripted<IQualifiedDouble>(Values.Of(0));
-        public IQualifiedDouble DelayTime { get { return delayTime.Value; } set { delayTime.Value = value; } }
+        public IQualifiedDouble DelayTime { get { return delayTime.Value; } set { delayTime.Value = Values.Within(value, 0, 65.535, "The delay time (s)"); } }
         public IQualifiedDouble[] DelayTimes { get { return Presets.Times(); } }
         public string DelayTimeScript { get { return delayTime.Script; } set { delayTime.Script = value; } }
     }

@@ -174,9 +174,9 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
             RefreshRequired = true;
         }
 
+        // Opens every switch of the instrument; the edited setup stays as shown until it is read back.
         public void OpenAll()
         {
-            live.InputStates.OpenAll();
             instrument.InputStates.OpenAll();
         }
 

@@ -142,7 +142,8 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         }
 
         private readonly Scripted<IQualifiedDouble> source = new Scripted<IQualifiedDouble>(Values.Of(0));
-        public IQualifiedDouble Source { get { return source.Value; } set { source.Value = value; } }
+        // The SMU outputs 200 V or 1 A at most; a source beyond that is refused.
+        public IQualifiedDouble Source { get { return source.Value; } set { source.Value = Values.Within(value, current ? -1 : -200, current ? 1 : 200, current ? "The current (A)" : "The voltage (V)"); } }
         public IQualifiedDouble[] Sources { get { return current ? Presets.Currents() : Presets.Voltages(); } }
         public string SourceScript { get { return source.Script; } set { source.Script = value; } }
 
@@ -222,6 +223,7 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         {
             this.ranges = ranges;
             rangeBoundary = new Scripted<IDescriptor>(ranges[0]);
+            FollowMode();
         }
 
         public IDescriptor Measurement { get; set; } = Choices.Measurements[0];
@@ -230,8 +232,23 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         public Spa.IAdcTypeSet AdcTypes { get { return Choices.AdcTypes; } }
 
         private readonly Scripted<IDescriptor> rangingMode = new Scripted<IDescriptor>(Choices.RangingModes[0]);
-        public IDescriptor RangingMode { get { return rangingMode.Value; } set { rangingMode.Value = value; } }
+        public IDescriptor RangingMode { get { return rangingMode.Value; } set { rangingMode.Value = value; FollowMode(); } }
         public IDescriptorSet RangingModes { get { return Choices.RangingModes; } }
+
+        // The mode decides what applies: AUTO has no range, FIXED no range change rule; a part that
+        // applies and is none gets the first real choice (the editors enable a field whose value is named).
+        private void FollowMode()
+        {
+            bool auto = Values.Is(RangingMode, "AUTO"), fix = Values.Is(RangingMode, "FIXED");
+            if (auto)
+                RangeBoundary = ranges[0];
+            else if (RangeBoundary.Name.Length == 0)
+                RangeBoundary = ranges[1];
+            if (fix)
+                RangeRating = Choices.RangeRatings[0];
+            else if (RangeRating.Name.Length == 0)
+                RangeRating = Choices.RangeRatings[1];
+        }
         public string RangingModeScript { get { return rangingMode.Script; } set { rangingMode.Script = value; } }
 
         private readonly Scripted<IDescriptor> rangeRating = new Scripted<IDescriptor>(Choices.RangeRatings[0]);

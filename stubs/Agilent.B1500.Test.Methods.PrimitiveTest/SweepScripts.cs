@@ -36,6 +36,13 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         protected IQualifiedDouble[] SourcePresets() { return IsCurrent ? Presets.Currents() : Presets.Voltages(); }
         protected IQualifiedDouble[] CompliancePresets() { return IsCurrent ? Presets.VoltageCompliances() : Presets.CurrentCompliances(); }
         protected IQualifiedDouble DefaultCompliance() { return Values.Of(IsCurrent ? 2 : 0.1); }
+
+        // A forced value the SMU can output (200 V or 1 A at most), else refused.
+        protected IQualifiedDouble WithinOutput(IQualifiedDouble value, string what)
+        {
+            double max = IsCurrent ? 1 : 200;
+            return Values.Within(value, -max, max, "The " + what + " " + (IsCurrent ? "current (A)" : "voltage (V)"));
+        }
     }
 
     // A primary (VAR1) staircase sweep, current or voltage.
@@ -52,12 +59,12 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         public string SrcDatumName { get { return DatumName; } }
 
         private readonly Scripted<IQualifiedDouble> start = new Scripted<IQualifiedDouble>();
-        public IQualifiedDouble Start { get { return start.Value; } set { start.Value = value; } }
+        public IQualifiedDouble Start { get { return start.Value; } set { start.Value = WithinOutput(value, "start"); } }
         public IQualifiedDouble[] Starts { get { return SourcePresets(); } }
         public string StartScript { get { return start.Script; } set { start.Script = value; } }
 
         private readonly Scripted<IQualifiedDouble> stop = new Scripted<IQualifiedDouble>();
-        public IQualifiedDouble Stop { get { return stop.Value; } set { stop.Value = value; } }
+        public IQualifiedDouble Stop { get { return stop.Value; } set { stop.Value = WithinOutput(value, "stop"); } }
         public IQualifiedDouble[] Stops { get { return SourcePresets(); } }
         public string StopScript { get { return stop.Script; } set { stop.Script = value; } }
 

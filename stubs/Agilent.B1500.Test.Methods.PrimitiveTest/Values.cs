@@ -100,6 +100,14 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
             return new QualifiedDouble(value);
         }
 
+        // The value if it lies within the instrument's limits; otherwise the host refuses it.
+        public static IQualifiedDouble Within(IQualifiedDouble value, double min, double max, string what)
+        {
+            if (value != null && (value.Value < min || value.Value > max))
+                throw new Agilent.B1500.Nls.NlsException(what + " must be from " + min + " to " + max + ".");
+            return value;
+        }
+
         // Numeric presets offered beside a value field (a new array each time: callers may keep them).
         public static IQualifiedDouble[] Presets(params double[] values)
         {

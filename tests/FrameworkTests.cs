@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Agilent.B1500.GuiModels;
+using Agilent.B1500.GuiModels.Applications;
+using Agilent.B1500.Test.Methods.PrimitiveTest;
+using Xunit;
+
+namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
+{
+    /// <summary>
+    /// The start's own parts picking each test, and the rules the editors rest on: a proxy of src/ bound to
+    /// a field, and a param collection controller of src/ changing the model's list.
+    /// </summary>
+    public class FrameworkTests
+    {
+        private class Messages : IMessenger
+        {
+            public readonly List<string> Texts = new List<string>();
+            public void Notify(Exception exception) { Texts.Add(exception.Message); }
+            public void Notify(string message) { Texts.Add(message); }
+        }
+
+        [Fact]
+        public void PickingEachTestAttachesItsEditorAndHidesThePopup()
+        {
+            var expected = new Dictionary<string, Type>
+            {
+                { "Multi Channel I/V Sweep", typeof(MultiChannelIvSweepSetupEditorUI) },
+                { "I/V List Sweep", typeof(IvListSweepSetupEditorUI) },
+                { "C-V Sweep", typeof(CvSweepSetupEditorUI) },
+                { "I/V-t Sampling", typeof(IvtSamplingSetupEditorUI) },
+                { "SPGU Control", typeof(SpguControlSetupEditorUI) },
+                { "Switching Matrix", typeof(MatrixSetupEditorUI) },
+                { "Versatile", typeof(VersatileSetupEditorUI) },
+                { "I/V Sweep", typeof(IvSweepSetupEditorUI) },
+            };
+            PrimitiveTestSetupUI gui = new PrimitiveTestSetupUI();
+            using (Form form = Ui.Host(gui))
+            {
+                PrimitiveTestSetupCoordinator coordinator = new PrimitiveTestSetupCoordinator(new PrimitiveTestSetupFixture(), gui, Program.CreateConfiguration("AgB1500A"));
+                Messages messages = new Messages();
+                coordinator.SetMessenger(messages);
+                coordinator.ShowTestSetupUI();
+                foreach (var test in expected)
+                {
+                    Ui.PickTest(gui, test.Key);
+                    Assert.Equal(new[] { test.Value }, Descendants(gui).OfType<TestSetupEditorUI>().Select(c => c.GetType()).ToArray());
+                    Assert.DoesNotContain(Application.OpenForms.OfType<TestSelectForm>(), f => f.Visible);
+                }
+                Assert.Empty(messages.Texts);
+            }
+        }
+
+        [Fact]
+        public void BiasProxyTakesTypedTextAndShowsTheHeldValueWhenTheSetupRefuses()
+        {
+            SmuIvBiasScript bias = new SmuIvBiasScript();
+            BiasParamEditor editor = new BiasParamEditor(new BiasParamProxy(0, bias));
+            using (Form form = Ui.Host(editor))
+            {
+                Messages messages = new Messages();
+                editor.SetMessenger(messages);
+                TextBoxNumericField source = Ui.Find<TextBoxNumericField>(editor, "textBox_Source");
+
+                Ui.Type(source, "1.5");
+                Assert.Equal(1.5, bias.VBias.Source.Value);
+                Assert.Equal("1.5 V", source.Text);
+
+                Ui.Type(source, "300");
+                Assert.Single(messages.Texts);
+                Assert.Equal(1.5, bias.VBias.Source.Value);
+                Assert.Equal("1.5 V", source.Text);
+            }
+        }
+
+        [Fact]
+        public void ChannelControllerAddsDeletesAndMovesTheSetupsChannels()
+        {
+            IvSweepChannelDefinition channels = new IvSweepTestSetup().Channels;
+            FunctionalChannelDefinitionSetupUI pane = new FunctionalChannelDefinitionSetupUI();
+            FuncChannelParamCollectionEditController controller = new FuncChannelParamCollectionEditController(channels, pane);
+            using (Form form = Ui.Host(pane))
+            {
+                controller.Refresh();
+                Func<string> units = () => string.Join(",", channels.Channels.Select(c => c.Unit.Name));
+                Assert.Equal("SMU1,SMU2,SMU3,SMU4", units());
+
+                Row(pane, 1);
+                ClickText(pane, "Up");
+                Assert.Equal("SMU2,SMU1,SMU3,SMU4", units());
+                ClickText(pane, "Down");
+                Assert.Equal("SMU1,SMU2,SMU3,SMU4", units());
+                ClickText(pane, "Delete");
+                Assert.Equal("SMU1,SMU3,SMU4", units());
+                ClickText(pane, "Add SMU");
+                Assert.Equal("SMU1,SMU3,SMU4,SMU2", units());
+                Assert.Equal(4, pane.Controls.Find("radioButton_Selected", true).Length);
+            }
+        }
+
+        // Selects the row as a click on its radio button does.
+        private static void Row(Control pane, int index)
+        {
+            pane.Controls.Find("radioButton_Selected", true).OfType<RadioButton>()
+                .OrderBy(r => r.PointToScreen(System.Drawing.Point.Empty).Y).ElementAt(index).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static void ClickText(Control root, string text)
+        {
+            Descendants(root).OfType<Button>().First(b => b.Text == text && b.Visible).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static IEnumerable<Control> Descendants(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (Control d in Descendants(c))
+                    yield return d;
+            }
+        }
+    }
+}

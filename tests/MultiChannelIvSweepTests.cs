@@ -1,0 +1,162 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Agilent.B1500.GuiModels;
+using Agilent.B1500.Test.Methods.PrimitiveTest;
+using Xunit;
+
+namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
+{
+    /// <summary>
+    /// The multi-channel I/V sweep editor as the program builds it (provider → editor → pages), and its pulse dialog.
+    /// </summary>
+    public class MultiChannelIvSweepTests
+    {
+        [Fact]
+        public void ProviderEditorHoldsMeasurementValuesAndFollowsTheChannels()
+        {
+            MultiChannelIvSweepTestSetup setup = new MultiChannelIvSweepTestSetup();
+            MultiChannelIvSweepSetupEditorProvider provider = new MultiChannelIvSweepSetupEditorProvider(new AgB1500APrimitiveTestSetupEditorConfiguration());
+            PrimitiveTestSetupEditor editor = (PrimitiveTestSetupEditor)provider.Create(setup);
+            MultiChannelIvSweepSetupEditorUI ui = (MultiChannelIvSweepSetupEditorUI)editor.Gui;
+            using (Form form = Ui.Host(ui))
+            {
+                // Channel page: a fourth SMU is added and also swept, then moved above SMU2.
+                Click(ui.ChannelPage, "button_Add");
+                Ui.Pick(Rows<ComboBoxDescriptorField>(ui.ChannelPage, "comboBox_Function")[3], "VAR1");
+                Rows<RadioButton>(ui.ChannelPage, "radioButton_Selected")[3].PerformClick();
+                Click(ui.ChannelPage, "button_Up");
+                Click(ui.ChannelPage, "button_Up");
+
+                // Measurement page: one range row per swept SMU, in channel order.
+                Open(ui, ui.MeasurementPage);
+                Assert.Equal(new[] { "SMU1", "SMU4", "SMU2" }, Rows<TextBoxDescriptorField>(ui.MeasurementPage, "textBox_Unit").Select(f => f.Text));
+                Ui.Type(Rows<TextBoxNumericField>(ui.MeasurementPage, "textBox_Stop")[1], "2");
+                Ui.Type(Ui.Find<TextBoxNumericField>(ui.MeasurementPage, "textBox_NoOfStep"), "21");
+                Ui.Type(Ui.Find<TextBoxNumericField>(ui.MeasurementPage, "holdTime"), "0.1");
+                Assert.Equal(2, setup.Functions.SweepScript.PrimaryScript.Ranges[1].Sweep.Stop.Value);
+                Assert.Equal(21, setup.Functions.SweepScript.PrimaryScript.Step.Value);
+                Assert.Equal(0.1, setup.Functions.Timing.HoldTime.Value);
+
+                // Deleting the moved SMU takes its range row away.
+                Open(ui, ui.ChannelPage);
+                Rows<RadioButton>(ui.ChannelPage, "radioButton_Selected")[1].PerformClick();
+                Click(ui.ChannelPage, "button_Delete");
+                Open(ui, ui.MeasurementPage);
+                Assert.Equal(new[] { "SMU1", "SMU2" }, Rows<TextBoxDescriptorField>(ui.MeasurementPage, "textBox_Unit").Select(f => f.Text));
+                Assert.Equal(2, setup.Functions.SweepScript.PrimaryScript.Ranges.Count);
+            }
+        }
+
+        [Fact]
+        public void PulseFormEditorOpensTheFormForTheNumberOfPulsedChannelsAndHoldsItsEdits()
+        {
+            MultiChannelIvSweepTestSetup setup = new MultiChannelIvSweepTestSetup();
+            ((ChannelAssignment)setup.Channels[0]).Set("VPULSE", "VAR1");
+            setup.DefineChannels();
+            string shown = null;
+            Type form = null;
+            using (MultiChannelIvPulseSetupEditor editor = new MultiChannelIvPulseSetupEditor(setup.Function.Adc, setup.Function.Pulse, 0))
+            {
+                // One pulsed channel: the single-channel form, with the setup's period.
+                Ui.OnNextDialog(dialog =>
+                {
+                    form = dialog.GetType();
+                    shown = Ui.Find<TextBoxNumericField>(dialog, "smuPulsePeriod").Text;
+                    Ui.Type(Ui.Find<TextBoxNumericField>(dialog, "smuPulseWidth"), "2m");
+                    Ui.Find<Button>(dialog, "button_Close").PerformClick();
+                });
+                editor.ShowForm();
+                Assert.Equal(typeof(SingleChannelIvPulseSetupForm), form);
+                Assert.Equal("10 ms", shown);
+                Assert.Equal(2e-3, setup.Functions.PulseScript.Channels[0].Pulse.Duration.Value);
+
+                // Two pulsed channels: the multi-channel form, one row per channel.
+                ((ChannelAssignment)setup.Channels[1]).Set("VPULSE", "VAR1");
+                setup.DefineChannels();
+                int rows = 0;
+                Ui.OnNextDialog(dialog =>
+                {
+                    form = dialog.GetType();
+                    TextBoxNumericField[] widths = Rows<TextBoxNumericField>(dialog, "textBox_Width");
+                    rows = widths.Length;
+                    shown = widths[0].Text;
+                    Ui.Type(widths[1], "3m");
+                    Ui.Type(Ui.Find<TextBoxNumericField>(dialog, "textBox_Period"), "50m");
+                    Ui.Type(Ui.Find<TextBoxNumericField>(dialog, "textBox_Count"), "4");
+                    Ui.Find<Button>(dialog, "button_Close").PerformClick();
+                });
+                editor.ShowForm();
+                Assert.Equal(typeof(MultiChannelIvPulseSetupForm), form);
+                Assert.Equal(2, rows);
+                Assert.Equal("2 ms", shown);
+                Assert.Equal(3e-3, setup.Functions.PulseScript.Channels[1].Pulse.Duration.Value);
+                Assert.Equal(50e-3, setup.Functions.PulseScript.Period.Value);
+                Assert.Equal(4, setup.Functions.PulseScript.PulseAveragingCount.Value);
+            }
+
+            // The AgB2900A configuration has its own multi-channel form.
+            using (MultiChannelIvPulseSetupEditor editor = new MultiChannelIvPulseSetupEditor(setup.Function.Adc, setup.Function.Pulse, 2))
+            {
+                Ui.OnNextDialog(dialog =>
+                {
+                    form = dialog.GetType();
+                    shown = Ui.Find<TextBoxNumericField>(dialog, "textBox_Period").Text;
+                    Ui.Find<Button>(dialog, "button_Close").PerformClick();
+                });
+                editor.ShowForm();
+                Assert.Equal(typeof(AgB2900AMultiChannelIvPulseSetupForm), form);
+                Assert.Equal("50 ms", shown);
+            }
+        }
+
+        [Fact]
+        public void PulseButtonWithoutWriteAccessOpensTheDialogLocked()
+        {
+            MultiChannelIvSweepTestSetup setup = new MultiChannelIvSweepTestSetup();
+            ((ChannelAssignment)setup.Channels[0]).Set("VPULSE", "VAR1");
+            setup.DefineChannels();
+            MultiChannelIvSweepSetupEditorProvider provider = new MultiChannelIvSweepSetupEditorProvider(new AgB1500APrimitiveTestSetupEditorConfiguration());
+            MultiChannelIvSweepSetupEditorUI ui = (MultiChannelIvSweepSetupEditorUI)((PrimitiveTestSetupEditor)provider.Create(setup)).Gui;
+            bool? enabled = null;
+            using (Form form = Ui.Host(ui))
+            {
+                Open(ui, ui.MeasurementPage);
+                Ui.OnNextDialog(dialog =>
+                {
+                    enabled = Ui.Find<Control>(dialog, "pulseSetupUI").Enabled;
+                    dialog.Close();
+                });
+                Profile.UserAccountControl.WriteAccess = false;
+                try
+                {
+                    Click(ui.MeasurementPage, "pulseSetupButton");
+                }
+                finally
+                {
+                    Profile.UserAccountControl.WriteAccess = true;
+                }
+            }
+            Assert.False(enabled);
+        }
+
+        // Controls of that name in the page, top to bottom.
+        private static T[] Rows<T>(Control root, string name) where T : Control
+        {
+            return root.Controls.Find(name, true).Where(c => c.Visible).OrderBy(c => c.PointToScreen(System.Drawing.Point.Empty).Y).Cast<T>().ToArray();
+        }
+
+        private static void Click(Control root, string name)
+        {
+            Ui.Find<Button>(root, name).PerformClick();
+            Application.DoEvents();
+        }
+
+        // Selects the tab as the user does; the editor leaves the previous page and refreshes this one.
+        private static void Open(MultiChannelIvSweepSetupEditorUI ui, TabPage page)
+        {
+            ui.SelectTabPage(page);
+            Application.DoEvents();
+        }
+    }
+}
