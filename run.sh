@@ -18,7 +18,7 @@ case "${1:-test}" in
   test)
     dotnet build tests/PrimitiveTest.Tests.csproj -nologo -v:q -clp:NoSummary
     runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-    display mono "$runner" tests/bin/Debug/net48/PrimitiveTest.Tests.dll -noshadow -parallel none -xml tests/bin/results.xml
+    display timeout 1200 mono "$runner" tests/bin/Debug/net48/PrimitiveTest.Tests.dll -noshadow -parallel none -xml tests/bin/results.xml
     ;;
   start)
     dotnet build src/PrimitiveTest.csproj -nologo -v:q -clp:NoSummary
