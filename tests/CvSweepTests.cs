@@ -25,19 +25,19 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
                 // Every page shows.
                 foreach (TabPage tab in new[] { ui.MeasurementPage, ui.FunctionPage, ui.AnalysisPage, ui.DisplayPage, ui.ChannelPage })
                 {
-                    Open(ui, tab);
+                    Ui.Open(ui.SelectTabPage, tab);
                     Assert.True(tab.Visible, tab.Text);
                 }
 
                 // Channel page: an SMU added beside the CMU is a constant bias under the names given.
-                Click(ui.ChannelPage, "button_Add");
-                Ui.Type(Rows<TextBoxStringField>(ui.ChannelPage, "textBox_VName")[1], "Vg");
+                Ui.Click(ui.ChannelPage, "button_Add");
+                Ui.Type(Ui.Rows<TextBoxStringField>(ui.ChannelPage, "textBox_VName")[1], "Vg");
                 Ui.Type(Ui.Find<TextBoxStringField>(ui.ChannelPage, "timeStampName"), "T");
                 Assert.Equal("T", setup.OptionalDataSymbolDefinition.TimeStampSymbol);
-                Open(ui, ui.MeasurementPage);
+                Ui.Open(ui.SelectTabPage, ui.MeasurementPage);
                 Control page = ui.MeasurementPage;
-                Assert.Equal(new[] { "SMU1" }, Rows<TextBoxDescriptorField>(page, "textBox_Unit").Select(f => f.Text));
-                Assert.Equal(new[] { "Vg" }, Rows<TextBoxStringField>(page, "textBox_VName").Select(f => f.Text));
+                Assert.Equal(new[] { "SMU1" }, Ui.Rows<TextBoxDescriptorField>(page, "textBox_Unit").Select(f => f.Text));
+                Assert.Equal(new[] { "Vg" }, Ui.Rows<TextBoxStringField>(page, "textBox_VName").Select(f => f.Text));
 
                 // VAR1: the values typed are held; the step count follows; the data labels follow the model.
                 PrimarySweep sweep = (PrimarySweep)setup.Functions.SweepScript.PrimaryScript.Sweep;
@@ -57,13 +57,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
                 // Signal source: frequency rows are added and removed; the AC level and the name are held.
                 CmuSecondarySweepScript signal = (CmuSecondarySweepScript)setup.Functions.SweepScript.Secondary.Sweep;
                 Control source = Ui.Find<Control>(page, "cvSweepSignalSourceSetupUI");
-                Click(source, "button_Add");
-                Ui.Type(Rows<TextBoxNumericField>(source, "freqTextBox")[1], "100k");
+                Ui.Click(source, "button_Add");
+                Ui.Type(Ui.Rows<TextBoxNumericField>(source, "freqTextBox")[1], "100k");
                 Assert.Equal(new[] { 1e6, 100e3 }, ((FrequencyScriptSequence)signal.Sequence).Select(f => f.Frequency.Value));
-                Rows<RadioButton>(source, "selectedRadioButton")[0].PerformClick();
-                Click(source, "button_Delete");
+                Ui.Rows<RadioButton>(source, "selectedRadioButton")[0].PerformClick();
+                Ui.Click(source, "button_Delete");
                 Assert.Equal(new[] { 100e3 }, ((FrequencyScriptSequence)signal.Sequence).Select(f => f.Frequency.Value));
-                Assert.Equal(new[] { "100 kHz" }, Rows<TextBoxNumericField>(source, "freqTextBox").Select(f => f.Text));
+                Assert.Equal(new[] { "100 kHz" }, Ui.Rows<TextBoxNumericField>(source, "freqTextBox").Select(f => f.Text));
                 Ui.Type(Ui.Find<TextBoxNumericField>(source, "acLevelTextBox"), "50m");
                 Ui.Type(Ui.Find<TextBoxStringField>(source, "fNameTextBox"), "F");
                 Assert.Equal(50e-3, signal.ACLevel.Value);
@@ -86,7 +86,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
                 foreach (string button in new[] { "rangeSetupButton", "integTimeSetupButton", "advancedSetupButton" })
                 {
                     Ui.OnNextDialog(dialog => { opened.Add(dialog.GetType().Name); dialog.Close(); });
-                    Click(page, button);
+                    Ui.Click(page, button);
                 }
                 Assert.Equal(new[] { "CvSweepRangeSetupForm", "AdcIntegrationTimeSetupForm", "CvSweepAdvancedSetupForm" }, opened);
             }
@@ -165,25 +165,6 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             setup.Channels.Add();
             setup.DefineChannels();
             return setup;
-        }
-
-        // Visible controls of that name, top to bottom.
-        private static T[] Rows<T>(Control root, string name) where T : Control
-        {
-            return root.Controls.Find(name, true).Where(c => c.Visible).OrderBy(c => c.PointToScreen(System.Drawing.Point.Empty).Y).Cast<T>().ToArray();
-        }
-
-        private static void Click(Control root, string name)
-        {
-            Ui.Find<Button>(root, name).PerformClick();
-            Application.DoEvents();
-        }
-
-        // Selects the tab as the user does; the editor leaves the previous page and refreshes this one.
-        private static void Open(CvSweepSetupEditorUI ui, TabPage page)
-        {
-            ui.SelectTabPage(page);
-            Application.DoEvents();
         }
     }
 }

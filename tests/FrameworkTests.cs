@@ -16,13 +16,6 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
     /// </summary>
     public class FrameworkTests
     {
-        private class Messages : IMessenger
-        {
-            public readonly List<string> Texts = new List<string>();
-            public void Notify(Exception exception) { Texts.Add(exception.Message); }
-            public void Notify(string message) { Texts.Add(message); }
-        }
-
         [Fact]
         public void PickingEachTestAttachesItsEditorAndHidesThePopup()
         {
@@ -40,14 +33,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             PrimitiveTestSetupUI gui = new PrimitiveTestSetupUI();
             using (Form form = Ui.Host(gui))
             {
-                PrimitiveTestSetupCoordinator coordinator = new PrimitiveTestSetupCoordinator(new PrimitiveTestSetupFixture(), gui, Program.CreateConfiguration("AgB1500A"));
-                Messages messages = new Messages();
-                coordinator.SetMessenger(messages);
-                coordinator.ShowTestSetupUI();
+                Messages messages = Ui.Start(gui, new PrimitiveTestSetupFixture(), "AgB1500A");
                 foreach (var test in expected)
                 {
                     Ui.PickTest(gui, test.Key);
-                    Assert.Equal(new[] { test.Value }, Descendants(gui).OfType<TestSetupEditorUI>().Select(c => c.GetType()).ToArray());
+                    Assert.Equal(new[] { test.Value }, Ui.Descendants(gui).OfType<TestSetupEditorUI>().Select(c => c.GetType()).ToArray());
                     Assert.DoesNotContain(Application.OpenForms.OfType<TestSelectForm>(), f => f.Visible);
                 }
                 Assert.Empty(messages.Texts);
@@ -89,13 +79,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
                 Assert.Equal("SMU1,SMU2,SMU3,SMU4", units());
 
                 Row(pane, 1);
-                ClickText(pane, "Up");
+                Ui.ClickText(pane, "Up");
                 Assert.Equal("SMU2,SMU1,SMU3,SMU4", units());
-                ClickText(pane, "Down");
+                Ui.ClickText(pane, "Down");
                 Assert.Equal("SMU1,SMU2,SMU3,SMU4", units());
-                ClickText(pane, "Delete");
+                Ui.ClickText(pane, "Delete");
                 Assert.Equal("SMU1,SMU3,SMU4", units());
-                ClickText(pane, "Add SMU");
+                Ui.ClickText(pane, "Add SMU");
                 Assert.Equal("SMU1,SMU3,SMU4,SMU2", units());
                 Assert.Equal(4, pane.Controls.Find("radioButton_Selected", true).Length);
             }
@@ -107,22 +97,6 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             pane.Controls.Find("radioButton_Selected", true).OfType<RadioButton>()
                 .OrderBy(r => r.PointToScreen(System.Drawing.Point.Empty).Y).ElementAt(index).PerformClick();
             Application.DoEvents();
-        }
-
-        private static void ClickText(Control root, string text)
-        {
-            Descendants(root).OfType<Button>().First(b => b.Text == text && b.Visible).PerformClick();
-            Application.DoEvents();
-        }
-
-        private static IEnumerable<Control> Descendants(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                yield return c;
-                foreach (Control d in Descendants(c))
-                    yield return d;
-            }
         }
     }
 }

@@ -25,12 +25,12 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
                 // Every page shows.
                 foreach (TabPage tab in new[] { ui.MeasurementPage, ui.FunctionPage, ui.AnalysisPage, ui.DisplayPage, ui.ChannelPage })
                 {
-                    Open(ui, tab);
+                    Ui.Open(ui.SelectTabPage, tab);
                     Assert.True(tab.Visible, tab.Text);
                 }
 
                 // Sampling parameters: the typed values are held, and the total time follows interval x count.
-                Open(ui, ui.MeasurementPage);
+                Ui.Open(ui.SelectTabPage, ui.MeasurementPage);
                 Control page = ui.MeasurementPage;
                 SmuSamplingScript sampling = setup.Functions.SamplingScript;
                 Ui.Pick(Ui.Find<ComboBoxDescriptorField>(page, "var1LinearLog"), "LOG10");
@@ -67,31 +67,31 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
                 Assert.All(fields, name => Assert.False(Ui.Find<Control>(page, name).Enabled, name));
 
                 // A constant SMU added on the Channel page gets a bias row; deleting it takes the row away.
-                Open(ui, ui.ChannelPage);
-                Click(ui.ChannelPage, "button_Add");
-                Open(ui, ui.MeasurementPage);
-                Assert.Equal(new[] { "SMU1", "SMU3" }, Rows<TextBoxDescriptorField>(page, "unitTextBox").Select(f => f.Text));
-                Ui.Type(Rows<TextBoxNumericField>(page, "sourceTextBox")[1], "2");
+                Ui.Open(ui.SelectTabPage, ui.ChannelPage);
+                Ui.Click(ui.ChannelPage, "button_Add");
+                Ui.Open(ui.SelectTabPage, ui.MeasurementPage);
+                Assert.Equal(new[] { "SMU1", "SMU3" }, Ui.Rows<TextBoxDescriptorField>(page, "unitTextBox").Select(f => f.Text));
+                Ui.Type(Ui.Rows<TextBoxNumericField>(page, "sourceTextBox")[1], "2");
                 Assert.Equal(2, setup.Functions.BiasScript.Biases.Cast<SmuIvBiasScript>().Single(b => b.UnitName == "SMU3").Bias.Source.Value);
-                Open(ui, ui.ChannelPage);
-                Rows<RadioButton>(ui.ChannelPage, "radioButton_Selected")[2].PerformClick();
-                Click(ui.ChannelPage, "button_Delete");
-                Open(ui, ui.MeasurementPage);
-                Assert.Equal(new[] { "SMU1" }, Rows<TextBoxDescriptorField>(page, "unitTextBox").Select(f => f.Text));
+                Ui.Open(ui.SelectTabPage, ui.ChannelPage);
+                Ui.Rows<RadioButton>(ui.ChannelPage, "radioButton_Selected")[2].PerformClick();
+                Ui.Click(ui.ChannelPage, "button_Delete");
+                Ui.Open(ui.SelectTabPage, ui.MeasurementPage);
+                Assert.Equal(new[] { "SMU1" }, Ui.Rows<TextBoxDescriptorField>(page, "unitTextBox").Select(f => f.Text));
 
                 // The option buttons open their dialogs; the SPGU one only once there is an SPGU channel.
                 List<string> opened = new List<string>();
                 foreach (string button in new[] { "rangeSetupButton", "integTimeSetupButton", "advancedSetupButton" })
                 {
                     Ui.OnNextDialog(dialog => { opened.Add(dialog.GetType().Name); dialog.Close(); });
-                    Click(page, button);
+                    Ui.Click(page, button);
                 }
                 Assert.False(Ui.Find<Button>(page, "spguSetupButton").Enabled);
-                Open(ui, ui.ChannelPage);
-                Click(ui.ChannelPage, "button_AddSpgu");
-                Open(ui, ui.MeasurementPage);
+                Ui.Open(ui.SelectTabPage, ui.ChannelPage);
+                Ui.Click(ui.ChannelPage, "button_AddSpgu");
+                Ui.Open(ui.SelectTabPage, ui.MeasurementPage);
                 Ui.OnNextDialog(dialog => { opened.Add(dialog.GetType().Name); dialog.Close(); });
-                Click(page, "spguSetupButton");
+                Ui.Click(page, "spguSetupButton");
                 Assert.Equal(new[] { "SmuRangeSetupForm", "AdcIntegrationTimeSetupForm", "AdvancedSetupForm", "SpguPulseSetupForm" }, opened);
             }
             editor.Dispose();
@@ -105,36 +105,17 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             IvtSamplingSetupEditorUI ui = (IvtSamplingSetupEditorUI)editor.Gui;
             using (Form form = Ui.Host(ui))
             {
-                Open(ui, ui.MeasurementPage);
+                Ui.Open(ui.SelectTabPage, ui.MeasurementPage);
                 Assert.False(Ui.Find<Control>(ui.MeasurementPage, "ivtSamplingStopConditionSetupUI").Visible);
                 List<string> opened = new List<string>();
                 foreach (string button in new[] { "rangeSetupButton", "integTimeSetupButton", "advancedSetupButton" })
                 {
                     Ui.OnNextDialog(dialog => { opened.Add(dialog.GetType().Name); dialog.Close(); });
-                    Click(ui.MeasurementPage, button);
+                    Ui.Click(ui.MeasurementPage, button);
                 }
                 Assert.Equal(new[] { "AgB2900ASmuRangeSetupForm", "AgB2900AAdcIntegrationTimeSetupForm", "AgB2900AAdvancedSetupForm" }, opened);
             }
             editor.Dispose();
-        }
-
-        // Visible controls of that name, top to bottom.
-        private static T[] Rows<T>(Control root, string name) where T : Control
-        {
-            return root.Controls.Find(name, true).Where(c => c.Visible).OrderBy(c => c.PointToScreen(System.Drawing.Point.Empty).Y).Cast<T>().ToArray();
-        }
-
-        private static void Click(Control root, string name)
-        {
-            Ui.Find<Button>(root, name).PerformClick();
-            Application.DoEvents();
-        }
-
-        // Selects the tab as the user does; the editor leaves the previous page and refreshes this one.
-        private static void Open(IvtSamplingSetupEditorUI ui, TabPage page)
-        {
-            ui.SelectTabPage(page);
-            Application.DoEvents();
         }
     }
 }

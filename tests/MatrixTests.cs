@@ -12,13 +12,6 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
 {
     public class MatrixTests
     {
-        private class Messages : IMessenger
-        {
-            public readonly System.Collections.Generic.List<string> Texts = new System.Collections.Generic.List<string>();
-            public void Notify(Exception exception) { Texts.Add(exception.ToString()); }
-            public void Notify(string message) { Texts.Add(message); }
-        }
-
         [Fact]
         public void SetupPageAddsDeletesAndMovesConnectionRows()
         {
@@ -70,7 +63,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
 
                 // Click switch 3 of IN1: the live setup holds the connection; Set applies it to the
                 // instrument, so reading the instrument back restores it after the switch is opened again.
-                MatrixOperationSwitchEditor row = Descendants(form).OfType<MatrixOperationSwitchEditor>().First(e => e.Index == 0);
+                MatrixOperationSwitchEditor row = Ui.Descendants(form).OfType<MatrixOperationSwitchEditor>().First(e => e.Index == 0);
                 Action clickSwitch3 = () =>
                 {
                     MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 32 * 2 + 16, 16, 0);
@@ -105,7 +98,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
                 Assert.Equal(new[] { 2 }, matrix.Fixture.Preset.Inputs[1].Outputs);
 
                 // Add a group, rename it, duplicate the first group.
-                MatrixOperationListSetUI listSet = Descendants(form).OfType<MatrixOperationListSetUI>().First();
+                MatrixOperationListSetUI listSet = Ui.Descendants(form).OfType<MatrixOperationListSetUI>().First();
                 Answer("New Group");
                 Menu(listSet, "menuAddGroup");
                 Assert.Equal("New Group", matrix.Presets.EffectiveList.Name);
@@ -137,7 +130,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
                 Assert.Equal(new[] { "Preset1", "Preset2", "Setup1" }, copy.Sequence.ToArray().Select(p => p.Profile.Name));
 
                 // Rename output port 2.
-                MatrixOperationOutputPort port = Descendants(form).OfType<MatrixOperationOutputPort>().First(p => p.PortNo == 2);
+                MatrixOperationOutputPort port = Ui.Descendants(form).OfType<MatrixOperationOutputPort>().First(p => p.PortNo == 2);
                 Answer("DUT gate");
                 Invoke(Ui.Find<Label>(port, "label"), "OnClick", EventArgs.Empty);
                 Assert.Equal("DUT gate", matrix.Fixture.Preset.OutputNames[1]);
@@ -180,7 +173,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
 
         private static void Ok(Form box)
         {
-            Descendants(box).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            Ui.Descendants(box).OfType<Button>().First(b => b.Text == "OK").PerformClick();
         }
 
         // Clicks the named item of a control's menu, as choosing it does.
@@ -194,16 +187,6 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
         private static void Invoke(Control control, string method, EventArgs e)
         {
             control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                yield return c;
-                foreach (Control d in Descendants(c))
-                    yield return d;
-            }
         }
     }
 }

@@ -22,16 +22,16 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             using (Form form = Ui.Host(ui))
             {
                 // Channel page: a fourth SMU is added and also swept, then moved above SMU2.
-                Click(ui.ChannelPage, "button_Add");
-                Ui.Pick(Rows<ComboBoxDescriptorField>(ui.ChannelPage, "comboBox_Function")[3], "VAR1");
-                Rows<RadioButton>(ui.ChannelPage, "radioButton_Selected")[3].PerformClick();
-                Click(ui.ChannelPage, "button_Up");
-                Click(ui.ChannelPage, "button_Up");
+                Ui.Click(ui.ChannelPage, "button_Add");
+                Ui.Pick(Ui.Rows<ComboBoxDescriptorField>(ui.ChannelPage, "comboBox_Function")[3], "VAR1");
+                Ui.Rows<RadioButton>(ui.ChannelPage, "radioButton_Selected")[3].PerformClick();
+                Ui.Click(ui.ChannelPage, "button_Up");
+                Ui.Click(ui.ChannelPage, "button_Up");
 
                 // Measurement page: one range row per swept SMU, in channel order.
-                Open(ui, ui.MeasurementPage);
-                Assert.Equal(new[] { "SMU1", "SMU4", "SMU2" }, Rows<TextBoxDescriptorField>(ui.MeasurementPage, "textBox_Unit").Select(f => f.Text));
-                Ui.Type(Rows<TextBoxNumericField>(ui.MeasurementPage, "textBox_Stop")[1], "2");
+                Ui.Open(ui.SelectTabPage, ui.MeasurementPage);
+                Assert.Equal(new[] { "SMU1", "SMU4", "SMU2" }, Ui.Rows<TextBoxDescriptorField>(ui.MeasurementPage, "textBox_Unit").Select(f => f.Text));
+                Ui.Type(Ui.Rows<TextBoxNumericField>(ui.MeasurementPage, "textBox_Stop")[1], "2");
                 Ui.Type(Ui.Find<TextBoxNumericField>(ui.MeasurementPage, "textBox_NoOfStep"), "21");
                 Ui.Type(Ui.Find<TextBoxNumericField>(ui.MeasurementPage, "holdTime"), "0.1");
                 Assert.Equal(2, setup.Functions.SweepScript.PrimaryScript.Ranges[1].Sweep.Stop.Value);
@@ -39,11 +39,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
                 Assert.Equal(0.1, setup.Functions.Timing.HoldTime.Value);
 
                 // Deleting the moved SMU takes its range row away.
-                Open(ui, ui.ChannelPage);
-                Rows<RadioButton>(ui.ChannelPage, "radioButton_Selected")[1].PerformClick();
-                Click(ui.ChannelPage, "button_Delete");
-                Open(ui, ui.MeasurementPage);
-                Assert.Equal(new[] { "SMU1", "SMU2" }, Rows<TextBoxDescriptorField>(ui.MeasurementPage, "textBox_Unit").Select(f => f.Text));
+                Ui.Open(ui.SelectTabPage, ui.ChannelPage);
+                Ui.Rows<RadioButton>(ui.ChannelPage, "radioButton_Selected")[1].PerformClick();
+                Ui.Click(ui.ChannelPage, "button_Delete");
+                Ui.Open(ui.SelectTabPage, ui.MeasurementPage);
+                Assert.Equal(new[] { "SMU1", "SMU2" }, Ui.Rows<TextBoxDescriptorField>(ui.MeasurementPage, "textBox_Unit").Select(f => f.Text));
                 Assert.Equal(2, setup.Functions.SweepScript.PrimaryScript.Ranges.Count);
             }
         }
@@ -78,7 +78,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
                 Ui.OnNextDialog(dialog =>
                 {
                     form = dialog.GetType();
-                    TextBoxNumericField[] widths = Rows<TextBoxNumericField>(dialog, "textBox_Width");
+                    TextBoxNumericField[] widths = Ui.Rows<TextBoxNumericField>(dialog, "textBox_Width");
                     rows = widths.Length;
                     shown = widths[0].Text;
                     Ui.Type(widths[1], "3m");
@@ -121,7 +121,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             bool? enabled = null;
             using (Form form = Ui.Host(ui))
             {
-                Open(ui, ui.MeasurementPage);
+                Ui.Open(ui.SelectTabPage, ui.MeasurementPage);
                 Ui.OnNextDialog(dialog =>
                 {
                     enabled = Ui.Find<Control>(dialog, "pulseSetupUI").Enabled;
@@ -130,7 +130,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
                 Profile.UserAccountControl.WriteAccess = false;
                 try
                 {
-                    Click(ui.MeasurementPage, "pulseSetupButton");
+                    Ui.Click(ui.MeasurementPage, "pulseSetupButton");
                 }
                 finally
                 {
@@ -138,25 +138,6 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
                 }
             }
             Assert.False(enabled);
-        }
-
-        // Controls of that name in the page, top to bottom.
-        private static T[] Rows<T>(Control root, string name) where T : Control
-        {
-            return root.Controls.Find(name, true).Where(c => c.Visible).OrderBy(c => c.PointToScreen(System.Drawing.Point.Empty).Y).Cast<T>().ToArray();
-        }
-
-        private static void Click(Control root, string name)
-        {
-            Ui.Find<Button>(root, name).PerformClick();
-            Application.DoEvents();
-        }
-
-        // Selects the tab as the user does; the editor leaves the previous page and refreshes this one.
-        private static void Open(MultiChannelIvSweepSetupEditorUI ui, TabPage page)
-        {
-            ui.SelectTabPage(page);
-            Application.DoEvents();
         }
     }
 }

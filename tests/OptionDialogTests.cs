@@ -13,26 +13,6 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
     /// </summary>
     public class OptionDialogTests
     {
-        /// <summary>
-        /// Shows the dialog, runs the action on it and closes it with its Close button; an error inside is
-        /// rethrown once the dialog is closed.
-        /// </summary>
-        private static void InDialog(Action show, Action<Form> action)
-        {
-            Exception error = null;
-            Ui.OnNextDialog(form =>
-            {
-                try { action(form); }
-                catch (Exception e) { error = e; }
-                finally { Ui.Find<Button>(form, "button_Close").PerformClick(); }
-            });
-            show();
-            if (error != null)
-                throw new Exception("in the dialog: " + error.Message, error);
-        }
-
-        private static string Text(Form form, string name) { return Ui.Find<Control>(form, name).Text; }
-
         [Theory]
         [InlineData(0)]
         [InlineData(2)]
@@ -44,9 +24,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             Action show = () => { editor.Refresh(); editor.ShowForm(); };
             bool rangeEnabled = true;
 
-            InDialog(show, form =>
+            Ui.InDialog(show, "button_Close", form =>
             {
-                Assert.Equal("AUTO", Text(form, "comboBox_Mode"));
+                Assert.Equal("AUTO", Ui.Text(form, "comboBox_Mode"));
                 rangeEnabled = Ui.Find<Control>(form, "comboBox_Range").Enabled;
                 Ui.Pick(Ui.Find<ComboBoxDescriptorField>(form, "comboBox_Mode"), "LIMITED");
                 Ui.Pick(Ui.Find<ComboBoxDescriptorField>(form, "comboBox_Range"), "1 uA");
@@ -57,12 +37,12 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             Assert.Equal("1 uA", monitor.RangeBoundary.Name);
             Assert.Equal(50, monitor.RangeRatingCoeff.Value);
 
-            InDialog(show, form =>
+            Ui.InDialog(show, "button_Close", form =>
             {
-                Assert.Equal("LIMITED", Text(form, "comboBox_Mode"));
-                Assert.Equal("1 uA", Text(form, "comboBox_Range"));
+                Assert.Equal("LIMITED", Ui.Text(form, "comboBox_Mode"));
+                Assert.Equal("1 uA", Ui.Text(form, "comboBox_Range"));
                 Assert.True(Ui.Find<Control>(form, "comboBox_Range").Enabled);
-                Assert.Equal("50", Text(form, "textBox_Rate"));
+                Assert.Equal("50", Ui.Text(form, "textBox_Rate"));
             });
         }
 
@@ -75,9 +55,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             SmuIvMonitorScript monitor = (SmuIvMonitorScript)setup.Functions.MonitorScript.Monitors[0];
             AdcIntegrationTimeSetupFormEditor editor = new AdcIntegrationTimeSetupFormEditor(setup.Function.Monitor, setup.Function.Adc, flag);
 
-            InDialog(editor.ShowForm, form =>
+            Ui.InDialog(editor.ShowForm, "button_Close", form =>
             {
-                Assert.Equal("HS ADC", Text(form, "comboBox_Adc"));
+                Assert.Equal("HS ADC", Ui.Text(form, "comboBox_Adc"));
                 Ui.Pick(Ui.Find<ComboBoxDescriptorField>(form, "comboBox_Adc"), "HR ADC");
                 Ui.Pick(Ui.Find<ComboBoxDescriptorField>(form, "hsModeComboBox"), "MANUAL");
                 Ui.Type(Ui.Find<TextBoxNumericField>(form, "hsFactorTextBox"), "3");
@@ -86,11 +66,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             Assert.Equal("MANUAL", setup.Function.Adc.HsAdc.Mode.Name);
             Assert.Equal(3, setup.Function.Adc.HsAdc.Manual.Coeff.Value);
 
-            InDialog(editor.ShowForm, form =>
+            Ui.InDialog(editor.ShowForm, "button_Close", form =>
             {
-                Assert.Equal("HR ADC", Text(form, "comboBox_Adc"));
-                Assert.Equal("MANUAL", Text(form, "hsModeComboBox"));
-                Assert.Equal("3", Text(form, "hsFactorTextBox"));
+                Assert.Equal("HR ADC", Ui.Text(form, "comboBox_Adc"));
+                Assert.Equal("MANUAL", Ui.Text(form, "hsModeComboBox"));
+                Assert.Equal("3", Ui.Text(form, "hsFactorTextBox"));
             });
         }
 
@@ -100,10 +80,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             MultiChannelIvSweepTestSetup setup = new MultiChannelIvSweepTestSetup();
             AdcIntegrationTimeSetupFormEditor editor = new AdcIntegrationTimeSetupFormEditor(setup.Function.Monitor, setup.Function.Adc, setup.Function.Pulse, 0);
 
-            InDialog(editor.ShowPulsedForm, form => Ui.Type(Ui.Find<TextBoxNumericField>(form, "textBox_Count"), "4"));
+            Ui.InDialog(editor.ShowPulsedForm, "button_Close", form => Ui.Type(Ui.Find<TextBoxNumericField>(form, "textBox_Count"), "4"));
             Assert.Equal(4, setup.Function.Pulse.PulseAveragingCount.Value);
 
-            InDialog(editor.ShowPulsedForm, form => Assert.Equal("4", Text(form, "textBox_Count")));
+            Ui.InDialog(editor.ShowPulsedForm, "button_Close", form => Assert.Equal("4", Ui.Text(form, "textBox_Count")));
         }
 
         [Theory]
@@ -117,9 +97,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             AdvancedSetupFormEditor editor = new AdvancedSetupFormEditor(f.Wait, f.Port, f.SelectorRelay, f.Sweep.Primary, flag);
             Action show = () => { editor.Refresh(); editor.ShowForm(); };
 
-            InDialog(show, form =>
+            Ui.InDialog(show, "button_Close", form =>
             {
-                Assert.Equal("OFF", Text(form, "comboBox_SmuFilter"));
+                Assert.Equal("OFF", Ui.Text(form, "comboBox_SmuFilter"));
                 Ui.Pick(Ui.Find<ComboBoxDescriptorField>(form, "comboBox_SmuFilter"), "ON");
                 Ui.Type(Ui.Find<TextBoxNumericField>(form, "outputFactorTextBox"), "2");
                 Ui.Pick(Ui.Find<ComboBoxDescriptorField>(form, "biasHoldComboBox"), "ON");
@@ -128,11 +108,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             Assert.Equal(2, f.Wait.SourceCoeff.Value);
             Assert.Equal("ON", f.Sweep.Primary.BiasRetention.Name);
 
-            InDialog(show, form =>
+            Ui.InDialog(show, "button_Close", form =>
             {
-                Assert.Equal("ON", Text(form, "comboBox_SmuFilter"));
-                Assert.Equal("2", Text(form, "outputFactorTextBox"));
-                Assert.Equal("ON", Text(form, "biasHoldComboBox"));
+                Assert.Equal("ON", Ui.Text(form, "comboBox_SmuFilter"));
+                Assert.Equal("2", Ui.Text(form, "outputFactorTextBox"));
+                Assert.Equal("ON", Ui.Text(form, "biasHoldComboBox"));
             });
         }
 
@@ -149,12 +129,12 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             advanced.Refresh();
             advanced.SetReadOnly();
             bool enabled = true;
-            InDialog(advanced.ShowForm, form => enabled = Ui.Find<Control>(form, "comboBox_Resister").Enabled || Ui.Find<Control>(form, "outputFactorTextBox").Enabled);
+            Ui.InDialog(advanced.ShowForm, "button_Close", form => enabled = Ui.Find<Control>(form, "comboBox_Resister").Enabled || Ui.Find<Control>(form, "outputFactorTextBox").Enabled);
             Assert.False(enabled);
 
             AdcIntegrationTimeSetupFormEditor adc = new AdcIntegrationTimeSetupFormEditor(f.Monitor, f.Adc, 0);
             adc.LockUI();
-            InDialog(adc.ShowForm, form => enabled = Ui.Find<Control>(form, "comboBox_Adc").Enabled || Ui.Find<Control>(form, "hrFactorTextBox").Enabled);
+            Ui.InDialog(adc.ShowForm, "button_Close", form => enabled = Ui.Find<Control>(form, "comboBox_Adc").Enabled || Ui.Find<Control>(form, "hrFactorTextBox").Enabled);
             Assert.False(enabled);
         }
     }

@@ -16,26 +16,6 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
     /// </summary>
     public class SpguDialogTests
     {
-        /// <summary>
-        /// Shows the dialog, runs the action on it and closes it with the named Close button; an error inside is
-        /// rethrown once the dialog is closed.
-        /// </summary>
-        private static void InDialog(Action show, string close, Action<Form> action)
-        {
-            Exception error = null;
-            Ui.OnNextDialog(form =>
-            {
-                try { action(form); }
-                catch (Exception e) { error = e; }
-                finally { Ui.Find<Button>(form, close).PerformClick(); }
-            });
-            show();
-            if (error != null)
-                throw new Exception("in the dialog: " + error.Message, error);
-        }
-
-        private static string Text(Form form, string name) { return Ui.Find<Control>(form, name).Text; }
-
         private static TextBoxNumericField Numeric(Form form, string name) { return Ui.Find<TextBoxNumericField>(form, name); }
 
         /// <summary>Types into a plain text box and leaves it, as a user does, so that it commits.</summary>
@@ -72,11 +52,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             IMultiChannelSpguScript spgu = new SpguControlTestSetup().Function.Spgu;
             SpguPulseSetupFormEditor editor = new SpguPulseSetupFormEditor(spgu);
 
-            InDialog(editor.ShowForm, "close_button", form =>
+            Ui.InDialog(editor.ShowForm, "close_button", form =>
             {
-                Assert.Equal("SPGU1", Text(form, "textBox_Unit"));
-                Assert.Equal("10 us", Text(form, "textBoxNumericField_Period"));
-                Assert.Equal("1 us", Text(form, "textBox_PrimaryWidth"));
+                Assert.Equal("SPGU1", Ui.Text(form, "textBox_Unit"));
+                Assert.Equal("10 us", Ui.Text(form, "textBoxNumericField_Period"));
+                Assert.Equal("1 us", Ui.Text(form, "textBox_PrimaryWidth"));
                 SpguPulsePreview preview = Ui.Find<SpguPulsePreview>(form, "spguPulsePreview");
                 // A quarter of the way across (half a period) the 1 us pulse is over; after the edits it is on.
                 Assert.False(DrawsPulseAt(preview, 10e-6, 20e-6, 2, 2));
@@ -91,10 +71,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             Assert.Equal(12e-6, pulse.Primary.Width.Value, 12);
             Assert.Equal(2, pulse.Primary.Peak.Value);
 
-            InDialog(editor.ShowForm, "close_button", form =>
+            Ui.InDialog(editor.ShowForm, "close_button", form =>
             {
-                Assert.Equal("20 us", Text(form, "textBoxNumericField_Period"));
-                Assert.Equal("12 us", Text(form, "textBox_PrimaryWidth"));
+                Assert.Equal("20 us", Ui.Text(form, "textBoxNumericField_Period"));
+                Assert.Equal("12 us", Ui.Text(form, "textBox_PrimaryWidth"));
             });
         }
 
@@ -104,9 +84,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             IMultiChannelSpguScript spgu = new SpguControlTestSetup().Function.Spgu;
             SpguPulseSwitchSetupFormEditor editor = new SpguPulseSwitchSetupFormEditor(spgu.Pulse);
 
-            InDialog(editor.ShowForm, "button_Close", form =>
+            Ui.InDialog(editor.ShowForm, "button_Close", form =>
             {
-                Assert.Equal("OFF", Text(form, "comboBoxDescriptorField_Mode"));
+                Assert.Equal("OFF", Ui.Text(form, "comboBoxDescriptorField_Mode"));
                 Assert.False(Ui.Find<Control>(form, "textBoxNumericField_Width").Enabled);
                 Ui.Pick(Ui.Find<ComboBoxDescriptorField>(form, "comboBoxDescriptorField_Mode"), "ON");
                 Ui.Type(Numeric(form, "textBoxNumericField_Width"), "2us");
@@ -115,11 +95,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             Assert.Equal("ON", pulseSwitch.Mode.Name);
             Assert.Equal(2e-6, pulseSwitch.Width.Value, 12);
 
-            InDialog(editor.ShowForm, "button_Close", form =>
+            Ui.InDialog(editor.ShowForm, "button_Close", form =>
             {
-                Assert.Equal("ON", Text(form, "comboBoxDescriptorField_Mode"));
+                Assert.Equal("ON", Ui.Text(form, "comboBoxDescriptorField_Mode"));
                 Assert.True(Ui.Find<Control>(form, "textBoxNumericField_Width").Enabled);
-                Assert.Equal("2 us", Text(form, "textBoxNumericField_Width"));
+                Assert.Equal("2 us", Ui.Text(form, "textBoxNumericField_Width"));
             });
         }
 
@@ -129,15 +109,15 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             IMultiChannelSpguScript spgu = new SpguControlTestSetup().Function.Spgu;
             SpguLoadSetupFormEditor editor = new SpguLoadSetupFormEditor(spgu.Load);
 
-            InDialog(editor.ShowForm, "button_Close", form =>
+            Ui.InDialog(editor.ShowForm, "button_Close", form =>
             {
-                Assert.Equal("VP1", Text(form, "textBoxStringField_VName"));
-                Assert.Equal("50 ohm", Text(form, "textBoxNumericField_Load"));
+                Assert.Equal("VP1", Ui.Text(form, "textBoxStringField_VName"));
+                Assert.Equal("50 ohm", Ui.Text(form, "textBoxNumericField_Load"));
                 Ui.Type(Numeric(form, "textBoxNumericField_Load"), "100");
             });
             Assert.Equal(100, spgu.Load.Sequence[0].Load.Value);
 
-            InDialog(editor.ShowForm, "button_Close", form => Assert.Equal("100 ohm", Text(form, "textBoxNumericField_Load")));
+            Ui.InDialog(editor.ShowForm, "button_Close", form => Assert.Equal("100 ohm", Ui.Text(form, "textBoxNumericField_Load")));
         }
 
         [Fact]
@@ -146,14 +126,14 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             IMultiChannelSpguScript spgu = new SpguControlTestSetup().Function.Spgu;
             SpguOutputImpedanceSetupFormEditor editor = new SpguOutputImpedanceSetupFormEditor(spgu.OutputImpedance);
 
-            InDialog(editor.ShowForm, "button_Close", form =>
+            Ui.InDialog(editor.ShowForm, "button_Close", form =>
             {
-                Assert.Equal("50 ohm", Text(form, "comboBoxDescriptorField_Impedance"));
+                Assert.Equal("50 ohm", Ui.Text(form, "comboBoxDescriptorField_Impedance"));
                 Ui.Pick(Ui.Find<ComboBoxDescriptorField>(form, "comboBoxDescriptorField_Impedance"), "HIGH-Z");
             });
             Assert.Equal("HIGH-Z", spgu.OutputImpedance.Sequence[0].Impedance.Name);
 
-            InDialog(editor.ShowForm, "button_Close", form => Assert.Equal("HIGH-Z", Text(form, "comboBoxDescriptorField_Impedance")));
+            Ui.InDialog(editor.ShowForm, "button_Close", form => Assert.Equal("HIGH-Z", Ui.Text(form, "comboBoxDescriptorField_Impedance")));
         }
 
         [Fact]
@@ -165,7 +145,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             IMultiChannelSpguScript spgu = setup.Function.Spgu;
             SpguAlwgSetupFormEditor editor = new SpguAlwgSetupFormEditor(spgu);
 
-            InDialog(editor.ShowForm, "close_button", form =>
+            Ui.InDialog(editor.ShowForm, "close_button", form =>
             {
                 Assert.True(Ui.Find<RadioButton>(form, "radioButton_Continuous").Checked);
                 Assert.False(Ui.Find<Control>(form, "textBoxNumericField_Count").Enabled);
@@ -175,11 +155,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             Assert.Same(spgu.RunControl.Burst, spgu.RunControl.Effective);
             Assert.Equal(3, spgu.RunControl.Burst.Count.Value);
 
-            InDialog(editor.ShowForm, "close_button", form =>
+            Ui.InDialog(editor.ShowForm, "close_button", form =>
             {
                 Assert.True(Ui.Find<RadioButton>(form, "radioButton_Burst").Checked);
                 Assert.True(Ui.Find<Control>(form, "textBoxNumericField_Count").Enabled);
-                Assert.Equal("3", Text(form, "textBoxNumericField_Count"));
+                Assert.Equal("3", Ui.Text(form, "textBoxNumericField_Count"));
             });
         }
 
@@ -196,9 +176,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             IMultiChannelSpguScript spgu = setup.Function.Spgu;
             SpguAlwgSetupFormEditor editor = new SpguAlwgSetupFormEditor(spgu);
             Action<Form, Action<Form>> inEditor = (dialog, action) =>
-                InDialog(Ui.Find<Button>(dialog, "editorButton").PerformClick, "button_Close", action);
+                Ui.InDialog(Ui.Find<Button>(dialog, "editorButton").PerformClick, "button_Close", action);
 
-            InDialog(editor.ShowForm, "close_button", dialog => inEditor(dialog, form =>
+            Ui.InDialog(editor.ShowForm, "close_button", dialog => inEditor(dialog, form =>
             {
                 Assert.Equal(new[] { "VP1" }, Ui.Find<ListBox>(form, "listBox_Channels").Items.Cast<string>());
                 Ui.Find<Button>(form, "button_AddPattern").PerformClick();
@@ -211,10 +191,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             Assert.Equal(new[] { 0.0, 1, 0 }, data.PatternList[0].Voltages);
             Assert.Equal(new[] { "Pattern1" }, data.PatternSequenceList[0].PatternNames);
 
-            InDialog(editor.ShowForm, "close_button", dialog => inEditor(dialog, form =>
+            Ui.InDialog(editor.ShowForm, "close_button", dialog => inEditor(dialog, form =>
             {
-                Assert.Equal("Pattern1", Text(form, "textBox_PatternName"));
-                Assert.Equal("Pattern1", Text(form, "textBox_Sequence"));
+                Assert.Equal("Pattern1", Ui.Text(form, "textBox_PatternName"));
+                Assert.Equal("Pattern1", Ui.Text(form, "textBox_Sequence"));
             }));
         }
     }
