@@ -90,11 +90,7 @@ namespace Agilent.B1500.Analysis.Operation
         // The application's item list: a picked item's name is inserted into the step count expression.
         public void SetItemizer(IItemizer itemizer)
         {
-            if (this.itemizer != null)
-                this.itemizer.ItemSelected -= Itemizer_ItemSelected;
-            this.itemizer = itemizer;
-            if (this.itemizer != null)
-                this.itemizer.ItemSelected += Itemizer_ItemSelected;
+            this.itemizer = Itemizing.Rebind(this.itemizer, itemizer, Itemizer_ItemSelected);
         }
 
         public void SetMessenger(IMessenger messenger)
@@ -126,10 +122,10 @@ namespace Agilent.B1500.Analysis.Operation
 
         private void Itemizer_ItemSelected(object sender, EventArgs e)
         {
-            object[] items = itemizer.SelectedItems;
-            if (!var2StepScriptBox.Focused || items == null || items.Length == 0 || items[0] == null)
+            string picked = Itemizing.PickedName(itemizer);
+            if (!var2StepScriptBox.Focused || picked == null)
                 return;
-            var2StepScriptBox.SelectedText = items[0].ToString();
+            var2StepScriptBox.SelectedText = picked;
         }
 
         // Reports the edit menu of the focused field.

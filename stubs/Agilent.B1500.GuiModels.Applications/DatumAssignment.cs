@@ -53,11 +53,7 @@ namespace Agilent.B1500.GuiModels.Applications
 
         public void SetItemizer(IItemizer itemizer)
         {
-            if (this.itemizer != null)
-                this.itemizer.ItemSelected -= Itemizer_ItemSelected;
-            this.itemizer = itemizer;
-            if (this.itemizer != null)
-                this.itemizer.ItemSelected += Itemizer_ItemSelected;
+            this.itemizer = Itemizing.Rebind(this.itemizer, itemizer, Itemizer_ItemSelected);
         }
 
         // Points the editor at (a new instance of) the external-variable setup.
@@ -100,14 +96,8 @@ namespace Agilent.B1500.GuiModels.Applications
             grid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             grid.TabIndex = 0;
 
-            Button close = new Button();
-            close.Name = "closeButton";
-            close.Text = "Close";
+            Button close = DialogButton.Create("closeButton", "Close", new Point(312, 284), 1);
             close.DialogResult = DialogResult.OK;
-            close.Size = new Size(80, 26);
-            close.Location = new Point(312, 284);
-            close.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            close.TabIndex = 1;
 
             f.Controls.Add(grid);
             f.Controls.Add(close);
@@ -121,9 +111,9 @@ namespace Agilent.B1500.GuiModels.Applications
         {
             if (form == null || !form.Visible || grid == null || itemizer == null)
                 return;
-            object[] items = itemizer.SelectedItems;
+            string picked = Itemizing.PickedName(itemizer);
             GridItem selected = grid.SelectedGridItem;
-            if (items == null || items.Length == 0 || items[0] == null || selected == null)
+            if (picked == null || selected == null)
                 return;
             PropertyDescriptor property = selected.PropertyDescriptor;
             if (property == null || property.IsReadOnly || property.PropertyType != typeof(string))
@@ -132,7 +122,7 @@ namespace Agilent.B1500.GuiModels.Applications
                 ? selected.Parent.Value : externalSetup;
             try
             {
-                property.SetValue(component, items[0].ToString());
+                property.SetValue(component, picked);
             }
             catch (Exception ex)
             {

@@ -42,14 +42,8 @@ namespace Agilent.B1500.GuiModels.Applications
             descriptionBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             descriptionBox.TabIndex = 1;
 
-            okButton = new Button();
-            okButton.Name = "okButton";
-            okButton.Text = "OK";
+            okButton = DialogButton.Create("okButton", "OK", new Point(328, 244), 0);
             okButton.DialogResult = DialogResult.OK;
-            okButton.Size = new Size(80, 26);
-            okButton.Location = new Point(328, 244);
-            okButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            okButton.TabIndex = 0;
 
             Controls.Add(titleLabel);
             Controls.Add(descriptionBox);
@@ -82,6 +76,22 @@ namespace Agilent.B1500.GuiModels.Applications
                 descriptionBox.Text = text.Replace("\r\n", "\n").Replace("\n", "\r\n");
                 descriptionBox.Select(0, 0);
             }
+        }
+    }
+
+    // The 80 x 26 push button kept at the bottom right of the small dialogs and pop-ups.
+    internal static class DialogButton
+    {
+        public static Button Create(string name, string text, Point location, int tabIndex)
+        {
+            Button button = new Button();
+            button.Name = name;
+            button.Text = text;
+            button.Size = new Size(80, 26);
+            button.Location = location;
+            button.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            button.TabIndex = tabIndex;
+            return button;
         }
     }
 }

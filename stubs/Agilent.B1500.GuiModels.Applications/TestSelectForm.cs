@@ -31,14 +31,8 @@ namespace Agilent.B1500.GuiModels.Applications
             descriptionLabel.AutoEllipsis = true;
             descriptionLabel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 
-            selectButton = new Button();
-            selectButton.Name = "selectButton";
-            selectButton.Text = "Select";
+            selectButton = DialogButton.Create("selectButton", "Select", new Point(154, 64), 0);
             selectButton.BackColor = SystemColors.Control;
-            selectButton.Size = new Size(80, 26);
-            selectButton.Location = new Point(154, 64);
-            selectButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            selectButton.TabIndex = 0;
             // The pop-up has done its job once a test is selected, so it hides itself (subscribed
             // before the selector's handler, so it hides first).
             selectButton.Click += delegate { Hide(); };

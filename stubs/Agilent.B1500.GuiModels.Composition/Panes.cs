@@ -29,31 +29,10 @@ namespace Agilent.B1500.GuiModels.Composition
     // operations are currently possible.
     public class ParamCollectionEditPane : ParamEditPane
     {
-        private bool addEnabled = true, deleteEnabled = true, upEnabled = true, downEnabled = true;
-
-        public virtual bool Add_Enabled
-        {
-            get { return addEnabled; }
-            set { addEnabled = value; }
-        }
-
-        public virtual bool Delete_Enabled
-        {
-            get { return deleteEnabled; }
-            set { deleteEnabled = value; }
-        }
-
-        public virtual bool Up_Enabled
-        {
-            get { return upEnabled; }
-            set { upEnabled = value; }
-        }
-
-        public virtual bool Down_Enabled
-        {
-            get { return downEnabled; }
-            set { downEnabled = value; }
-        }
+        public virtual bool Add_Enabled { get; set; } = true;
+        public virtual bool Delete_Enabled { get; set; } = true;
+        public virtual bool Up_Enabled { get; set; } = true;
+        public virtual bool Down_Enabled { get; set; } = true;
     }
 
     // A titled list pane: caption, basepanel, and Add / Delete / Up / Down buttons at the top of

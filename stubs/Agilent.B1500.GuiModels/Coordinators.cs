@@ -175,9 +175,9 @@ namespace Agilent.B1500.GuiModels
 
         private void Itemizer_ItemSelected(object sender, EventArgs e)
         {
-            object[] items = Itemizer.SelectedItems;
-            if (items != null && items.Length > 0 && items[0] != null)
-                OnItemPicked(items[0].ToString());
+            string picked = Itemizing.PickedName(Itemizer);
+            if (picked != null)
+                OnItemPicked(picked);
         }
 
         // Called with the name of the item picked in the itemizer while the field is active.
@@ -189,16 +189,35 @@ namespace Agilent.B1500.GuiModels
             try { Messenger.Notify(exception); }
             catch (Exception) { }
         }
+
+        // Moves the change handler from the old proxy (if any) to the new one (if any); returns the new one.
+        internal static TProxy Rebind<TProxy>(TProxy old, TProxy value, EventHandler handler)
+            where TProxy : class, IFieldProxyEvents
+        {
+            if (old != null)
+            {
+                old.ValueChanged -= handler;
+                old.CandidatesChanged -= handler;
+            }
+            if (value != null)
+            {
+                value.ValueChanged += handler;
+                value.CandidatesChanged += handler;
+            }
+            return value;
+        }
     }
 
     // ---------------- text box coordinators ----------------
 
     // The protocol shared by the text box fields: commit the typed text on Validating, Enter key,
     // itemizer pick, keypad close and ValidateField(); then re-read the proxy so the field shows what
-    // the model holds. Model exceptions go to the messenger.
-    internal abstract class TextBoxFieldCoordinator : FieldCoordinator, ITextFieldCoordinator, IKeypadCoordinator
+    // the model holds. Model exceptions go to the messenger. The field follows the proxy's change events.
+    internal abstract class TextBoxFieldCoordinator<TProxy> : FieldCoordinator, ITextFieldCoordinator, IKeypadCoordinator
+        where TProxy : class, IFieldProxyEvents
     {
         protected readonly TextBoxField field;
+        protected TProxy proxy;
         private NumericKeyPad keypad;
         private bool enabledByCaller = true;
         private bool valueShown = true;
@@ -213,11 +232,18 @@ namespace Agilent.B1500.GuiModels
             this.field.CommitRequested += delegate { Commit(); };
             this.field.ItemSelected += delegate { Commit(); };
             this.field.KeypadButtonClick += delegate { RunKeypad(); };
-            this.field.Disposed += delegate { ReleaseProxy(); };
+            this.field.Disposed += delegate { proxy = Rebind(proxy, null, ProxyChanged); };
         }
 
-        // Unsubscribes from the proxy (the field is gone).
-        protected abstract void ReleaseProxy();
+        public TProxy Proxy
+        {
+            get { return proxy; }
+            set
+            {
+                proxy = Rebind(proxy, value, ProxyChanged);
+                Refresh();
+            }
+        }
 
         public event EventHandler ValueChanged;
         public event EventHandler KeypadOpen;
@@ -246,8 +272,6 @@ namespace Agilent.B1500.GuiModels
             if (keypad != null) this.keypad = keypad;
         }
 
-        protected abstract bool HasProxy { get; }
-
         // Reads the text to show; shown = false blanks and disables the field (invalid value).
         protected abstract string ReadText(out bool shown);
 
@@ -261,7 +285,7 @@ namespace Agilent.B1500.GuiModels
         public void Refresh()
         {
             if (this.field.IsDisposed) return;
-            if (!HasProxy)
+            if (proxy == null)
             {
                 shownText = null;
                 return;
@@ -290,7 +314,7 @@ namespace Agilent.B1500.GuiModels
         // Commits the field text if it was edited since the last refresh.
         public void Commit()
         {
-            if (!HasProxy || this.field.ReadOnly || !this.field.Control.Enabled) return;
+            if (proxy == null || this.field.ReadOnly || !this.field.Control.Enabled) return;
             string text = this.field.Text;
             if (text == shownText) return;
             bool written = false;
@@ -340,43 +364,9 @@ namespace Agilent.B1500.GuiModels
     }
 
     // Numeric field: "1.5", "1.5m", "-2e-3", "10 uA" go to SetValue; other text goes to SetScript.
-    internal sealed class NumericTextFieldCoordinator : TextBoxFieldCoordinator, INumericTextFieldCoordinator
+    internal sealed class NumericTextFieldCoordinator : TextBoxFieldCoordinator<INumericProxy>, INumericTextFieldCoordinator
     {
-        private INumericProxy proxy;
-
         public NumericTextFieldCoordinator(TextBoxNumericField field) : base(field) { }
-
-        public INumericProxy Proxy
-        {
-            get { return proxy; }
-            set
-            {
-                if (proxy != null)
-                {
-                    proxy.ValueChanged -= ProxyChanged;
-                    proxy.CandidatesChanged -= ProxyChanged;
-                }
-                proxy = value;
-                if (proxy != null)
-                {
-                    proxy.ValueChanged += ProxyChanged;
-                    proxy.CandidatesChanged += ProxyChanged;
-                }
-                Refresh();
-            }
-        }
-
-        protected override void ReleaseProxy()
-        {
-            if (proxy != null)
-            {
-                proxy.ValueChanged -= ProxyChanged;
-                proxy.CandidatesChanged -= ProxyChanged;
-            }
-            proxy = null;
-        }
-
-        protected override bool HasProxy { get { return proxy != null; } }
 
         protected override string ReadText(out bool shown)
         {
@@ -438,43 +428,9 @@ namespace Agilent.B1500.GuiModels
     }
 
     // Descriptor text field: a candidate name goes to SetValue, other text to SetScript (if supported).
-    internal sealed class DescriptorTextFieldCoordinator : TextBoxFieldCoordinator, IDescriptorFieldCoordinator
+    internal sealed class DescriptorTextFieldCoordinator : TextBoxFieldCoordinator<IDescriptorProxy>, IDescriptorFieldCoordinator
     {
-        private IDescriptorProxy proxy;
-
         public DescriptorTextFieldCoordinator(TextBoxDescriptorField field) : base(field) { }
-
-        public IDescriptorProxy Proxy
-        {
-            get { return proxy; }
-            set
-            {
-                if (proxy != null)
-                {
-                    proxy.ValueChanged -= ProxyChanged;
-                    proxy.CandidatesChanged -= ProxyChanged;
-                }
-                proxy = value;
-                if (proxy != null)
-                {
-                    proxy.ValueChanged += ProxyChanged;
-                    proxy.CandidatesChanged += ProxyChanged;
-                }
-                Refresh();
-            }
-        }
-
-        protected override void ReleaseProxy()
-        {
-            if (proxy != null)
-            {
-                proxy.ValueChanged -= ProxyChanged;
-                proxy.CandidatesChanged -= ProxyChanged;
-            }
-            proxy = null;
-        }
-
-        protected override bool HasProxy { get { return proxy != null; } }
 
         protected override string ReadText(out bool shown)
         {
@@ -497,43 +453,9 @@ namespace Agilent.B1500.GuiModels
     }
 
     // String field: the text goes to SetValue as typed.
-    internal sealed class StringTextFieldCoordinator : TextBoxFieldCoordinator, IStringTextFieldWithKeypadCoordinator
+    internal sealed class StringTextFieldCoordinator : TextBoxFieldCoordinator<IStringProxy>, IStringTextFieldWithKeypadCoordinator
     {
-        private IStringProxy proxy;
-
         public StringTextFieldCoordinator(TextBoxField field) : base(field) { }
-
-        public IStringProxy Proxy
-        {
-            get { return proxy; }
-            set
-            {
-                if (proxy != null)
-                {
-                    proxy.ValueChanged -= ProxyChanged;
-                    proxy.CandidatesChanged -= ProxyChanged;
-                }
-                proxy = value;
-                if (proxy != null)
-                {
-                    proxy.ValueChanged += ProxyChanged;
-                    proxy.CandidatesChanged += ProxyChanged;
-                }
-                Refresh();
-            }
-        }
-
-        protected override void ReleaseProxy()
-        {
-            if (proxy != null)
-            {
-                proxy.ValueChanged -= ProxyChanged;
-                proxy.CandidatesChanged -= ProxyChanged;
-            }
-            proxy = null;
-        }
-
-        protected override bool HasProxy { get { return proxy != null; } }
 
         protected override string ReadText(out bool shown)
         {
@@ -556,34 +478,9 @@ namespace Agilent.B1500.GuiModels
     }
 
     // Vector field: the field text is the vector's script.
-    internal sealed class VectorTextFieldCoordinator : TextBoxFieldCoordinator, IVectorFieldCoordinator
+    internal sealed class VectorTextFieldCoordinator : TextBoxFieldCoordinator<IVectorProxy>, IVectorFieldCoordinator
     {
-        private IVectorProxy proxy;
-
         public VectorTextFieldCoordinator(TextBoxVectorField field) : base(field) { }
-
-        public IVectorProxy Proxy
-        {
-            get { return proxy; }
-            set
-            {
-                if (proxy != null) proxy.ValueChanged -= ProxyChanged;
-                proxy = value;
-                if (proxy != null) proxy.ValueChanged += ProxyChanged;
-                Refresh();
-            }
-        }
-
-        protected override void ReleaseProxy()
-        {
-            if (proxy != null)
-            {
-                proxy.ValueChanged -= ProxyChanged;
-            }
-            proxy = null;
-        }
-
-        protected override bool HasProxy { get { return proxy != null; } }
 
         // The script, or without one the values of the table, comma-separated (the field is the
         // only place the list can be seen and typed, as the framework's grid is not stood in for).
@@ -701,15 +598,7 @@ namespace Agilent.B1500.GuiModels
             {
                 if (e.KeyCode == Keys.Enter && !this.field.SelectionOnly) CommitText();
             };
-            this.field.Disposed += delegate
-            {
-                if (proxy != null)
-                {
-                    proxy.ValueChanged -= ProxyChanged;
-                    proxy.CandidatesChanged -= ProxyChanged;
-                }
-                proxy = null;
-            };
+            this.field.Disposed += delegate { proxy = Rebind(proxy, null, ProxyChanged); };
         }
 
         public event EventHandler ValueChanged;
@@ -719,17 +608,7 @@ namespace Agilent.B1500.GuiModels
             get { return proxy; }
             set
             {
-                if (proxy != null)
-                {
-                    proxy.ValueChanged -= ProxyChanged;
-                    proxy.CandidatesChanged -= ProxyChanged;
-                }
-                proxy = value;
-                if (proxy != null)
-                {
-                    proxy.ValueChanged += ProxyChanged;
-                    proxy.CandidatesChanged += ProxyChanged;
-                }
+                proxy = Rebind(proxy, value, ProxyChanged);
                 binding = true;
                 try { Refresh(); }
                 finally { binding = false; }

@@ -170,9 +170,9 @@ namespace Agilent.B1500.GuiModels
 
         private void Itemizer_ItemSelected(object sender, EventArgs e)
         {
-            object[] items = itemizer.SelectedItems;
-            if (items != null && items.Length > 0 && items[0] != null)
-                editBox.SelectedText = items[0].ToString();
+            string picked = Itemizing.PickedName(itemizer);
+            if (picked != null)
+                editBox.SelectedText = picked;
         }
 
         public void Dispose()

@@ -29,6 +29,29 @@ namespace Agilent.B1500.GuiModels
         void SetMessenger(IMessenger messenger);
     }
 
+    // What the listeners of an itemizer share.
+    public static class Itemizing
+    {
+        // Moves the listener from the old itemizer (if any) to the new one (if any); returns the new one.
+        public static IItemizer Rebind(IItemizer old, IItemizer value, EventHandler handler)
+        {
+            if (old != null)
+                old.ItemSelected -= handler;
+            if (value != null)
+                value.ItemSelected += handler;
+            return value;
+        }
+
+        // The name of the first item picked, or null if none.
+        public static string PickedName(IItemizer itemizer)
+        {
+            object[] items = itemizer.SelectedItems;
+            if (items == null || items.Length == 0 || items[0] == null)
+                return null;
+            return items[0].ToString();
+        }
+    }
+
     // A null itemizer: nothing is ever selected and ItemSelected never fires.
     public class ItemizerBase : IItemizer
     {

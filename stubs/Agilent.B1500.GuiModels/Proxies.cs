@@ -35,12 +35,87 @@ namespace Agilent.B1500.GuiModels
         }
     }
 
-    // ---------------- numeric ----------------
-
-    public interface INumericProxy
+    // The change events a field coordinator listens to.
+    public interface IFieldProxyEvents
     {
         event EventHandler ValueChanged;
         event EventHandler CandidatesChanged;
+    }
+
+    // A value with an optional script and candidates, read and written through delegates (numeric,
+    // descriptor and string proxies). A null setter makes the value read-only, a null script pair means
+    // scripts are not accepted, a null enumerator means no candidates; the subclass says what a missing
+    // value or candidate list reads as.
+    public abstract class ScriptedValueProxy<TValue, TCandidates> : ProxyBase
+        where TValue : class
+        where TCandidates : class
+    {
+        public delegate void SetValueMethod(TValue value);
+        public delegate TValue GetValueMethod();
+        public delegate void SetScriptMethod(string script);
+        public delegate string GetScriptMethod();
+        public delegate TCandidates EnumeratingMethod();
+
+        private readonly SetValueMethod setValue;
+        private readonly GetValueMethod getValue;
+        private readonly SetScriptMethod setScript;
+        private readonly GetScriptMethod getScript;
+        private readonly EnumeratingMethod enumerating;
+
+        protected ScriptedValueProxy(SetValueMethod setValue, GetValueMethod getValue, SetScriptMethod setScript,
+            GetScriptMethod getScript, EnumeratingMethod enumerating)
+        {
+            this.setValue = setValue;
+            this.getValue = getValue;
+            this.setScript = setScript;
+            this.getScript = getScript;
+            this.enumerating = enumerating;
+        }
+
+        public bool CanSetValue { get { return setValue != null; } }
+        public bool CanSetScript { get { return setScript != null; } }
+
+        // What a missing value reads as (null unless the subclass says otherwise).
+        protected virtual TValue MissingValue() { return null; }
+
+        // What a missing candidate list reads as.
+        protected abstract TCandidates NoCandidates();
+
+        public TValue GetValue()
+        {
+            TValue value = getValue != null ? getValue() : null;
+            return value ?? MissingValue();
+        }
+
+        public void SetValue(TValue value)
+        {
+            if (setValue != null) setValue(value);
+        }
+
+        public string GetScript()
+        {
+            return getScript != null ? getScript() : null;
+        }
+
+        public void SetScript(string script)
+        {
+            if (setScript != null) setScript(script);
+        }
+
+        public TCandidates GetCandidates()
+        {
+            TCandidates candidates = enumerating != null ? enumerating() : null;
+            return candidates ?? NoCandidates();
+        }
+
+        public void AssertValueChange() { RaiseValueChanged(); }
+        public void AssertCandidatesChange() { RaiseCandidatesChanged(); }
+    }
+
+    // ---------------- numeric ----------------
+
+    public interface INumericProxy : IFieldProxyEvents
+    {
         IQualifiedDouble GetValue();
         void SetValue(IQualifiedDouble value);
         string GetScript();
@@ -58,84 +133,41 @@ namespace Agilent.B1500.GuiModels
     }
 
     // A numeric value with an optional script (variable / expression), candidates and unit.
-    // A null setter makes the value read-only, a null script pair means scripts are not accepted,
-    // a null enumerator means no candidates, a null unit getter means no unit.
-    public class NumericProxy : ProxyBase, INumericProxy, INumericProxyManip
+    // A missing value reads as invalid, missing candidates as none, a null unit getter means no unit.
+    public class NumericProxy : ScriptedValueProxy<IQualifiedDouble, IQualifiedDouble[]>, INumericProxy, INumericProxyManip
     {
-        public delegate void SetValueMethod(IQualifiedDouble value);
-        public delegate IQualifiedDouble GetValueMethod();
-        public delegate void SetScriptMethod(string script);
-        public delegate string GetScriptMethod();
-        public delegate IQualifiedDouble[] EnumeratingMethod();
         public delegate string GettingUnitMethod();
 
-        private readonly SetValueMethod setValue;
-        private readonly GetValueMethod getValue;
-        private readonly SetScriptMethod setScript;
-        private readonly GetScriptMethod getScript;
-        private readonly EnumeratingMethod enumerating;
         private readonly GettingUnitMethod getUnit;
 
         // A dummy proxy: an invalid value, nothing settable.
-        public NumericProxy() { }
+        public NumericProxy() : base(null, null, null, null, null) { }
 
         public NumericProxy(SetValueMethod setValue, GetValueMethod getValue, SetScriptMethod setScript,
             GetScriptMethod getScript, EnumeratingMethod enumerating = null, GettingUnitMethod getUntil = null)
+            : base(setValue, getValue, setScript, getScript, enumerating)
         {
-            this.setValue = setValue;
-            this.getValue = getValue;
-            this.setScript = setScript;
-            this.getScript = getScript;
-            this.enumerating = enumerating;
             this.getUnit = getUntil;
         }
 
-        public bool CanSetValue { get { return setValue != null; } }
-        public bool CanSetScript { get { return setScript != null; } }
-
-        public IQualifiedDouble GetValue()
+        protected override IQualifiedDouble MissingValue()
         {
-            IQualifiedDouble value = getValue != null ? getValue() : null;
-            return value ?? new QualifiedDouble(0, 0, 0, new InvalidValidityQualifier());
+            return new QualifiedDouble(0, 0, 0, new InvalidValidityQualifier());
         }
 
-        public void SetValue(IQualifiedDouble value)
-        {
-            if (setValue != null) setValue(value);
-        }
-
-        public string GetScript()
-        {
-            return getScript != null ? getScript() : null;
-        }
-
-        public void SetScript(string script)
-        {
-            if (setScript != null) setScript(script);
-        }
-
-        public IQualifiedDouble[] GetCandidates()
-        {
-            IQualifiedDouble[] candidates = enumerating != null ? enumerating() : null;
-            return candidates ?? new IQualifiedDouble[0];
-        }
+        protected override IQualifiedDouble[] NoCandidates() { return new IQualifiedDouble[0]; }
 
         public string GetUnit()
         {
             string unit = getUnit != null ? getUnit() : null;
             return unit ?? string.Empty;
         }
-
-        public void AssertValueChange() { RaiseValueChanged(); }
-        public void AssertCandidatesChange() { RaiseCandidatesChanged(); }
     }
 
     // ---------------- descriptor ----------------
 
-    public interface IDescriptorProxy
+    public interface IDescriptorProxy : IFieldProxyEvents
     {
-        event EventHandler ValueChanged;
-        event EventHandler CandidatesChanged;
         IDescriptor GetValue();
         void SetValue(IDescriptor value);
         string GetScript();
@@ -151,70 +183,22 @@ namespace Agilent.B1500.GuiModels
         void AssertCandidatesChange();
     }
 
-    // A choice among named descriptors, with an optional script.
-    public class DescriptorProxy : ProxyBase, IDescriptorProxy, IDescriptorProxyManip
+    // A choice among named descriptors, with an optional script; a missing value reads as null.
+    public class DescriptorProxy : ScriptedValueProxy<IDescriptor, IDescriptorSet>, IDescriptorProxy, IDescriptorProxyManip
     {
-        public delegate void SetValueMethod(IDescriptor value);
-        public delegate IDescriptor GetValueMethod();
-        public delegate void SetScriptMethod(string script);
-        public delegate string GetScriptMethod();
-        public delegate IDescriptorSet EnumeratingMethod();
-
-        private readonly SetValueMethod setValue;
-        private readonly GetValueMethod getValue;
-        private readonly SetScriptMethod setScript;
-        private readonly GetScriptMethod getScript;
-        private readonly EnumeratingMethod enumerating;
-
         public DescriptorProxy(SetValueMethod setValue, GetValueMethod getValue, SetScriptMethod setScript,
             GetScriptMethod getScript, EnumeratingMethod enumerating)
+            : base(setValue, getValue, setScript, getScript, enumerating)
         {
-            this.setValue = setValue;
-            this.getValue = getValue;
-            this.setScript = setScript;
-            this.getScript = getScript;
-            this.enumerating = enumerating;
         }
 
-        public bool CanSetValue { get { return setValue != null; } }
-        public bool CanSetScript { get { return setScript != null; } }
-
-        public IDescriptor GetValue()
-        {
-            return getValue != null ? getValue() : null;
-        }
-
-        public void SetValue(IDescriptor value)
-        {
-            if (setValue != null) setValue(value);
-        }
-
-        public string GetScript()
-        {
-            return getScript != null ? getScript() : null;
-        }
-
-        public void SetScript(string script)
-        {
-            if (setScript != null) setScript(script);
-        }
-
-        public IDescriptorSet GetCandidates()
-        {
-            IDescriptorSet candidates = enumerating != null ? enumerating() : null;
-            return candidates ?? new DescriptorSet();
-        }
-
-        public void AssertValueChange() { RaiseValueChanged(); }
-        public void AssertCandidatesChange() { RaiseCandidatesChanged(); }
+        protected override IDescriptorSet NoCandidates() { return new DescriptorSet(); }
     }
 
     // ---------------- string ----------------
 
-    public interface IStringProxy
+    public interface IStringProxy : IFieldProxyEvents
     {
-        event EventHandler ValueChanged;
-        event EventHandler CandidatesChanged;
         string GetValue();
         void SetValue(string value);
         string[] GetCandidates();
@@ -228,22 +212,10 @@ namespace Agilent.B1500.GuiModels
         void AssertCandidatesChange();
     }
 
-    // A free text value with optional candidates. The script pair is accepted for symmetry; a string
-    // field always writes through SetValue.
-    public class StringProxy : ProxyBase, IStringProxy, IStringProxyManip
+    // A free text value with optional candidates; a missing value reads as empty. The script pair is
+    // accepted for symmetry; a string field always writes through SetValue.
+    public class StringProxy : ScriptedValueProxy<string, string[]>, IStringProxy, IStringProxyManip
     {
-        public delegate void SetValueMethod(string value);
-        public delegate string GetValueMethod();
-        public delegate void SetScriptMethod(string script);
-        public delegate string GetScriptMethod();
-        public delegate string[] EnumeratingMethod();
-
-        private readonly SetValueMethod setValue;
-        private readonly GetValueMethod getValue;
-        private readonly SetScriptMethod setScript;
-        private readonly GetScriptMethod getScript;
-        private readonly EnumeratingMethod enumerating;
-
         public StringProxy(SetValueMethod setValue, GetValueMethod getValue)
             : this(setValue, getValue, null, null, null)
         {
@@ -251,45 +223,13 @@ namespace Agilent.B1500.GuiModels
 
         public StringProxy(SetValueMethod setValue, GetValueMethod getValue, SetScriptMethod setScript,
             GetScriptMethod getScript, EnumeratingMethod enumerating)
+            : base(setValue, getValue, setScript, getScript, enumerating)
         {
-            this.setValue = setValue;
-            this.getValue = getValue;
-            this.setScript = setScript;
-            this.getScript = getScript;
-            this.enumerating = enumerating;
         }
 
-        public bool CanSetValue { get { return setValue != null; } }
+        protected override string MissingValue() { return string.Empty; }
 
-        public string GetValue()
-        {
-            string value = getValue != null ? getValue() : null;
-            return value ?? string.Empty;
-        }
-
-        public void SetValue(string value)
-        {
-            if (setValue != null) setValue(value);
-        }
-
-        public string GetScript()
-        {
-            return getScript != null ? getScript() : null;
-        }
-
-        public void SetScript(string script)
-        {
-            if (setScript != null) setScript(script);
-        }
-
-        public string[] GetCandidates()
-        {
-            string[] candidates = enumerating != null ? enumerating() : null;
-            return candidates ?? new string[0];
-        }
-
-        public void AssertValueChange() { RaiseValueChanged(); }
-        public void AssertCandidatesChange() { RaiseCandidatesChanged(); }
+        protected override string[] NoCandidates() { return new string[0]; }
     }
 
     // ---------------- read-only string ----------------
@@ -327,9 +267,9 @@ namespace Agilent.B1500.GuiModels
 
     // ---------------- vector (a table of values behind a named field) ----------------
 
-    public interface IVectorProxy
+    // The coordinator listens to both events; nothing raises CandidatesChanged on a vector.
+    public interface IVectorProxy : IFieldProxyEvents
     {
-        event EventHandler ValueChanged;
     }
 
     public interface IVectorProxyManip

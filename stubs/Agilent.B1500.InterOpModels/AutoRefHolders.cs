@@ -4,11 +4,33 @@ using System.Collections.Generic;
 
 namespace Agilent.B1500.InterOpModels
 {
+    // Base of the holders: disposing releases what is held, once.
+    public abstract class AutoRefHolder : IDisposable
+    {
+        private bool disposed;
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        // Subclasses dispose what they created, then call this; the held objects are released once.
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposed) return;
+            disposed = true;
+            ReleaseHeld();
+        }
+
+        // Lets go of everything held and releases it.
+        protected abstract void ReleaseHeld();
+    }
+
     // Holds one model object; RenewAutoRef swaps it (releasing the old one).
-    public abstract class SingleAutoRefHolder : IDisposable
+    public abstract class SingleAutoRefHolder : AutoRefHolder
     {
         private object target;
-        private bool disposed;
 
         protected SingleAutoRefHolder() { }
 
@@ -26,17 +48,8 @@ namespace Agilent.B1500.InterOpModels
                 AutoRefRelease.Release(old);
         }
 
-        public void Dispose()
+        protected override void ReleaseHeld()
         {
-            Dispose(true);
-            GC.SuppressFinalize(this);
-        }
-
-        // Subclasses dispose what they created, then call this; the held object is released once.
-        protected virtual void Dispose(bool disposing)
-        {
-            if (disposed) return;
-            disposed = true;
             object held = target;
             target = null;
             AutoRefRelease.Release(held);
@@ -44,10 +57,9 @@ namespace Agilent.B1500.InterOpModels
     }
 
     // Holds several model objects; nulls are ignored and each object is held (and released) once.
-    public abstract class MultiAutoRefHolder : IDisposable
+    public abstract class MultiAutoRefHolder : AutoRefHolder
     {
         private readonly List<object> targets = new List<object>();
-        private bool disposed;
 
         protected MultiAutoRefHolder() { }
 
@@ -92,16 +104,8 @@ namespace Agilent.B1500.InterOpModels
             return -1;
         }
 
-        public void Dispose()
+        protected override void ReleaseHeld()
         {
-            Dispose(true);
-            GC.SuppressFinalize(this);
-        }
-
-        protected virtual void Dispose(bool disposing)
-        {
-            if (disposed) return;
-            disposed = true;
             object[] held = targets.ToArray();
             targets.Clear();
             foreach (object t in held)
