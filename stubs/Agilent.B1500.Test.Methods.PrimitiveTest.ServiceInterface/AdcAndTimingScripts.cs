@@ -10,30 +10,30 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface
         IHsAdcScript HsAdc { get; }
     }
 
-    // High-resolution ADC. IntegTime is a selector: the same instance as Auto, Manual or Plc.
-    public interface IHrAdcScript
+    // What every ADC declares: its mode, and the Auto and Plc mode scripts.
+    public interface IAdcModesScript
     {
         IAdcModeScript Auto { get; }
-        IDescriptor AutoZeroSwitch { get; set; }
-        IDescriptorSet AutoZeroSwitches { get; }
-        IAdcModeScript IntegTime { get; }
-        IAdcModeScript Manual { get; }
         IDescriptor Mode { get; set; }
         IDescriptorSet Modes { get; }
         string ModeScript { get; set; }
         IAdcModeScript Plc { get; }
     }
 
-    // High-speed ADC. Averaging is a selector: the same instance as Auto, Manual, Plc or Time.
-    public interface IHsAdcScript
+    // High-resolution ADC. IntegTime is a selector: the same instance as Auto, Manual or Plc.
+    public interface IHrAdcScript : IAdcModesScript
     {
-        IAdcModeScript Auto { get; }
+        IDescriptor AutoZeroSwitch { get; set; }
+        IDescriptorSet AutoZeroSwitches { get; }
+        IAdcModeScript IntegTime { get; }
+        IAdcModeScript Manual { get; }
+    }
+
+    // High-speed ADC. Averaging is a selector: the same instance as Auto, Manual, Plc or Time.
+    public interface IHsAdcScript : IAdcModesScript
+    {
         IAdcModeScript Averaging { get; }
         IAdcModeScript Manual { get; }
-        IDescriptor Mode { get; set; }
-        IDescriptorSet Modes { get; }
-        string ModeScript { get; set; }
-        IAdcModeScript Plc { get; }
         IAdcModeScript Time { get; }
     }
 
@@ -46,18 +46,13 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface
     }
 
     // CMU ADC. IntegTime is a selector: the same instance as Auto or Plc.
-    public interface ICmuAdcScript
+    public interface ICmuAdcScript : IAdcModesScript
     {
-        IAdcModeScript Auto { get; }
         IAdcModeScript IntegTime { get; }
-        IDescriptor Mode { get; set; }
-        IDescriptorSet Modes { get; }
-        string ModeScript { get; set; }
-        IAdcModeScript Plc { get; }
     }
 
-    // Hold and delay times of a sweep.
-    public interface IIvSweepTimingScript
+    // Hold and delay times of a staircase sweep (I/V or C-V).
+    public interface ISweepTimingScript
     {
         IQualifiedDouble DelayTime { get; set; }
         IQualifiedDouble[] DelayTimes { get; }
@@ -65,6 +60,11 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface
         IQualifiedDouble HoldTime { get; set; }
         IQualifiedDouble[] HoldTimes { get; }
         string HoldTimeScript { get; set; }
+    }
+
+    // Hold and delay times of a sweep.
+    public interface IIvSweepTimingScript : ISweepTimingScript
+    {
     }
 
     // Hold time and the delay times (a table, or a scalar) of a list sweep.
@@ -81,14 +81,8 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface
     }
 
     // Hold and delay times of a C-V sweep.
-    public interface ICvSweepTimingScript
+    public interface ICvSweepTimingScript : ISweepTimingScript
     {
-        IQualifiedDouble DelayTime { get; set; }
-        IQualifiedDouble[] DelayTimes { get; }
-        string DelayTimeScript { get; set; }
-        IQualifiedDouble HoldTime { get; set; }
-        IQualifiedDouble[] HoldTimes { get; }
-        string HoldTimeScript { get; set; }
     }
 
     // Wait-time coefficients for sources and monitors.

@@ -14,20 +14,25 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface
         ISmuVPulseScript VPulse { get; }
     }
 
-    // A pulsed SMU source: period, width and base.
-    public interface ISmuPulseScript
+    // What every pulsed SMU source declares: the SMU it drives, the pulse width and the base.
+    public interface ISmuPulsePartScript
     {
         IQualifiedDouble Duration { get; set; }
         IQualifiedDouble[] Durations { get; }
         string DurationScript { get; set; }
-        bool Enabled { get; }
-        IQualifiedDouble Period { get; set; }
-        IQualifiedDouble[] Periods { get; }
-        string PeriodScript { get; set; }
         IQualifiedDouble PulseBase { get; set; }
         IQualifiedDouble[] PulseBases { get; }
         string PulseBaseScript { get; set; }
         Gen.IResourceDescriptor SmuDscr { get; }
+    }
+
+    // A pulsed SMU source: period, width and base.
+    public interface ISmuPulseScript : ISmuPulsePartScript
+    {
+        bool Enabled { get; }
+        IQualifiedDouble Period { get; set; }
+        IQualifiedDouble[] Periods { get; }
+        string PeriodScript { get; set; }
     }
 
     // Current pulse.
@@ -71,18 +76,11 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface
     }
 
     // Pulse timing and base of one SMU channel (current or voltage pulse).
-    public interface ISmuPulseChannelScript
+    public interface ISmuPulseChannelScript : ISmuPulsePartScript
     {
         IQualifiedDouble DelayTime { get; set; }
         IQualifiedDouble[] DelayTimes { get; }
         string DelayTimeScript { get; set; }
-        IQualifiedDouble Duration { get; set; }
-        IQualifiedDouble[] Durations { get; }
-        string DurationScript { get; set; }
-        IQualifiedDouble PulseBase { get; set; }
-        IQualifiedDouble[] PulseBases { get; }
-        string PulseBaseScript { get; set; }
-        Gen.IResourceDescriptor SmuDscr { get; }
     }
 
     // Constant-bias SMU channels.
@@ -129,31 +127,35 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface
         Gen.IResourceDescriptor SmuDscr { get; }
     }
 
-    // Range settings of a current-monitoring SMU.
-    public interface ISmuIMonitorScript : ISmuMonitorScript
+    // The ranging mode and range boundary of an SMU monitor.
+    public interface ISmuRangeScript : ISmuMonitorScript
     {
         IDescriptorSet RangeBoundaries { get; }
         IDescriptor RangeBoundary { get; set; }
         string RangeBoundaryScript { get; set; }
-        IDescriptor RangeRating { get; set; }
-        IQualifiedDouble RangeRatingCoeff { get; set; }
-        string RangeRatingCoeffScript { get; set; }
-        IDescriptorSet RangeRatings { get; }
-        string RangeRatingScript { get; set; }
         IDescriptor RangingMode { get; set; }
         IDescriptorSet RangingModes { get; }
         string RangingModeScript { get; set; }
     }
 
-    // Range settings of a voltage-monitoring SMU.
-    public interface ISmuVMonitorScript : ISmuMonitorScript
+    // The ranging of an SMU monitor with its range change rule (rating).
+    public interface ISmuRatedRangeScript : ISmuRangeScript
     {
-        IDescriptorSet RangeBoundaries { get; }
-        IDescriptor RangeBoundary { get; set; }
-        string RangeBoundaryScript { get; set; }
-        IDescriptor RangingMode { get; set; }
-        IDescriptorSet RangingModes { get; }
-        string RangingModeScript { get; set; }
+        IDescriptor RangeRating { get; set; }
+        IQualifiedDouble RangeRatingCoeff { get; set; }
+        string RangeRatingCoeffScript { get; set; }
+        IDescriptorSet RangeRatings { get; }
+        string RangeRatingScript { get; set; }
+    }
+
+    // Range settings of a current-monitoring SMU.
+    public interface ISmuIMonitorScript : ISmuRatedRangeScript
+    {
+    }
+
+    // Range settings of a voltage-monitoring SMU.
+    public interface ISmuVMonitorScript : ISmuRangeScript
+    {
     }
 
     // A monitored channel of a B2900A-type SMU; Monitor and SmuDscr come from the setup.
@@ -163,19 +165,8 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface
     }
 
     // Range settings of a B2900A-type SMU monitor.
-    public interface IAgB2900ASmuVMonitorScript : ISmuMonitorScript
+    public interface IAgB2900ASmuVMonitorScript : ISmuRatedRangeScript
     {
-        IDescriptorSet RangeBoundaries { get; }
-        IDescriptor RangeBoundary { get; set; }
-        string RangeBoundaryScript { get; set; }
-        IDescriptor RangeRating { get; set; }
-        IQualifiedDouble RangeRatingCoeff { get; set; }
-        string RangeRatingCoeffScript { get; set; }
-        IDescriptorSet RangeRatings { get; }
-        string RangeRatingScript { get; set; }
-        IDescriptor RangingMode { get; set; }
-        IDescriptorSet RangingModes { get; }
-        string RangingModeScript { get; set; }
     }
 
     // Output port (filter, series resistor, ...) settings of the SMUs.

@@ -30,24 +30,29 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface
         ISecondaryIvSweepScript Secondary { get; }
     }
 
-    // A primary (VAR1) staircase sweep; also the DC bias sweep of a C-V measurement.
-    public interface ISmuPrimarySweepScript
+    // What every swept SMU source declares: the SMU it drives, its compliance and power compliance.
+    public interface ISmuSweepSourceScript
     {
+        Gen.IResourceDescriptor SmuDscr { get; }
         IQualifiedDouble Compliance { get; set; }
         IQualifiedDouble[] Compliances { get; }
         string ComplianceScript { get; set; }
+        IQualifiedDouble PowerCompliance { get; set; }
+        IQualifiedDouble[] PowerCompliances { get; }
+        string PowerComplianceScript { get; set; }
+    }
+
+    // A primary (VAR1) staircase sweep; also the DC bias sweep of a C-V measurement.
+    public interface ISmuPrimarySweepScript : ISmuSweepSourceScript
+    {
         string DatumName { get; }
         string SrcDatumName { get; }
         IDescriptorSet Loci { get; }
         IDescriptor Locus { get; set; }
         string LocusScript { get; set; }
-        IQualifiedDouble PowerCompliance { get; set; }
-        IQualifiedDouble[] PowerCompliances { get; }
-        string PowerComplianceScript { get; set; }
         IDescriptor Scale { get; set; }
         IDescriptorSet Scales { get; }
         string ScaleScript { get; set; }
-        Gen.IResourceDescriptor SmuDscr { get; }
         IQualifiedDouble Start { get; set; }
         IQualifiedDouble[] Starts { get; }
         string StartScript { get; set; }
@@ -81,17 +86,10 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface
     }
 
     // A secondary (VAR2) staircase sweep.
-    public interface ISmuSecondarySweepScript
+    public interface ISmuSecondarySweepScript : ISmuSweepSourceScript
     {
-        IQualifiedDouble Compliance { get; set; }
-        IQualifiedDouble[] Compliances { get; }
-        string ComplianceScript { get; set; }
         string DatumName { get; }
         bool Enabled { get; }
-        IQualifiedDouble PowerCompliance { get; set; }
-        IQualifiedDouble[] PowerCompliances { get; }
-        string PowerComplianceScript { get; set; }
-        Gen.IResourceDescriptor SmuDscr { get; }
         IQualifiedDouble Start { get; set; }
         IQualifiedDouble[] Starts { get; }
         string StartScript { get; set; }
@@ -115,23 +113,16 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface
     }
 
     // A synchronous (VAR1') sweep: ratio and offset to the primary sweep.
-    public interface ISmuSynchronousSweepScript
+    public interface ISmuSynchronousSweepScript : ISmuSweepSourceScript
     {
-        IQualifiedDouble Compliance { get; set; }
-        IQualifiedDouble[] Compliances { get; }
-        string ComplianceScript { get; set; }
         string DatumName { get; }
         bool Enabled { get; }
         IQualifiedDouble Offset { get; set; }
         IQualifiedDouble[] Offsets { get; }
         string OffsetScript { get; set; }
-        IQualifiedDouble PowerCompliance { get; set; }
-        IQualifiedDouble[] PowerCompliances { get; }
-        string PowerComplianceScript { get; set; }
         IQualifiedDouble Ratio { get; set; }
         IQualifiedDouble[] Ratios { get; }
         string RatioScript { get; set; }
-        Gen.IResourceDescriptor SmuDscr { get; }
     }
 
     // Current synchronous sweep.
@@ -175,9 +166,8 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface
     }
 
     // Start/stop range of one SMU in the multi-channel sweep (current or voltage).
-    public interface ISmuSweepRangeScript
+    public interface ISmuSweepRangeScript : ISmuSweepSourceScript
     {
-        Gen.IResourceDescriptor SmuDscr { get; }
         string DatumName { get; }
         IQualifiedDouble Start { get; set; }
         IQualifiedDouble[] Starts { get; }
@@ -185,12 +175,6 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface
         IQualifiedDouble Stop { get; set; }
         IQualifiedDouble[] Stops { get; }
         string StopScript { get; set; }
-        IQualifiedDouble Compliance { get; set; }
-        IQualifiedDouble[] Compliances { get; }
-        string ComplianceScript { get; set; }
-        IQualifiedDouble PowerCompliance { get; set; }
-        IQualifiedDouble[] PowerCompliances { get; }
-        string PowerComplianceScript { get; set; }
     }
 
     // Sources of an I/V list sweep.
@@ -221,15 +205,8 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface
     }
 
     // List of source values of one SMU (current or voltage), with its compliance.
-    public interface ISmuListSweepScript : Spa.ISmuListSweepSetup
+    public interface ISmuListSweepScript : ISmuSweepSourceScript, Spa.ISmuListSweepSetup
     {
-        IQualifiedDouble Compliance { get; set; }
-        IQualifiedDouble[] Compliances { get; }
-        string ComplianceScript { get; set; }
-        IQualifiedDouble PowerCompliance { get; set; }
-        IQualifiedDouble[] PowerCompliances { get; }
-        string PowerComplianceScript { get; set; }
-        Gen.IResourceDescriptor SmuDscr { get; }
         IQualifiedDoubleRange SourcesRange { get; }
         string SourcesScript { get; set; }
     }
@@ -243,17 +220,10 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface
     }
 
     // Secondary list sweep of one SMU (current or voltage).
-    public interface ISmuSecondaryListSweepScript : Spa.ISmuSecondaryListSweepSetup
+    public interface ISmuSecondaryListSweepScript : ISmuSweepSourceScript, Spa.ISmuSecondaryListSweepSetup
     {
-        IQualifiedDouble Compliance { get; set; }
-        IQualifiedDouble[] Compliances { get; }
-        string ComplianceScript { get; set; }
         string DatumName { get; }
         bool Enabled { get; }
-        IQualifiedDouble PowerCompliance { get; set; }
-        IQualifiedDouble[] PowerCompliances { get; }
-        string PowerComplianceScript { get; set; }
-        Gen.IResourceDescriptor SmuDscr { get; }
         IQualifiedDoubleRange SourcesRange { get; }
         string SourcesScript { get; set; }
     }

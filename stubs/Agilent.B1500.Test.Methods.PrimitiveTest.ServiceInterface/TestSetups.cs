@@ -242,33 +242,43 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface
         ISelectorSemiconductorRelayScript SelectorRelay { get; }
     }
 
+    // What every channel definition declares: its channels, their count, order and removal.
+    public interface IChannelSequence<T>
+    {
+        int Count { get; }
+        void Move(T item, int offset);
+        void Remove(T item);
+        T this[int index] { get; }
+    }
+
+    // What every channel declares: its unit (resource) and voltage data name.
+    public interface IChannelAssignment
+    {
+        IDescriptor Unit { get; set; }
+        Gen.IResourceDescriptorSet Units { get; }
+        string UnitScript { get; set; }
+        string VName { get; set; }
+    }
+
     // Channel definition of an I/V sweep: SMU and SPGU channels, each with Add/Remove/Move and limits.
-    public interface IIvSweepChannelDefinition
+    public interface IIvSweepChannelDefinition : IChannelSequence<IIvSweepChannelAssignment>
     {
         IIvSweepSmuChannelAssignment AddSmu();
         IIvSweepSpguChannelAssignment AddSpgu();
-        int Count { get; }
-        void Move(IIvSweepChannelAssignment item, int offset);
-        void Remove(IIvSweepChannelAssignment item);
         int SmuCount { get; }
         int SmuMaxCount { get; }
         int SpguCount { get; }
         int SpguMaxCount { get; }
-        IIvSweepChannelAssignment this[int index] { get; }
     }
 
     // One channel: its unit (resource), names, source mode and function.
-    public interface IIvSweepChannelAssignment
+    public interface IIvSweepChannelAssignment : IChannelAssignment
     {
         IDescriptor Function { get; set; }
         IDescriptorSet Functions { get; }
         string IName { get; set; }
         IDescriptor Mode { get; set; }
         IDescriptorSet Modes { get; }
-        IDescriptor Unit { get; set; }
-        Gen.IResourceDescriptorSet Units { get; }
-        string UnitScript { get; set; }
-        string VName { get; set; }
     }
 
     // An SMU channel in an I/V sweep channel definition (tested with `is`).
@@ -292,18 +302,14 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface
     }
 
     // Channel definition of a C-V sweep.
-    public interface ICvSweepChannelDefinition
+    public interface ICvSweepChannelDefinition : IChannelSequence<ICvSweepChannelAssignment>
     {
         ICvSweepChannelAssignment Add();
-        int Count { get; }
         int MaxCount { get; }
-        void Move(ICvSweepChannelAssignment item, int offset);
-        void Remove(ICvSweepChannelAssignment item);
-        ICvSweepChannelAssignment this[int index] { get; }
     }
 
     // One C-V channel; Removable is false for channels the test requires.
-    public interface ICvSweepChannelAssignment
+    public interface ICvSweepChannelAssignment : IChannelAssignment
     {
         IDescriptor Function { get; set; }
         IDescriptorSet Functions { get; }
@@ -311,86 +317,58 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface
         IDescriptor Mode { get; set; }
         IDescriptorSet Modes { get; }
         bool Removable { get; }
-        IDescriptor Unit { get; set; }
-        Gen.IResourceDescriptorSet Units { get; }
-        string UnitScript { get; set; }
-        string VName { get; set; }
     }
 
     // Channel definition of an I/V-t sampling test.
-    public interface IIvtSamplingChannelDefinition
+    public interface IIvtSamplingChannelDefinition : IChannelSequence<IIvtSamplingChannelAssignment>
     {
         IIvtSamplingChannelAssignment AddSmu();
         IIvtSamplingChannelAssignment AddSpgu();
-        int Count { get; }
-        void Move(IIvtSamplingChannelAssignment item, int offset);
-        void Remove(IIvtSamplingChannelAssignment item);
         int SmuCount { get; }
         int SmuMaxCount { get; }
         int SpguCount { get; }
         int SpguMaxCount { get; }
-        IIvtSamplingChannelAssignment this[int index] { get; }
     }
 
     // One I/V-t sampling channel.
-    public interface IIvtSamplingChannelAssignment
+    public interface IIvtSamplingChannelAssignment : IChannelAssignment
     {
         string IName { get; set; }
         IDescriptor Mode { get; set; }
         IDescriptorSet Modes { get; }
-        IDescriptor Unit { get; set; }
-        Gen.IResourceDescriptorSet Units { get; }
-        string UnitScript { get; set; }
-        string VName { get; set; }
     }
 
     // Channel definition of an SPGU control test.
-    public interface ISpguControlChannelDefinition
+    public interface ISpguControlChannelDefinition : IChannelSequence<ISpguControlChannelAssignment>
     {
         ISpguControlChannelAssignment Add();
-        int Count { get; }
         int MaxCount { get; }
-        void Move(ISpguControlChannelAssignment item, int offset);
-        void Remove(ISpguControlChannelAssignment item);
-        ISpguControlChannelAssignment this[int index] { get; }
     }
 
     // One SPGU channel.
-    public interface ISpguControlChannelAssignment
+    public interface ISpguControlChannelAssignment : IChannelAssignment
     {
         IDescriptor Mode { get; set; }
         IDescriptorSet Modes { get; }
-        IDescriptor Unit { get; set; }
-        Gen.IResourceDescriptorSet Units { get; }
-        string UnitScript { get; set; }
-        string VName { get; set; }
     }
 
     // Channel definition of a versatile test: SMU, CMU and SPGU channels.
-    public interface IVersatileChannelDefinition
+    public interface IVersatileChannelDefinition : IChannelSequence<IVersatileChannelAssignment>
     {
         IVersatileChannelAssignment AddCmu();
         IVersatileChannelAssignment AddSmu();
         IVersatileChannelAssignment AddSpgu();
         int CmuCount { get; }
         int CmuMaxCount { get; }
-        int Count { get; }
-        void Move(IVersatileChannelAssignment item, int offset);
-        void Remove(IVersatileChannelAssignment item);
         int SmuCount { get; }
         int SmuMaxCount { get; }
         int SpguCount { get; }
         int SpguMaxCount { get; }
-        IVersatileChannelAssignment this[int index] { get; }
     }
 
     // One versatile-test channel.
-    public interface IVersatileChannelAssignment
+    public interface IVersatileChannelAssignment : IChannelAssignment
     {
         string IName { get; set; }
-        IDescriptor Unit { get; set; }
-        Gen.IResourceDescriptorSet Units { get; }
-        string UnitScript { get; set; }
-        string VName { get; set; }
     }
 }

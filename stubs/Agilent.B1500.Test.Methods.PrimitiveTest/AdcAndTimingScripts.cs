@@ -20,44 +20,61 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         public string Unit { get; private set; }
     }
 
-    // High-resolution ADC; IntegTime is Auto, Manual or Plc by Mode.
-    public class HrAdcScript : IHrAdcScript
+    // An ADC's mode and the script of each mode, given in the order of the modes. Selected is the
+    // chosen mode's script; a mode not in the set selects the first (AUTO).
+    public abstract class AdcModes
     {
-        public IAdcModeScript Auto { get; } = new AdcModeScript(6, "");
-        public IAdcModeScript Manual { get; } = new AdcModeScript(6, "");
-        public IAdcModeScript Plc { get; } = new AdcModeScript(1, "PLC");
+        private readonly DescriptorSet modes;
+        private readonly IAdcModeScript[] scripts;
+        private readonly Scripted<IDescriptor> mode;
 
-        private readonly Scripted<IDescriptor> mode = new Scripted<IDescriptor>(Choices.HrAdcModes[0]);
+        protected AdcModes(DescriptorSet modes, params IAdcModeScript[] scripts)
+        {
+            this.modes = modes;
+            this.scripts = scripts;
+            mode = new Scripted<IDescriptor>(modes[0]);
+        }
+
         public IDescriptor Mode { get { return mode.Value; } set { mode.Value = value; } }
-        public IDescriptorSet Modes { get { return Choices.HrAdcModes; } }
+        public IDescriptorSet Modes { get { return modes; } }
         public string ModeScript { get { return mode.Script; } set { mode.Script = value; } }
 
-        public IDescriptor AutoZeroSwitch { get; set; } = Choices.OnOff[0];
-        public IDescriptorSet AutoZeroSwitches { get { return Choices.OnOff; } }
+        protected IAdcModeScript ScriptOf(int index) { return scripts[index]; }
 
-        public IAdcModeScript IntegTime
+        protected IAdcModeScript Selected
         {
-            get { return Values.Is(Mode, "MANUAL") ? Manual : Values.Is(Mode, "PLC") ? Plc : Auto; }
+            get
+            {
+                int index = modes.IndexOf(Mode);
+                return scripts[index >= 0 ? index : 0];
+            }
         }
     }
 
-    // High-speed ADC; Averaging is Auto, Manual, Plc or Time by Mode.
-    public class HsAdcScript : IHsAdcScript
+    // High-resolution ADC; IntegTime is Auto, Manual or Plc by Mode.
+    public class HrAdcScript : AdcModes, IHrAdcScript
     {
-        public IAdcModeScript Auto { get; } = new AdcModeScript(1, "");
-        public IAdcModeScript Manual { get; } = new AdcModeScript(1, "");
-        public IAdcModeScript Plc { get; } = new AdcModeScript(1, "PLC");
-        public IAdcModeScript Time { get; } = new AdcModeScript(2e-6, "s");
+        public HrAdcScript() : base(Choices.HrAdcModes, new AdcModeScript(6, ""), new AdcModeScript(6, ""), new AdcModeScript(1, "PLC")) { }
 
-        private readonly Scripted<IDescriptor> mode = new Scripted<IDescriptor>(Choices.HsAdcModes[0]);
-        public IDescriptor Mode { get { return mode.Value; } set { mode.Value = value; } }
-        public IDescriptorSet Modes { get { return Choices.HsAdcModes; } }
-        public string ModeScript { get { return mode.Script; } set { mode.Script = value; } }
+        public IAdcModeScript Auto { get { return ScriptOf(0); } }
+        public IAdcModeScript Manual { get { return ScriptOf(1); } }
+        public IAdcModeScript Plc { get { return ScriptOf(2); } }
+        public IAdcModeScript IntegTime { get { return Selected; } }
 
-        public IAdcModeScript Averaging
-        {
-            get { return Values.Is(Mode, "MANUAL") ? Manual : Values.Is(Mode, "PLC") ? Plc : Values.Is(Mode, "TIME") ? Time : Auto; }
-        }
+        public IDescriptor AutoZeroSwitch { get; set; } = Choices.OnOff[0];
+        public IDescriptorSet AutoZeroSwitches { get { return Choices.OnOff; } }
+    }
+
+    // High-speed ADC; Averaging is Auto, Manual, Plc or Time by Mode.
+    public class HsAdcScript : AdcModes, IHsAdcScript
+    {
+        public HsAdcScript() : base(Choices.HsAdcModes, new AdcModeScript(1, ""), new AdcModeScript(1, ""), new AdcModeScript(1, "PLC"), new AdcModeScript(2e-6, "s")) { }
+
+        public IAdcModeScript Auto { get { return ScriptOf(0); } }
+        public IAdcModeScript Manual { get { return ScriptOf(1); } }
+        public IAdcModeScript Plc { get { return ScriptOf(2); } }
+        public IAdcModeScript Time { get { return ScriptOf(3); } }
+        public IAdcModeScript Averaging { get { return Selected; } }
     }
 
     public class AdcScript : IAdcScript
@@ -67,20 +84,13 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
     }
 
     // CMU ADC; IntegTime is Auto or Plc by Mode.
-    public class CmuAdcScript : ICmuAdcScript
+    public class CmuAdcScript : AdcModes, ICmuAdcScript
     {
-        public IAdcModeScript Auto { get; } = new AdcModeScript(1, "");
-        public IAdcModeScript Plc { get; } = new AdcModeScript(1, "PLC");
+        public CmuAdcScript() : base(Choices.CmuAdcModes, new AdcModeScript(1, ""), new AdcModeScript(1, "PLC")) { }
 
-        private readonly Scripted<IDescriptor> mode = new Scripted<IDescriptor>(Choices.CmuAdcModes[0]);
-        public IDescriptor Mode { get { return mode.Value; } set { mode.Value = value; } }
-        public IDescriptorSet Modes { get { return Choices.CmuAdcModes; } }
-        public string ModeScript { get { return mode.Script; } set { mode.Script = value; } }
-
-        public IAdcModeScript IntegTime
-        {
-            get { return Values.Is(Mode, "PLC") ? Plc : Auto; }
-        }
+        public IAdcModeScript Auto { get { return ScriptOf(0); } }
+        public IAdcModeScript Plc { get { return ScriptOf(1); } }
+        public IAdcModeScript IntegTime { get { return Selected; } }
     }
 
     // Hold and delay times of a staircase sweep (I/V or C-V).

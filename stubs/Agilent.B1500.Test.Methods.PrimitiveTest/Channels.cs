@@ -32,7 +32,7 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
 
     // One channel of a channel definition: its unit, data names, source mode and function.
     // The subclasses only add the interface of the test they belong to.
-    public abstract class ChannelAssignment
+    public abstract class ChannelAssignment : IChannelAssignment
     {
         protected ChannelAssignment(ResourceKind kind, Gen.IResourceDescriptor unit, DescriptorSet modes, DescriptorSet functions)
         {

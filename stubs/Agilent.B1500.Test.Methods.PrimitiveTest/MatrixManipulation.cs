@@ -80,10 +80,7 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
 
         private MatrixInputStatus Own(IMatrixInputStatus input)
         {
-            MatrixInputStatus own = input as MatrixInputStatus;
-            if (own == null || !inputs.Contains(own))
-                throw new ArgumentException("The input is not one of this matrix.", "input");
-            return own;
+            return Values.Own(inputs, input, "The input is not one of this matrix.", "input");
         }
     }
 
@@ -441,10 +438,7 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
 
         private MatrixPresetList Own(IMatrixPresetList list)
         {
-            MatrixPresetList own = list as MatrixPresetList;
-            if (own == null || !lists.Contains(own))
-                throw new ArgumentException("The preset group is not one of this set.", "list");
-            return own;
+            return Values.Own(lists, list, "The preset group is not one of this set.", "list");
         }
     }
 

@@ -8,25 +8,31 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
 {
     // ---- pulse ----
 
-    // A pulsed SMU source: period, width and base.
-    public abstract class SmuPulse : SmuSourcePart, ISmuPulseScript
+    // What every pulsed SMU source has: the pulse width and the base it returns to.
+    public abstract class SmuPulsePart : SmuSourcePart, ISmuPulsePartScript
     {
-        protected SmuPulse(bool current) : base(current) { }
+        protected SmuPulsePart(bool current) : base(current) { }
 
         private readonly Scripted<IQualifiedDouble> duration = new Scripted<IQualifiedDouble>(Values.Of(1e-3));
         public IQualifiedDouble Duration { get { return duration.Value; } set { duration.Value = value; } }
         public IQualifiedDouble[] Durations { get { return Presets.ShortTimes(); } }
         public string DurationScript { get { return duration.Script; } set { duration.Script = value; } }
 
-        private readonly Scripted<IQualifiedDouble> period = new Scripted<IQualifiedDouble>(Values.Of(10e-3));
-        public IQualifiedDouble Period { get { return period.Value; } set { period.Value = value; } }
-        public IQualifiedDouble[] Periods { get { return Presets.Times(); } }
-        public string PeriodScript { get { return period.Script; } set { period.Script = value; } }
-
         private readonly Scripted<IQualifiedDouble> pulseBase = new Scripted<IQualifiedDouble>(Values.Of(0));
         public IQualifiedDouble PulseBase { get { return pulseBase.Value; } set { pulseBase.Value = value; } }
         public IQualifiedDouble[] PulseBases { get { return SourcePresets(); } }
         public string PulseBaseScript { get { return pulseBase.Script; } set { pulseBase.Script = value; } }
+    }
+
+    // A pulsed SMU source: period, width and base.
+    public abstract class SmuPulse : SmuPulsePart, ISmuPulseScript
+    {
+        protected SmuPulse(bool current) : base(current) { }
+
+        private readonly Scripted<IQualifiedDouble> period = new Scripted<IQualifiedDouble>(Values.Of(10e-3));
+        public IQualifiedDouble Period { get { return period.Value; } set { period.Value = value; } }
+        public IQualifiedDouble[] Periods { get { return Presets.Times(); } }
+        public string PeriodScript { get { return period.Script; } set { period.Script = value; } }
     }
 
     public class SmuIPulse : SmuPulse, ISmuIPulseScript
@@ -40,28 +46,18 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
     }
 
     // The pulsed source of an I/V sweep; Pulse is IPulse or VPulse by the pulsed channel's mode.
-    public class SmuIvPulseScript : ISmuIvPulseScript
+    // It is bound to the pulsed channel, or null when no channel pulses.
+    public class SmuIvPulseScript : SourcePair<ISmuPulseScript, SmuIPulse, SmuVPulse>, ISmuIvPulseScript
     {
-        private readonly SmuIPulse iPulse = new SmuIPulse();
-        private readonly SmuVPulse vPulse = new SmuVPulse();
-        private bool current;
+        public SmuIvPulseScript() : base(new SmuIPulse(), new SmuVPulse()) { }
 
-        public ISmuIPulseScript IPulse { get { return iPulse; } }
-        public ISmuVPulseScript VPulse { get { return vPulse; } }
-        public ISmuPulseScript Pulse { get { return current ? (ISmuPulseScript)iPulse : vPulse; } }
-
-        // The pulsed channel, or null when no channel pulses.
-        public void Bind(ChannelAssignment channel)
-        {
-            if (channel != null)
-                current = channel.IsCurrentSource;
-            iPulse.Bind(channel);
-            vPulse.Bind(channel);
-        }
+        public ISmuIPulseScript IPulse { get { return I; } }
+        public ISmuVPulseScript VPulse { get { return V; } }
+        public ISmuPulseScript Pulse { get { return Selected; } }
     }
 
     // Pulse delay, width and base of one SMU of a multi-channel pulse.
-    public class SmuPulseChannelScript : SmuSourcePart, ISmuPulseChannelScript
+    public class SmuPulseChannelScript : SmuPulsePart, ISmuPulseChannelScript
     {
         public SmuPulseChannelScript(bool current) : base(current) { }
 
@@ -69,37 +65,16 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         public IQualifiedDouble DelayTime { get { return delayTime.Value; } set { delayTime.Value = value; } }
         public IQualifiedDouble[] DelayTimes { get { return Presets.ShortTimes(); } }
         public string DelayTimeScript { get { return delayTime.Script; } set { delayTime.Script = value; } }
-
-        private readonly Scripted<IQualifiedDouble> duration = new Scripted<IQualifiedDouble>(Values.Of(1e-3));
-        public IQualifiedDouble Duration { get { return duration.Value; } set { duration.Value = value; } }
-        public IQualifiedDouble[] Durations { get { return Presets.ShortTimes(); } }
-        public string DurationScript { get { return duration.Script; } set { duration.Script = value; } }
-
-        private readonly Scripted<IQualifiedDouble> pulseBase = new Scripted<IQualifiedDouble>(Values.Of(0));
-        public IQualifiedDouble PulseBase { get { return pulseBase.Value; } set { pulseBase.Value = value; } }
-        public IQualifiedDouble[] PulseBases { get { return SourcePresets(); } }
-        public string PulseBaseScript { get { return pulseBase.Script; } set { pulseBase.Script = value; } }
     }
 
     // One pulsed channel; Pulse is IPulse or VPulse by the channel's mode.
-    public class SmuIvPulseChannelScript : IChannelPart, ISmuIvPulseChannelScript
+    public class SmuIvPulseChannelScript : SourcePairPart<ISmuPulseChannelScript, SmuPulseChannelScript, SmuPulseChannelScript>, ISmuIvPulseChannelScript
     {
-        private readonly SmuPulseChannelScript iPulse = new SmuPulseChannelScript(true);
-        private readonly SmuPulseChannelScript vPulse = new SmuPulseChannelScript(false);
-        private bool current;
+        public SmuIvPulseChannelScript() : base(new SmuPulseChannelScript(true), new SmuPulseChannelScript(false)) { }
 
-        public ISmuPulseChannelScript IPulse { get { return iPulse; } }
-        public ISmuPulseChannelScript VPulse { get { return vPulse; } }
-        public ISmuPulseChannelScript Pulse { get { return current ? iPulse : vPulse; } }
-        public string UnitName { get; private set; }
-
-        public void Bind(ChannelAssignment channel)
-        {
-            UnitName = channel.Unit.Name;
-            current = channel.IsCurrentSource;
-            iPulse.Bind(channel);
-            vPulse.Bind(channel);
-        }
+        public ISmuPulseChannelScript IPulse { get { return I; } }
+        public ISmuPulseChannelScript VPulse { get { return V; } }
+        public ISmuPulseChannelScript Pulse { get { return Selected; } }
     }
 
     public class SmuIvPulseChannelScriptSequence : ScriptList<ISmuIvPulseChannelScript>, ISmuIvPulseChannelScriptSequence
@@ -131,30 +106,27 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
     // ---- constant bias ----
 
     // Source, base and compliance of a constant bias.
-    public abstract class SmuBias : Spa.ISmuBiasSetup
+    public abstract class SmuBias : SmuSource, Spa.ISmuBiasSetup
     {
-        private readonly bool current;
-
-        protected SmuBias(bool current)
+        protected SmuBias(bool current) : base(current)
         {
-            this.current = current;
-            Compliance = Values.Of(current ? 2 : 0.1);
+            Compliance = DefaultCompliance();
         }
 
         private readonly Scripted<IQualifiedDouble> source = new Scripted<IQualifiedDouble>(Values.Of(0));
         // The SMU outputs 200 V or 1 A at most; a source beyond that is refused.
-        public IQualifiedDouble Source { get { return source.Value; } set { source.Value = Values.Within(value, current ? -1 : -200, current ? 1 : 200, current ? "The current (A)" : "The voltage (V)"); } }
-        public IQualifiedDouble[] Sources { get { return current ? Presets.Currents() : Presets.Voltages(); } }
+        public IQualifiedDouble Source { get { return source.Value; } set { source.Value = WithinOutput(value, ""); } }
+        public IQualifiedDouble[] Sources { get { return SourcePresets(); } }
         public string SourceScript { get { return source.Script; } set { source.Script = value; } }
 
         private readonly Scripted<IQualifiedDouble> @base = new Scripted<IQualifiedDouble>(Values.Of(0));
         public IQualifiedDouble Base { get { return @base.Value; } set { @base.Value = value; } }
-        public IQualifiedDouble[] Bases { get { return current ? Presets.Currents() : Presets.Voltages(); } }
+        public IQualifiedDouble[] Bases { get { return SourcePresets(); } }
         public string BaseScript { get { return @base.Script; } set { @base.Script = value; } }
 
         private readonly Scripted<IQualifiedDouble> compliance = new Scripted<IQualifiedDouble>();
         public IQualifiedDouble Compliance { get { return compliance.Value; } set { compliance.Value = value; } }
-        public IQualifiedDouble[] Compliances { get { return current ? Presets.VoltageCompliances() : Presets.CurrentCompliances(); } }
+        public IQualifiedDouble[] Compliances { get { return CompliancePresets(); } }
         public string ComplianceScript { get { return compliance.Script; } set { compliance.Script = value; } }
     }
 
@@ -211,8 +183,24 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
 
     // ---- monitors ----
 
+    // The parts an SMU channel's monitor or port item shares: its unit, and whether it can be set
+    // (a grounded, COMMON, channel has nothing to set).
+    public abstract class SmuChannelPart : IChannelPart
+    {
+        public bool Mutable { get; private set; } = true;
+        public Gen.IResourceDescriptor SmuDscr { get; private set; } = (Gen.IResourceDescriptor)Resources.Smus[0];
+        public string UnitName { get; private set; }
+
+        public virtual void Bind(ChannelAssignment channel)
+        {
+            UnitName = channel.Unit.Name;
+            SmuDscr = channel.Resource;
+            Mutable = !channel.IsCommon;
+        }
+    }
+
     // What an SMU monitor measures and with which ADC.
-    public abstract class SmuMonitor : ISmuMonitorScript
+    public abstract class SmuMonitor : ISmuRatedRangeScript
     {
         private readonly DescriptorSet ranges;
 
@@ -278,23 +266,18 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
     }
 
     // A monitored SMU; Monitor is the current or voltage monitor by the channel's mode.
-    public class SmuIvMonitorScript : IChannelPart, ISmuIvMonitorScript, IAgB2900ASmuIvMonitorScript
+    public class SmuIvMonitorScript : SmuChannelPart, ISmuIvMonitorScript, IAgB2900ASmuIvMonitorScript
     {
         private readonly SmuIMonitor iMonitor = new SmuIMonitor();
         private readonly SmuVMonitor vMonitor = new SmuVMonitor();
         private bool measuresVoltage;
 
         public Spa.ISmuMonitorSetup Monitor { get { return measuresVoltage ? (Spa.ISmuMonitorSetup)vMonitor : iMonitor; } }
-        public bool Mutable { get; private set; } = true;
-        public Gen.IResourceDescriptor SmuDscr { get; private set; } = (Gen.IResourceDescriptor)Resources.Smus[0];
-        public string UnitName { get; private set; }
 
-        public void Bind(ChannelAssignment channel)
+        public override void Bind(ChannelAssignment channel)
         {
-            UnitName = channel.Unit.Name;
-            SmuDscr = channel.Resource;
+            base.Bind(channel);
             measuresVoltage = channel.IsCurrentSource;
-            Mutable = !channel.IsCommon;
         }
     }
 
@@ -311,7 +294,7 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
     // ---- ports and relay ----
 
     // Output port settings of one SMU.
-    public class SmuPortScript : IChannelPart, ISmuPortScript
+    public class SmuPortScript : SmuChannelPart, ISmuPortScript
     {
         public IDescriptor Filter { get; set; } = Choices.Filters[0];
         public IDescriptorSet Filters { get { return Choices.Filters; } }
@@ -326,17 +309,6 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         public IQualifiedDouble OutputVoltageComparison { get { return outputVoltageComparison.Value; } set { outputVoltageComparison.Value = value; } }
         public IQualifiedDouble[] OutputVoltageComparisons { get { return Presets.Voltages(); } }
         public string OutputVoltageComparisonScript { get { return outputVoltageComparison.Script; } set { outputVoltageComparison.Script = value; } }
-
-        public bool Mutable { get; private set; } = true;
-        public Gen.IResourceDescriptor SmuDscr { get; private set; } = (Gen.IResourceDescriptor)Resources.Smus[0];
-        public string UnitName { get; private set; }
-
-        public void Bind(ChannelAssignment channel)
-        {
-            UnitName = channel.Unit.Name;
-            SmuDscr = channel.Resource;
-            Mutable = !channel.IsCommon;
-        }
     }
 
     public class PortSetupSequence : ScriptList<ISmuPortScript>, Spa.IPortSetupSequence

@@ -24,9 +24,26 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         }
     }
 
+    // The delay and width every SPGU pulse timing has (a pulse source's or the pulse switch's),
+    // and whether it applies.
+    public abstract class SpguPulseTiming
+    {
+        public abstract bool Enabled { get; }
+
+        private readonly Scripted<IQualifiedDouble> delay = new Scripted<IQualifiedDouble>(Values.Of(0));
+        public IQualifiedDouble Delay { get { return delay.Value; } set { delay.Value = value; } }
+        public IQualifiedDouble[] Delays { get { return Presets.ShortTimes(); } }
+        public string DelayScript { get { return delay.Script; } set { delay.Script = value; } }
+
+        private readonly Scripted<IQualifiedDouble> width = new Scripted<IQualifiedDouble>(Values.Of(1e-6));
+        public IQualifiedDouble Width { get { return width.Value; } set { width.Value = value; } }
+        public IQualifiedDouble[] Widths { get { return Presets.ShortTimes(); } }
+        public string WidthScript { get { return width.Script; } set { width.Script = value; } }
+    }
+
     // Timing and levels of one SPGU pulse source; Enabled is given by the owner (the second source
     // of a channel is used by 3-level pulses only).
-    public class SpguPulseSourceScript : ISpguPulseSourceScript
+    public class SpguPulseSourceScript : SpguPulseTiming, ISpguPulseSourceScript
     {
         private readonly Func<bool> enabled;
 
@@ -35,7 +52,7 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
             this.enabled = enabled;
         }
 
-        public bool Enabled { get { return enabled(); } }
+        public override bool Enabled { get { return enabled(); } }
 
         private readonly Scripted<IQualifiedDouble> @base = new Scripted<IQualifiedDouble>(Values.Of(0));
         public IQualifiedDouble Base { get { return @base.Value; } set { @base.Value = value; } }
@@ -47,31 +64,21 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         public IQualifiedDouble[] Peaks { get { return Presets.Voltages(); } }
         public string PeakScript { get { return peak.Script; } set { peak.Script = value; } }
 
-        private readonly Scripted<IQualifiedDouble> delay = new Scripted<IQualifiedDouble>(Values.Of(0));
-        public IQualifiedDouble Delay { get { return delay.Value; } set { delay.Value = value; } }
-        public IQualifiedDouble[] Delays { get { return Presets.ShortTimes(); } }
-        public string DelayScript { get { return delay.Script; } set { delay.Script = value; } }
-
-        private readonly Scripted<IQualifiedDouble> width = new Scripted<IQualifiedDouble>(Values.Of(1e-6));
-        public IQualifiedDouble Width { get { return width.Value; } set { width.Value = value; } }
-        public IQualifiedDouble[] Widths { get { return Presets.ShortTimes(); } }
-        public string WidthScript { get { return width.Script; } set { width.Script = value; } }
-
         private readonly Scripted<IQualifiedDouble> leading = new Scripted<IQualifiedDouble>(Values.Of(20e-9));
         public IQualifiedDouble Leading { get { return leading.Value; } set { leading.Value = value; } }
-        public IQualifiedDouble[] Leadings { get { return Values.Presets(8e-9, 20e-9, 100e-9, 1e-6); } }
+        public IQualifiedDouble[] Leadings { get { return Presets.EdgeTimes(); } }
         public string LeadingScript { get { return leading.Script; } set { leading.Script = value; } }
 
         private readonly Scripted<IQualifiedDouble> trailing = new Scripted<IQualifiedDouble>(Values.Of(20e-9));
         public IQualifiedDouble Trailing { get { return trailing.Value; } set { trailing.Value = value; } }
-        public IQualifiedDouble[] Trailings { get { return Values.Presets(8e-9, 20e-9, 100e-9, 1e-6); } }
+        public IQualifiedDouble[] Trailings { get { return Presets.EdgeTimes(); } }
         public string TrailingScript { get { return trailing.Script; } set { trailing.Script = value; } }
     }
 
     // The pulse switch of an SPGU channel; it switches only when Mode is ON.
-    public class SpguPulseSwitchScript : ISpguPulseSwitchScript
+    public class SpguPulseSwitchScript : SpguPulseTiming, ISpguPulseSwitchScript
     {
-        public bool Enabled { get { return Values.Is(Mode, "ON"); } }
+        public override bool Enabled { get { return Values.Is(Mode, "ON"); } }
 
         private readonly Scripted<IDescriptor> mode = new Scripted<IDescriptor>(Choices.PulseSwitchModes[0]);
         public IDescriptor Mode { get { return mode.Value; } set { mode.Value = value; } }
@@ -82,16 +89,6 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         public IDescriptor Normal { get { return normal.Value; } set { normal.Value = value; } }
         public IDescriptorSet Normals { get { return Choices.PulseSwitchNormals; } }
         public string NormalScript { get { return normal.Script; } set { normal.Script = value; } }
-
-        private readonly Scripted<IQualifiedDouble> delay = new Scripted<IQualifiedDouble>(Values.Of(0));
-        public IQualifiedDouble Delay { get { return delay.Value; } set { delay.Value = value; } }
-        public IQualifiedDouble[] Delays { get { return Presets.ShortTimes(); } }
-        public string DelayScript { get { return delay.Script; } set { delay.Script = value; } }
-
-        private readonly Scripted<IQualifiedDouble> width = new Scripted<IQualifiedDouble>(Values.Of(1e-6));
-        public IQualifiedDouble Width { get { return width.Value; } set { width.Value = value; } }
-        public IQualifiedDouble[] Widths { get { return Presets.ShortTimes(); } }
-        public string WidthScript { get { return width.Script; } set { width.Script = value; } }
     }
 
     // One SPGU pulse channel.

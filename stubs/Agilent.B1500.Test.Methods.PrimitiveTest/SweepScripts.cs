@@ -7,17 +7,38 @@ using Gen = Agilent.B1500.Instrumentation.Models.Generic.Primitives.ServiceInter
 
 namespace Agilent.B1500.Test.Methods.PrimitiveTest
 {
-    // The parts every SMU source script shares: the SMU it drives, its data name and whether a current is forced.
-    public abstract class SmuSourcePart
+    // What every SMU source (sweep, pulse or bias) knows: whether a current is forced, and so its presets and limits.
+    public abstract class SmuSource
     {
-        protected SmuSourcePart(bool current)
+        protected SmuSource(bool current)
         {
             IsCurrent = current;
+        }
+
+        public bool IsCurrent { get; private set; }
+
+        // Presets of the forced value and of the compliance (the other quantity).
+        protected IQualifiedDouble[] SourcePresets() { return IsCurrent ? Presets.Currents() : Presets.Voltages(); }
+        protected IQualifiedDouble[] CompliancePresets() { return IsCurrent ? Presets.VoltageCompliances() : Presets.CurrentCompliances(); }
+        protected IQualifiedDouble DefaultCompliance() { return Values.Of(IsCurrent ? 2 : 0.1); }
+
+        // A forced value the SMU can output (200 V or 1 A at most), else refused; what: e.g. "start " or "".
+        protected IQualifiedDouble WithinOutput(IQualifiedDouble value, string what)
+        {
+            double max = IsCurrent ? 1 : 200;
+            return Values.Within(value, -max, max, "The " + what + (IsCurrent ? "current (A)" : "voltage (V)"));
+        }
+    }
+
+    // The parts every SMU source script shares: the SMU it drives and its data name.
+    public abstract class SmuSourcePart : SmuSource
+    {
+        protected SmuSourcePart(bool current) : base(current)
+        {
             SmuDscr = (Gen.IResourceDescriptor)Resources.Smus[0];
             DatumName = current ? SmuDscr.IName : SmuDscr.VName;
         }
 
-        public bool IsCurrent { get; private set; }
         public Gen.IResourceDescriptor SmuDscr { get; private set; }
         public string DatumName { get; private set; }
         public bool Enabled { get; private set; }
@@ -31,47 +52,15 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
             SmuDscr = channel.Resource;
             DatumName = IsCurrent ? channel.IName : channel.VName;
         }
-
-        // Presets of the forced value and of the compliance (the other quantity).
-        protected IQualifiedDouble[] SourcePresets() { return IsCurrent ? Presets.Currents() : Presets.Voltages(); }
-        protected IQualifiedDouble[] CompliancePresets() { return IsCurrent ? Presets.VoltageCompliances() : Presets.CurrentCompliances(); }
-        protected IQualifiedDouble DefaultCompliance() { return Values.Of(IsCurrent ? 2 : 0.1); }
-
-        // A forced value the SMU can output (200 V or 1 A at most), else refused.
-        protected IQualifiedDouble WithinOutput(IQualifiedDouble value, string what)
-        {
-            double max = IsCurrent ? 1 : 200;
-            return Values.Within(value, -max, max, "The " + what + " " + (IsCurrent ? "current (A)" : "voltage (V)"));
-        }
     }
 
-    // A primary (VAR1) staircase sweep, current or voltage.
-    public abstract class PrimarySweep : SmuSourcePart, ISmuPrimarySweepScript
+    // A swept SMU source: the SMU part with its compliance and power compliance.
+    public abstract class SmuSweepSource : SmuSourcePart, ISmuSweepSourceScript
     {
-        protected PrimarySweep(bool current) : base(current)
+        protected SmuSweepSource(bool current) : base(current)
         {
-            Start = Values.Of(0);
-            Stop = Values.Of(current ? 1e-3 : 1);
-            StepWidth = Values.Of(current ? 1e-4 : 0.1);
             Compliance = DefaultCompliance();
         }
-
-        public string SrcDatumName { get { return DatumName; } }
-
-        private readonly Scripted<IQualifiedDouble> start = new Scripted<IQualifiedDouble>();
-        public IQualifiedDouble Start { get { return start.Value; } set { start.Value = WithinOutput(value, "start"); } }
-        public IQualifiedDouble[] Starts { get { return SourcePresets(); } }
-        public string StartScript { get { return start.Script; } set { start.Script = value; } }
-
-        private readonly Scripted<IQualifiedDouble> stop = new Scripted<IQualifiedDouble>();
-        public IQualifiedDouble Stop { get { return stop.Value; } set { stop.Value = WithinOutput(value, "stop"); } }
-        public IQualifiedDouble[] Stops { get { return SourcePresets(); } }
-        public string StopScript { get { return stop.Script; } set { stop.Script = value; } }
-
-        private readonly Scripted<IQualifiedDouble> stepWidth = new Scripted<IQualifiedDouble>();
-        public IQualifiedDouble StepWidth { get { return stepWidth.Value; } set { stepWidth.Value = value; } }
-        public IQualifiedDouble[] StepWidths { get { return SourcePresets(); } }
-        public string StepWidthScript { get { return stepWidth.Script; } set { stepWidth.Script = value; } }
 
         private readonly Scripted<IQualifiedDouble> compliance = new Scripted<IQualifiedDouble>();
         public IQualifiedDouble Compliance { get { return compliance.Value; } set { compliance.Value = value; } }
@@ -82,6 +71,73 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         public IQualifiedDouble PowerCompliance { get { return powerCompliance.Value; } set { powerCompliance.Value = value; } }
         public IQualifiedDouble[] PowerCompliances { get { return Presets.PowerCompliances(); } }
         public string PowerComplianceScript { get { return powerCompliance.Script; } set { powerCompliance.Script = value; } }
+    }
+
+    // A source part for each source mode of one role, current (I) and voltage (V); Selected is the
+    // one the bound channel's mode forces. Both are bound to the channel (null: no channel has the role).
+    public abstract class SourcePair<T, TI, TV> where TI : SmuSourcePart, T where TV : SmuSourcePart, T
+    {
+        private bool current;
+
+        protected SourcePair(TI i, TV v)
+        {
+            I = i;
+            V = v;
+        }
+
+        protected TI I { get; private set; }
+        protected TV V { get; private set; }
+        protected T Selected { get { return current ? (T)I : V; } }
+
+        public virtual void Bind(ChannelAssignment channel)
+        {
+            if (channel != null)
+                current = channel.IsCurrentSource;
+            I.Bind(channel);
+            V.Bind(channel);
+        }
+    }
+
+    // A source pair that is one channel's item of a sequence.
+    public abstract class SourcePairPart<T, TI, TV> : SourcePair<T, TI, TV>, IChannelPart where TI : SmuSourcePart, T where TV : SmuSourcePart, T
+    {
+        protected SourcePairPart(TI i, TV v) : base(i, v) { }
+
+        public string UnitName { get; private set; }
+
+        public override void Bind(ChannelAssignment channel)
+        {
+            UnitName = channel.Unit.Name;
+            base.Bind(channel);
+        }
+    }
+
+    // A primary (VAR1) staircase sweep, current or voltage.
+    public abstract class PrimarySweep : SmuSweepSource, ISmuPrimarySweepScript
+    {
+        protected PrimarySweep(bool current) : base(current)
+        {
+            Start = Values.Of(0);
+            Stop = Values.Of(current ? 1e-3 : 1);
+            StepWidth = Values.Of(current ? 1e-4 : 0.1);
+        }
+
+        public string SrcDatumName { get { return DatumName; } }
+
+        private readonly Scripted<IQualifiedDouble> start = new Scripted<IQualifiedDouble>();
+        public IQualifiedDouble Start { get { return start.Value; } set { start.Value = WithinOutput(value, "start "); } }
+        public IQualifiedDouble[] Starts { get { return SourcePresets(); } }
+        public string StartScript { get { return start.Script; } set { start.Script = value; } }
+
+        private readonly Scripted<IQualifiedDouble> stop = new Scripted<IQualifiedDouble>();
+        public IQualifiedDouble Stop { get { return stop.Value; } set { stop.Value = WithinOutput(value, "stop "); } }
+        public IQualifiedDouble[] Stops { get { return SourcePresets(); } }
+        public string StopScript { get { return stop.Script; } set { stop.Script = value; } }
+
+        private readonly Scripted<IQualifiedDouble> stepWidth = new Scripted<IQualifiedDouble>();
+        public IQualifiedDouble StepWidth { get { return stepWidth.Value; } set { stepWidth.Value = value; } }
+        public IQualifiedDouble[] StepWidths { get { return SourcePresets(); } }
+        public string StepWidthScript { get { return stepWidth.Script; } set { stepWidth.Script = value; } }
 
         private readonly Scripted<IDescriptor> locus = new Scripted<IDescriptor>(Choices.Loci[0]);
         public IDescriptor Locus { get { return locus.Value; } set { locus.Value = value; } }
@@ -127,12 +183,9 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
     }
 
     // A synchronous (VAR1') sweep: ratio and offset to the primary sweep.
-    public abstract class SynchronousSweep : SmuSourcePart, ISmuSynchronousSweepScript
+    public abstract class SynchronousSweep : SmuSweepSource, ISmuSynchronousSweepScript
     {
-        protected SynchronousSweep(bool current) : base(current)
-        {
-            Compliance = DefaultCompliance();
-        }
+        protected SynchronousSweep(bool current) : base(current) { }
 
         private readonly Scripted<IQualifiedDouble> ratio = new Scripted<IQualifiedDouble>(Values.Of(1));
         public IQualifiedDouble Ratio { get { return ratio.Value; } set { ratio.Value = value; } }
@@ -143,16 +196,6 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         public IQualifiedDouble Offset { get { return offset.Value; } set { offset.Value = value; } }
         public IQualifiedDouble[] Offsets { get { return SourcePresets(); } }
         public string OffsetScript { get { return offset.Script; } set { offset.Script = value; } }
-
-        private readonly Scripted<IQualifiedDouble> compliance = new Scripted<IQualifiedDouble>();
-        public IQualifiedDouble Compliance { get { return compliance.Value; } set { compliance.Value = value; } }
-        public IQualifiedDouble[] Compliances { get { return CompliancePresets(); } }
-        public string ComplianceScript { get { return compliance.Script; } set { compliance.Script = value; } }
-
-        private readonly Scripted<IQualifiedDouble> powerCompliance = new Scripted<IQualifiedDouble>(Values.Of(0));
-        public IQualifiedDouble PowerCompliance { get { return powerCompliance.Value; } set { powerCompliance.Value = value; } }
-        public IQualifiedDouble[] PowerCompliances { get { return Presets.PowerCompliances(); } }
-        public string PowerComplianceScript { get { return powerCompliance.Script; } set { powerCompliance.Script = value; } }
     }
 
     public class SynchronousISweep : SynchronousSweep, ISmuSynchronousISweepScript
@@ -166,12 +209,11 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
     }
 
     // A secondary (VAR2) staircase sweep.
-    public abstract class SecondarySweep : SmuSourcePart, ISmuSecondarySweepScript
+    public abstract class SecondarySweep : SmuSweepSource, ISmuSecondarySweepScript
     {
         protected SecondarySweep(bool current) : base(current)
         {
             StepWidth = Values.Of(current ? 1e-4 : 0.5);
-            Compliance = DefaultCompliance();
         }
 
         private readonly Scripted<IQualifiedDouble> start = new Scripted<IQualifiedDouble>(Values.Of(0));
@@ -188,16 +230,6 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         public IQualifiedDouble StepCount { get { return stepCount.Value; } set { stepCount.Value = value; } }
         public IQualifiedDouble[] StepCounts { get { return Presets.Counts(); } }
         public string StepCountScript { get { return stepCount.Script; } set { stepCount.Script = value; } }
-
-        private readonly Scripted<IQualifiedDouble> compliance = new Scripted<IQualifiedDouble>();
-        public IQualifiedDouble Compliance { get { return compliance.Value; } set { compliance.Value = value; } }
-        public IQualifiedDouble[] Compliances { get { return CompliancePresets(); } }
-        public string ComplianceScript { get { return compliance.Script; } set { compliance.Script = value; } }
-
-        private readonly Scripted<IQualifiedDouble> powerCompliance = new Scripted<IQualifiedDouble>(Values.Of(0));
-        public IQualifiedDouble PowerCompliance { get { return powerCompliance.Value; } set { powerCompliance.Value = value; } }
-        public IQualifiedDouble[] PowerCompliances { get { return Presets.PowerCompliances(); } }
-        public string PowerComplianceScript { get { return powerCompliance.Script; } set { powerCompliance.Script = value; } }
 
         // The last step value (read only: start + step width x (count - 1)).
         public IQualifiedDouble Stop
@@ -217,12 +249,10 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
     }
 
     // What the outputs do after a measurement, and the primary sweep. Sweep is ISweep or VSweep,
-    // by the source mode of the VAR1 channel (SelectCurrent).
-    public class PrimarySourceScript : IPostOutputScript
+    // by the source mode of the VAR1 channel.
+    public class PrimarySourceScript : SourcePair<ISmuPrimarySweepScript, PrimaryISweep, PrimaryVSweep>, IPostOutputScript
     {
-        private readonly PrimaryISweep iSweep = new PrimaryISweep();
-        private readonly PrimaryVSweep vSweep = new PrimaryVSweep();
-        private bool current;
+        public PrimarySourceScript() : base(new PrimaryISweep(), new PrimaryVSweep()) { }
 
         private readonly Scripted<IDescriptor> biasRetention = new Scripted<IDescriptor>(Choices.OffOn[0]);
         public IDescriptor BiasRetention { get { return biasRetention.Value; } set { biasRetention.Value = value; } }
@@ -239,45 +269,27 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         public IDescriptorSet StopConditions { get { return Choices.OffOn; } }
         public string StopConditionScript { get { return stopCondition.Script; } set { stopCondition.Script = value; } }
 
-        public ISmuPrimaryISweepScript ISweep { get { return iSweep; } }
-        public ISmuPrimaryVSweepScript VSweep { get { return vSweep; } }
-        public ISmuPrimarySweepScript Sweep { get { return current ? (ISmuPrimarySweepScript)iSweep : vSweep; } }
-
-        public void SelectCurrent(bool current)
-        {
-            this.current = current;
-        }
+        public ISmuPrimaryISweepScript ISweep { get { return I; } }
+        public ISmuPrimaryVSweepScript VSweep { get { return V; } }
+        public ISmuPrimarySweepScript Sweep { get { return Selected; } }
 
         // Binds the primary sweep to the VAR1 channel and the synchronous sweep to the VAR1' channel.
         public void Bind(ChannelAssignment primary, ChannelAssignment synchronous)
         {
-            if (primary != null)
-                SelectCurrent(primary.IsCurrentSource);
-            iSweep.Bind(primary);
-            vSweep.Bind(primary);
-            ((SynchronousSweep)iSweep.Synchronous).Bind(synchronous);
-            ((SynchronousSweep)vSweep.Synchronous).Bind(synchronous);
+            Bind(primary);
+            ((SynchronousSweep)I.Synchronous).Bind(synchronous);
+            ((SynchronousSweep)V.Synchronous).Bind(synchronous);
         }
     }
 
     // The secondary (VAR2) source; Sweep is ISweep or VSweep by the VAR2 channel's mode.
-    public class SecondaryIvSweepScript : ISecondaryIvSweepScript
+    public class SecondaryIvSweepScript : SourcePair<ISmuSecondarySweepScript, SecondaryISweep, SecondaryVSweep>, ISecondaryIvSweepScript
     {
-        private readonly SecondaryISweep iSweep = new SecondaryISweep();
-        private readonly SecondaryVSweep vSweep = new SecondaryVSweep();
-        private bool current;
+        public SecondaryIvSweepScript() : base(new SecondaryISweep(), new SecondaryVSweep()) { }
 
-        public ISmuSecondaryISweepScript ISweep { get { return iSweep; } }
-        public ISmuSecondaryVSweepScript VSweep { get { return vSweep; } }
-        public ISmuSecondarySweepScript Sweep { get { return current ? (ISmuSecondarySweepScript)iSweep : vSweep; } }
-
-        public void Bind(ChannelAssignment channel)
-        {
-            if (channel != null)
-                current = channel.IsCurrentSource;
-            iSweep.Bind(channel);
-            vSweep.Bind(channel);
-        }
+        public ISmuSecondaryISweepScript ISweep { get { return I; } }
+        public ISmuSecondaryVSweepScript VSweep { get { return V; } }
+        public ISmuSecondarySweepScript Sweep { get { return Selected; } }
     }
 
     public class IvSweepSourceScript : IIvSweepSourceScript
@@ -291,12 +303,11 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
     // ---- multi-channel sweep ----
 
     // Start/stop range of one SMU of the multi-channel sweep.
-    public class SmuSweepRangeScript : SmuSourcePart, ISmuSweepRangeScript
+    public class SmuSweepRangeScript : SmuSweepSource, ISmuSweepRangeScript
     {
         public SmuSweepRangeScript(bool current) : base(current)
         {
             Stop = Values.Of(current ? 1e-3 : 1);
-            Compliance = DefaultCompliance();
         }
 
         private readonly Scripted<IQualifiedDouble> start = new Scripted<IQualifiedDouble>(Values.Of(0));
@@ -308,37 +319,16 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         public IQualifiedDouble Stop { get { return stop.Value; } set { stop.Value = value; } }
         public IQualifiedDouble[] Stops { get { return SourcePresets(); } }
         public string StopScript { get { return stop.Script; } set { stop.Script = value; } }
-
-        private readonly Scripted<IQualifiedDouble> compliance = new Scripted<IQualifiedDouble>();
-        public IQualifiedDouble Compliance { get { return compliance.Value; } set { compliance.Value = value; } }
-        public IQualifiedDouble[] Compliances { get { return CompliancePresets(); } }
-        public string ComplianceScript { get { return compliance.Script; } set { compliance.Script = value; } }
-
-        private readonly Scripted<IQualifiedDouble> powerCompliance = new Scripted<IQualifiedDouble>(Values.Of(0));
-        public IQualifiedDouble PowerCompliance { get { return powerCompliance.Value; } set { powerCompliance.Value = value; } }
-        public IQualifiedDouble[] PowerCompliances { get { return Presets.PowerCompliances(); } }
-        public string PowerComplianceScript { get { return powerCompliance.Script; } set { powerCompliance.Script = value; } }
     }
 
     // One swept channel of the multi-channel sweep; Sweep is ISweep or VSweep by the channel's mode.
-    public class SmuIvSweepRangeScript : IChannelPart, ISmuIvSweepRangeScript
+    public class SmuIvSweepRangeScript : SourcePairPart<ISmuSweepRangeScript, SmuSweepRangeScript, SmuSweepRangeScript>, ISmuIvSweepRangeScript
     {
-        private readonly SmuSweepRangeScript iSweep = new SmuSweepRangeScript(true);
-        private readonly SmuSweepRangeScript vSweep = new SmuSweepRangeScript(false);
-        private bool current;
+        public SmuIvSweepRangeScript() : base(new SmuSweepRangeScript(true), new SmuSweepRangeScript(false)) { }
 
-        public ISmuSweepRangeScript ISweep { get { return iSweep; } }
-        public ISmuSweepRangeScript VSweep { get { return vSweep; } }
-        public ISmuSweepRangeScript Sweep { get { return current ? iSweep : vSweep; } }
-        public string UnitName { get; private set; }
-
-        public void Bind(ChannelAssignment channel)
-        {
-            UnitName = channel.Unit.Name;
-            current = channel.IsCurrentSource;
-            iSweep.Bind(channel);
-            vSweep.Bind(channel);
-        }
+        public ISmuSweepRangeScript ISweep { get { return I; } }
+        public ISmuSweepRangeScript VSweep { get { return V; } }
+        public ISmuSweepRangeScript Sweep { get { return Selected; } }
     }
 
     public class SmuIvSweepRangeScriptSequence : ScriptList<ISmuIvSweepRangeScript>, ISmuIvSweepRangeScriptSequence
@@ -376,28 +366,17 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
     // ---- list sweep ----
 
     // The source values of one SMU as a one-column table, with its compliance.
-    public class SmuListSweepScript : SmuSourcePart, ISmuListSweepScript
+    public class SmuListSweepScript : SmuSweepSource, ISmuListSweepScript
     {
         public SmuListSweepScript(bool current) : base(current)
         {
             double unit = current ? 1e-3 : 1;
             Sources = new QualifiedDoubleTable(new double[,] { { 0 }, { 0.25 * unit }, { 0.5 * unit }, { 0.75 * unit }, { unit } });
-            Compliance = DefaultCompliance();
         }
 
         private readonly Scripted<QualifiedDoubleTable> sources = new Scripted<QualifiedDoubleTable>();
         public QualifiedDoubleTable Sources { get { return sources.Value; } set { sources.Value = value; } }
         public string SourcesScript { get { return sources.Script; } set { sources.Script = value; } }
-
-        private readonly Scripted<IQualifiedDouble> compliance = new Scripted<IQualifiedDouble>();
-        public IQualifiedDouble Compliance { get { return compliance.Value; } set { compliance.Value = value; } }
-        public IQualifiedDouble[] Compliances { get { return CompliancePresets(); } }
-        public string ComplianceScript { get { return compliance.Script; } set { compliance.Script = value; } }
-
-        private readonly Scripted<IQualifiedDouble> powerCompliance = new Scripted<IQualifiedDouble>(Values.Of(0));
-        public IQualifiedDouble PowerCompliance { get { return powerCompliance.Value; } set { powerCompliance.Value = value; } }
-        public IQualifiedDouble[] PowerCompliances { get { return Presets.PowerCompliances(); } }
-        public string PowerComplianceScript { get { return powerCompliance.Script; } set { powerCompliance.Script = value; } }
 
         // How many values the list may hold (the editor takes it as the range of the table's rows).
         public IQualifiedDoubleRange SourcesRange
@@ -413,24 +392,13 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
     }
 
     // One list-swept channel; Sweep is ISweep or VSweep by the channel's mode.
-    public class SmuIvListSweepScript : IChannelPart, ISmuIvListSweepScript
+    public class SmuIvListSweepScript : SourcePairPart<ISmuListSweepScript, SmuListSweepScript, SmuListSweepScript>, ISmuIvListSweepScript
     {
-        private readonly SmuListSweepScript iSweep = new SmuListSweepScript(true);
-        private readonly SmuListSweepScript vSweep = new SmuListSweepScript(false);
-        private bool current;
+        public SmuIvListSweepScript() : base(new SmuListSweepScript(true), new SmuListSweepScript(false)) { }
 
-        public ISmuListSweepScript ISweep { get { return iSweep; } }
-        public ISmuListSweepScript VSweep { get { return vSweep; } }
-        public ISmuListSweepScript Sweep { get { return current ? iSweep : vSweep; } }
-        public string UnitName { get; private set; }
-
-        public void Bind(ChannelAssignment channel)
-        {
-            UnitName = channel.Unit.Name;
-            current = channel.IsCurrentSource;
-            iSweep.Bind(channel);
-            vSweep.Bind(channel);
-        }
+        public ISmuListSweepScript ISweep { get { return I; } }
+        public ISmuListSweepScript VSweep { get { return V; } }
+        public ISmuListSweepScript Sweep { get { return Selected; } }
     }
 
     public class SmuIvListSweepScriptSequence : ScriptList<ISmuIvListSweepScript>, ISmuIvListSweepScriptSequence
@@ -444,23 +412,13 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
     }
 
     // The secondary list sweep; Sweep is ISweep or VSweep by the VAR2 channel's mode.
-    public class SecondaryIvListSweepScript : ISecondaryIvListSweepScript
+    public class SecondaryIvListSweepScript : SourcePair<ISmuSecondaryListSweepScript, SmuSecondaryListSweepScript, SmuSecondaryListSweepScript>, ISecondaryIvListSweepScript
     {
-        private readonly SmuSecondaryListSweepScript iSweep = new SmuSecondaryListSweepScript(true);
-        private readonly SmuSecondaryListSweepScript vSweep = new SmuSecondaryListSweepScript(false);
-        private bool current;
+        public SecondaryIvListSweepScript() : base(new SmuSecondaryListSweepScript(true), new SmuSecondaryListSweepScript(false)) { }
 
-        public ISmuSecondaryListSweepScript ISweep { get { return iSweep; } }
-        public ISmuSecondaryListSweepScript VSweep { get { return vSweep; } }
-        public ISmuSecondaryListSweepScript Sweep { get { return current ? iSweep : vSweep; } }
-
-        public void Bind(ChannelAssignment channel)
-        {
-            if (channel != null)
-                current = channel.IsCurrentSource;
-            iSweep.Bind(channel);
-            vSweep.Bind(channel);
-        }
+        public ISmuSecondaryListSweepScript ISweep { get { return I; } }
+        public ISmuSecondaryListSweepScript VSweep { get { return V; } }
+        public ISmuSecondaryListSweepScript Sweep { get { return Selected; } }
     }
 
     public class IvListSweepSourceScript : IIvListSweepSourceScript

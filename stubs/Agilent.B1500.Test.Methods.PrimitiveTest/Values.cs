@@ -130,6 +130,15 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         {
             return descriptor != null && descriptor.Name == name;
         }
+
+        // The item as one of the owner's own items; an item of another owner is refused.
+        public static T Own<T>(ICollection<T> items, object item, string message, string paramName) where T : class
+        {
+            T own = item as T;
+            if (own == null || !items.Contains(own))
+                throw new ArgumentException(message, paramName);
+            return own;
+        }
     }
 
     // The numeric presets, by the kind of value.
@@ -142,6 +151,7 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         public static IQualifiedDouble[] PowerCompliances() { return Values.Presets(0.1, 0.5, 1, 2); }
         public static IQualifiedDouble[] Times() { return Values.Presets(0, 1e-3, 10e-3, 100e-3, 1); }
         public static IQualifiedDouble[] ShortTimes() { return Values.Presets(1e-6, 10e-6, 100e-6, 1e-3); }
+        public static IQualifiedDouble[] EdgeTimes() { return Values.Presets(8e-9, 20e-9, 100e-9, 1e-6); }
         public static IQualifiedDouble[] Counts() { return Values.Presets(1, 2, 5, 10, 100); }
         public static IQualifiedDouble[] Ratios() { return Values.Presets(-1, 0.5, 1, 2); }
         public static IQualifiedDouble[] Frequencies() { return Values.Presets(1e3, 10e3, 100e3, 1e6, 5e6); }
