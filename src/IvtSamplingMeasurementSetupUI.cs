@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using Agilent.B1500.Test.Methods.ServiceInterface;
-using static Agilent.B1500.GuiModels.MenuStateList;
+using Agilent.B1500.GuiModels.MenuStateList;
 
 namespace Agilent.B1500.Test.Operation.PrimitiveTest
 {

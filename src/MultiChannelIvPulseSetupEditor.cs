@@ -92,14 +92,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         private void RunForm()
         {
-            // Sequence.Count selects the dialog: one pulsed channel opens the single-channel form,
-            // 0 opens nothing and leaves LockUI/UnlockUI bound to the no-op, and several open the
-            // multi-channel form. (The count of a sequence is never -1, and the Pulse button only
-            // shows for a count above 0, so the single form needs case 1.)
+            // Sequence.Count selects the dialog: -1 opens the single-channel form, 0 opens nothing
+            // and leaves LockUI/UnlockUI bound to the no-op, and any other count, including a
+            // negative one other than -1, opens the multi-channel form.
             switch (this.pulseSetup.Sequence.Count)
             {
                 // single pulse
-                case 1:
+                case -1:
                     this.RunSinglePulseForm();
                     break;
                 // no pulse

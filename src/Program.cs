@@ -12,7 +12,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
     public static class Program
     {
         [STAThread]
-        private static void Main(string[] args)
+        private static int Main(string[] args)
         {
             Application.EnableVisualStyles();
             string name = args.Length > 0 ? args[0] : "AgB1500A";
@@ -21,8 +21,20 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 // The host opens the window with the instrument on line, so the control buttons operate it.
                 MatrixOperationCoordinator matrix = new MatrixOperationCoordinator(new MatrixManipulation());
                 matrix.SetOperability(true);
+                // Close hides the window; with no other window the program ends then.
+                matrix.Form.VisibleChanged += delegate { if (!matrix.Form.Visible) Application.ExitThread(); };
                 Application.Run(matrix.Form);
-                return;
+                return 0;
+            }
+            IPrimitiveTestOperationConfiguration configuration;
+            try
+            {
+                configuration = CreateConfiguration(name);
+            }
+            catch (ArgumentException)
+            {
+                Console.Error.WriteLine("usage: PrimitiveTest [AgB1500A | AgB1505A | Ag415x | AgB2900A | AgE5270B | matrix]");
+                return 2;
             }
             Form form = new Form();
             form.Text = "Primitive Test Setup - " + name;
@@ -30,9 +42,21 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             PrimitiveTestSetupUI gui = new PrimitiveTestSetupUI();
             gui.Dock = DockStyle.Fill;
             form.Controls.Add(gui);
-            PrimitiveTestSetupCoordinator coordinator = new PrimitiveTestSetupCoordinator(new PrimitiveTestSetupFixture(), gui, CreateConfiguration(name));
-            coordinator.ShowTestSetupUI();
+            CreateCoordinator(new PrimitiveTestSetupFixture(), gui, configuration).ShowTestSetupUI();
             Application.Run(form);
+            return 0;
+        }
+
+        /// <summary>
+        /// The coordinator of the selector and its editors, joined to the host's part: the host locks the setup while
+        /// the editor works in the background, and unlocks it after.
+        /// </summary>
+        public static PrimitiveTestSetupCoordinator CreateCoordinator(PrimitiveTestSetupFixture fixture, PrimitiveTestSetupUI gui, IPrimitiveTestOperationConfiguration configuration)
+        {
+            PrimitiveTestSetupCoordinator coordinator = new PrimitiveTestSetupCoordinator(fixture, gui, configuration);
+            coordinator.LockSetupRequested += delegate { coordinator.LockCurrentSetup(); };
+            coordinator.UnlockSetupRequested += delegate { coordinator.UnlockCurrentSetup(); };
+            return coordinator;
         }
 
         /// <summary>

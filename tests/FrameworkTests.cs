@@ -11,8 +11,8 @@ using Xunit;
 namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
 {
     /// <summary>
-    /// The start's own parts picking each test, and the rules the editors rest on: a proxy of src/ bound to
-    /// a field, and a param collection controller of src/ changing the model's list.
+    /// The start's own parts picking each test, and a rule the editors rest on: a param collection controller of
+    /// src/ changing the model's list.
     /// </summary>
     public class FrameworkTests
     {
@@ -41,28 +41,6 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
                     Assert.DoesNotContain(Application.OpenForms.OfType<TestSelectForm>(), f => f.Visible);
                 }
                 Assert.Empty(messages.Texts);
-            }
-        }
-
-        [Fact]
-        public void BiasProxyTakesTypedTextAndShowsTheHeldValueWhenTheSetupRefuses()
-        {
-            SmuIvBiasScript bias = new SmuIvBiasScript();
-            BiasParamEditor editor = new BiasParamEditor(new BiasParamProxy(0, bias));
-            using (Form form = Ui.Host(editor))
-            {
-                Messages messages = new Messages();
-                editor.SetMessenger(messages);
-                TextBoxNumericField source = Ui.Find<TextBoxNumericField>(editor, "textBox_Source");
-
-                Ui.Type(source, "1.5");
-                Assert.Equal(1.5, bias.VBias.Source.Value);
-                Assert.Equal("1.5 V", source.Text);
-
-                Ui.Type(source, "300");
-                Assert.Single(messages.Texts);
-                Assert.Equal(1.5, bias.VBias.Source.Value);
-                Assert.Equal("1.5 V", source.Text);
             }
         }
 

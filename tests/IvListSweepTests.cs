@@ -72,7 +72,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
                     Ui.OnNextDialog(dialog => { opened.Add(dialog.GetType().Name); dialog.Close(); });
                     Ui.Click(ui.MeasurementPage, button);
                 }
-                Assert.Equal(new[] { "SingleChannelIvPulseSetupForm", "SpguPulseSetupForm" }, opened);
+                Assert.Equal(new[] { "MultiChannelIvPulseSetupForm", "SpguPulseSetupForm" }, opened);
             }
         }
     }

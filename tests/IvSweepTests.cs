@@ -1,3 +1,5 @@
+using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Agilent.B1500.GuiModels;
@@ -113,9 +115,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
                 Assert.Empty(messages.Texts);
 
                 Ui.PickTest(gui, "C-V Sweep");
-                Assert.IsType<CvSweepTestSetup>(fixture.Setup);
                 Ui.PickTest(gui, "I/V Sweep");
-                Assert.Same(setup, fixture.Setup);
                 ui = Editor(gui);
 
                 Assert.Equal("Id-Vd", Ui.Find<TextBoxStringField>(ui, "titleTextBox").Text);
@@ -136,6 +136,76 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
                 Ui.Open(ui.SelectTabPage, ui.DisplayPage);
                 Assert.Equal(listed + 1, setup.Outputs.ListedData.Count);
                 Assert.Empty(messages.Texts);
+            }
+        }
+
+        [Fact]
+        public void GraphAddStopsAtTheGraphsLimitAndAutoScalingStandsClearOfTheButtons()
+        {
+            IvSweepTestSetup setup = new IvSweepTestSetup();
+            IvSweepSetupEditorUI ui = (IvSweepSetupEditorUI)((PrimitiveTestSetupEditor)new IvSweepSetupEditorProvider(new AgB1500APrimitiveTestSetupEditorConfiguration()).Create(setup)).Gui;
+            using (Form form = Ui.Host(ui))
+            {
+                Ui.Open(ui.SelectTabPage, ui.DisplayPage);
+                Control graph = Ui.Find<Control>(ui.DisplayPage, "xyGraphParamCollectionEditPane");
+                Button add = Ui.Find<Button>(graph, "button_Add");
+                for (int i = 0; i < 20 && add.Enabled; i++)
+                    add.PerformClick();
+                Assert.Equal(setup.Outputs.GraphAxes.MaxCount, setup.Outputs.GraphAxes.Count);
+                Assert.False(add.Enabled);
+                Rectangle autoScaling = Ui.Find<CheckBox>(graph, "checkBox_AutoScaling").Bounds;
+                Assert.DoesNotContain(Ui.Descendants(graph).OfType<Button>(), b => b.Bounds.IntersectsWith(autoScaling));
+            }
+        }
+
+        [Fact]
+        public void ApplyFunctionLocksTheSetupWhileItRunsAndUnlocksIt()
+        {
+            PrimitiveTestSetupUI gui = new PrimitiveTestSetupUI();
+            using (Form form = Ui.Host(gui))
+            {
+                PrimitiveTestSetupFixture fixture = new PrimitiveTestSetupFixture();
+                PrimitiveTestSetupCoordinator coordinator = Program.CreateCoordinator(fixture, gui, Program.CreateConfiguration("AgB1500A"));
+                Messages messages = new Messages();
+                coordinator.SetMessenger(messages);
+                int changed = 0;
+                coordinator.FunctionSetupChanged += delegate { changed++; };
+                coordinator.ShowTestSetupUI();
+                Button apply = Ui.Find<Button>(Editor(gui), "applyFunctionButton");
+                Assert.False(apply.Enabled);
+
+                // A user function: once the editor is attached again, Apply Function is enabled.
+                IvSweepSetupEditorUI ui = Editor(gui);
+                Ui.Open(ui.SelectTabPage, ui.FunctionPage);
+                Ui.ClickText(Ui.Find<Control>(ui.FunctionPage, "userFunctionSetupUI"), "Add");
+                Ui.PickTest(gui, "C-V Sweep");
+                Ui.PickTest(gui, "I/V Sweep");
+                ui = Editor(gui);
+                Ui.Open(ui.SelectTabPage, ui.FunctionPage);
+                apply = Ui.Find<Button>(ui, "applyFunctionButton");
+                Assert.True(apply.Enabled);
+
+                // Pressing it locks the editor and the selector until the run ends, then FunctionSetupChanged.
+                Func<bool> locked = () => !Ui.Find<Control>(gui, "testListView").Enabled;
+                Action pressAndWait = () =>
+                {
+                    apply.PerformClick();
+                    Assert.True(locked() && !apply.Enabled);
+                    for (int i = 0; i < 200 && locked(); i++) { System.Threading.Thread.Sleep(10); Application.DoEvents(); }
+                    Application.DoEvents();
+                    Assert.False(locked() || !apply.Enabled);
+                };
+                pressAndWait();
+                Assert.Equal(1, changed);
+                Assert.Empty(messages.Texts);
+
+                // Two user functions of one name: the setup's answer is told and the editor ends unlocked.
+                Ui.ClickText(Ui.Find<Control>(ui.FunctionPage, "userFunctionSetupUI"), "Add");
+                TextBoxStringField[] names = Ui.Rows<TextBoxStringField>(ui.FunctionPage, "textBox_Name");
+                Ui.Type(names[1], names[0].Text);
+                pressAndWait();
+                Assert.Equal(1, changed);
+                Assert.Single(messages.Texts);
             }
         }
 

@@ -43,6 +43,14 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
                 Application.DoEvents();
                 Assert.Equal(1, setup.Sequence.Count);
                 Assert.Equal(5, ((Swm.IMatrixMultiOutputsParameter)setup.Sequence[0].Definition)[0].Value.Value);
+
+                // A choice made with the keyboard in the choose-only operation list (Down, Down, Enter) is stored.
+                ComboBox operation = Ui.Find<ComboBoxDescriptorField>(editor.Gui, "comboBox_Operation").Controls.OfType<ComboBox>().Single();
+                string before = setup.Sequence[0].Instruction.Name;
+                foreach (Keys key in new[] { Keys.Down, Keys.Down, Keys.Enter })
+                    Invoke(operation, "OnKeyDown", new KeyEventArgs(key));
+                Assert.NotEqual(before, operation.Text);
+                Assert.Equal(operation.Text, setup.Sequence[0].Instruction.Name);
                 Assert.Empty(messages.Texts);
             }
         }

@@ -52,29 +52,33 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
         public void PulseFormEditorOpensTheFormForTheNumberOfPulsedChannelsAndHoldsItsEdits()
         {
             MultiChannelIvSweepTestSetup setup = new MultiChannelIvSweepTestSetup();
-            ((ChannelAssignment)setup.Channels[0]).Set("VPULSE", "VAR1");
+            ((ChannelAssignment)setup.Channels[0]).Set("VPULSE", "VAR1").VName = "Vs";
             setup.DefineChannels();
-            string shown = null;
+            string shown = null, name = null;
             Type form = null;
             using (MultiChannelIvPulseSetupEditor editor = new MultiChannelIvPulseSetupEditor(setup.Function.Adc, setup.Function.Pulse, 0))
             {
-                // One pulsed channel: the single-channel form, with the setup's period.
+                // One pulsed channel: the multi-channel form with its row, the channel's data name and the setup's period.
+                int rows = 0;
                 Ui.OnNextDialog(dialog =>
                 {
                     form = dialog.GetType();
-                    shown = Ui.Find<TextBoxNumericField>(dialog, "smuPulsePeriod").Text;
-                    Ui.Type(Ui.Find<TextBoxNumericField>(dialog, "smuPulseWidth"), "2m");
+                    rows = Ui.Rows<TextBoxNumericField>(dialog, "textBox_Width").Length;
+                    shown = Ui.Find<TextBoxNumericField>(dialog, "textBox_Period").Text;
+                    name = Ui.Find<TextBoxDescriptorField>(dialog, "textBox_Name").Text;
+                    Ui.Type(Ui.Rows<TextBoxNumericField>(dialog, "textBox_Width")[0], "2m");
                     Ui.Find<Button>(dialog, "button_Close").PerformClick();
                 });
                 editor.ShowForm();
-                Assert.Equal(typeof(SingleChannelIvPulseSetupForm), form);
+                Assert.Equal(typeof(MultiChannelIvPulseSetupForm), form);
+                Assert.Equal(1, rows);
+                Assert.Equal("Vs", name);
                 Assert.Equal("10 ms", shown);
                 Assert.Equal(2e-3, setup.Functions.PulseScript.Channels[0].Pulse.Duration.Value);
 
                 // Two pulsed channels: the multi-channel form, one row per channel.
                 ((ChannelAssignment)setup.Channels[1]).Set("VPULSE", "VAR1");
                 setup.DefineChannels();
-                int rows = 0;
                 Ui.OnNextDialog(dialog =>
                 {
                     form = dialog.GetType();

@@ -93,7 +93,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
         /// </summary>
         public static Messages Start(PrimitiveTestSetupUI gui, PrimitiveTestSetupFixture fixture, string instrument)
         {
-            PrimitiveTestSetupCoordinator coordinator = new PrimitiveTestSetupCoordinator(fixture, gui, Program.CreateConfiguration(instrument));
+            PrimitiveTestSetupCoordinator coordinator = Program.CreateCoordinator(fixture, gui, Program.CreateConfiguration(instrument));
             Messages messages = new Messages();
             coordinator.SetMessenger(messages);
             coordinator.ShowTestSetupUI();

@@ -10,7 +10,7 @@ namespace Agilent.B1500.GuiModels.Applications
     // Keeps a display pane's rows in step with one part of the display setup. The part's type belongs
     // to the host model: a sequence (IEnumerable) gives one row per item, any other object one row.
     // Delete and Up / Down act on a modifiable IList; Add needs an IList<T> whose T can be created
-    // with a parameterless constructor. Refused changes go to the messenger.
+    // with a parameterless constructor, below the list's MaxCount. Refused changes go to the messenger.
     public abstract class ApplicationsParamCollectionEditController : ParamCollectionEditController
     {
         private readonly IParamsEditCoordinatorUI ui;
@@ -43,7 +43,7 @@ namespace Agilent.B1500.GuiModels.Applications
                     defaultMessenger = new MessageDialog();
                 messenger = defaultMessenger;
             }
-            Notify(ex);
+            messenger.Notify(ex);
         }
 
         // Shows the given display setup part (null shows no rows).
@@ -97,11 +97,21 @@ namespace Agilent.B1500.GuiModels.Applications
             }
         }
 
+        // A list that tells how many items it holds at most (a MaxCount property) is full at that count.
+        private bool Full
+        {
+            get
+            {
+                System.Reflection.PropertyInfo max = model == null ? null : model.GetType().GetProperty("MaxCount", typeof(int));
+                return max != null && editors.Count >= (int)max.GetValue(model, null);
+            }
+        }
+
         private void UpdateButtons(int selected)
         {
             IList list = ModifiableList;
             int count = editors.Count;
-            ui.Add_Enabled = CreatableItemType != null;
+            ui.Add_Enabled = CreatableItemType != null && !Full;
             ui.Delete_Enabled = list != null && !list.IsFixedSize && selected >= 0 && selected < count;
             ui.Up_Enabled = list != null && selected >= 1 && selected < count;
             ui.Down_Enabled = list != null && selected >= 0 && selected < count - 1;

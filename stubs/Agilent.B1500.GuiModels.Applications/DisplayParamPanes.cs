@@ -208,7 +208,9 @@ namespace Agilent.B1500.GuiModels.Applications
             autoScaling = new CheckBox();
             autoScaling.Name = "checkBox_AutoScaling";
             autoScaling.Text = "Auto Scaling";
-            autoScaling.Location = new Point(4, 4);
+            // Below the button row; the rows move down to make room.
+            autoScaling.Location = new Point(4, RowArea.Top);
+            RowArea.SetBounds(RowArea.Left, RowArea.Top + 26, RowArea.Width, Math.Max(0, RowArea.Height - 26));
             autoScaling.Size = new Size(110, 22);
             autoScaling.TabIndex = 5;
             autoScaling.Leave += Control_Leave;

@@ -593,10 +593,12 @@ namespace Agilent.B1500.GuiModels
             this.field.Enter += delegate { AttachRotaryKnob(); AttachItemizer(); };
             this.field.Leave += delegate { DetachRotaryKnob(); DetachItemizer(); };
             this.field.comboBox.SelectionChangeCommitted += delegate { CommitSelection(); };
-            this.field.comboBox.Validating += delegate(object s, CancelEventArgs e) { CommitText(); };
+            // A choice left in the list is stored when the field is left or Enter is pressed, as Mono raises
+            // SelectionChangeCommitted only for some of the ways a user picks.
+            this.field.comboBox.Validating += delegate(object s, CancelEventArgs e) { ValidateField(); };
             this.field.comboBox.KeyDown += delegate(object s, KeyEventArgs e)
             {
-                if (e.KeyCode == Keys.Enter && !this.field.SelectionOnly) CommitText();
+                if (e.KeyCode == Keys.Enter) ValidateField();
             };
             this.field.Disposed += delegate { proxy = Rebind(proxy, null, ProxyChanged); };
         }

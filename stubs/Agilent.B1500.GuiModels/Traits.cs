@@ -47,7 +47,6 @@ namespace Agilent.B1500.GuiModels
         {
             if (label == null) return;
             label.Font = TraitFonts.Regular;
-            label.ForeColor = SystemColors.ControlText;
         }
     }
 

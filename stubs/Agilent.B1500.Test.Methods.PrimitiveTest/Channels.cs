@@ -70,13 +70,13 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         public IDescriptorSet Functions { get; private set; }
         public bool Removable { get; set; } = true;
 
-        // The unit as a resource (the set's own descriptor of that name).
+        // The unit as a resource: the unit's name with the data names this channel was given.
         public Gen.IResourceDescriptor Resource
         {
             get
             {
                 int index = Units.IndexOf(Unit);
-                return index >= 0 ? Units[index] : Units[0];
+                return new ResourceDescriptor((index >= 0 ? Units[index] : Units[0]).Name, VName, IName);
             }
         }
 

@@ -26,8 +26,8 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         public IAutoAnalysisSetup AutoAnalysis { get; } = new AutoAnalysisSetup();
         public IOptionalDataSymbolDefinition OptionalDataSymbolDefinition { get; } = new OptionalDataSymbolDefinition();
 
-        // There are no measured data here that the user functions could be applied to again.
-        public bool DataProcessApplicable { get { return false; } }
+        // The user functions can be applied again when the setup defines at least one.
+        public bool DataProcessApplicable { get { return DataProcess.Operations.Concat(DataProcess.Analyses).Any(); } }
 
         // Checks the channels and brings the measurement function in step with them.
         public abstract void DefineChannels();
