@@ -21,7 +21,6 @@ namespace Agilent.B1500.DataModels
     {
         public Descriptor() : this(string.Empty) { }
         public Descriptor(string name) { Name = name ?? string.Empty; }
-        public Descriptor(object name) : this(name == null ? null : name.ToString()) { }
 
         public string Name { get; private set; }
 

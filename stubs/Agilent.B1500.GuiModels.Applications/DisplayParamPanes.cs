@@ -74,11 +74,6 @@ namespace Agilent.B1500.GuiModels.Applications
             this.item = item;
         }
 
-        public object Item
-        {
-            get { return item; }
-        }
-
         public string Text
         {
             get { return item == null ? string.Empty : item.ToString(); }

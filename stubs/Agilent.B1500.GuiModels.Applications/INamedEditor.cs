@@ -4,6 +4,5 @@ namespace Agilent.B1500.GuiModels.Applications
     // An editor that the host lists under a display name.
     public interface INamedEditor
     {
-        string Name { get; }
     }
 }

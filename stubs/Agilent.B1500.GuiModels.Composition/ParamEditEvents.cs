@@ -52,8 +52,6 @@ namespace Agilent.B1500.GuiModels.Composition
         public static implicit operator ParamEditDirection(ParamEditSortDirection d) { return new ParamEditDirection((int)d); }
         public static implicit operator ParamEditDirection(InstructionDirection d) { return new ParamEditDirection((int)d); }
         public static implicit operator ParamEditDirection(ParamEditSortEventArgs.SortDirection d) { return new ParamEditDirection((int)d); }
-        public static implicit operator ParamEditDirection(ParamEditSortEventArgs.SortDirections d) { return new ParamEditDirection((int)d); }
-        public static implicit operator ParamEditDirection(ParamEditSortEventArgs.EditSortArgumentDirection d) { return new ParamEditDirection((int)d); }
         public static implicit operator ParamEditDirection(ParamEditSortEventArgs.Direction_ d) { return new ParamEditDirection((int)d); }
 
         // Mapped by name so the result does not depend on the numbering of EditDirection.
@@ -64,7 +62,6 @@ namespace Agilent.B1500.GuiModels.Composition
             return new ParamEditDirection((int)d);
         }
 
-        public static explicit operator int(ParamEditDirection d) { return d.value; }
         public static explicit operator ListDirection(ParamEditDirection d) { return (ListDirection)d.value; }
 
         public static bool operator ==(ParamEditDirection a, ParamEditDirection b) { return a.value == b.value; }

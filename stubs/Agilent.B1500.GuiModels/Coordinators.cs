@@ -67,8 +67,6 @@ namespace Agilent.B1500.GuiModels
 
         public class StepEventArgs : EventArgs
         {
-            public StepEventArgs(int steps) { Steps = steps; }
-            public int Steps { get; private set; }
         }
 
         private static readonly RotaryKnob instance = new RotaryKnob();
@@ -79,18 +77,6 @@ namespace Agilent.B1500.GuiModels
         public event EventHandler Clicked;
         public event StepEventHandler SteppedRight;
         public event StepEventHandler SteppedLeft;
-
-        internal void RaiseClicked()
-        {
-            EventHandler h = Clicked;
-            if (h != null) h(this, EventArgs.Empty);
-        }
-
-        internal void RaiseStep(int steps)
-        {
-            StepEventHandler h = steps >= 0 ? SteppedRight : SteppedLeft;
-            if (h != null) h(this, new StepEventArgs(Math.Abs(steps)));
-        }
     }
 
     // ---------------- base coordinator ----------------
@@ -408,22 +394,6 @@ namespace Agilent.B1500.GuiModels
             if (known != null && !known.CanSetScript) return false;
             proxy.SetScript(text);
             return true;
-        }
-
-        // The knob steps the value by its resolution.
-        protected override void OnRotaryKnobSteppedRight(object sender, RotaryKnob.StepEventArgs args) { Step(args.Steps); }
-        protected override void OnRotaryKnobSteppedLeft(object sender, RotaryKnob.StepEventArgs args) { Step(-args.Steps); }
-        protected override void OnRotaryKnobClicked(object sender, EventArgs args) { Commit(); }
-
-        private void Step(int steps)
-        {
-            if (proxy == null || this.field.ReadOnly || proxy.GetScript() != null) return;
-            IQualifiedDouble current = proxy.GetValue();
-            if (current == null || (current.Validity != null && !current.Validity.Valid)) return;
-            double step = current.Resolution > 0 ? current.Resolution : 1;
-            try { proxy.SetValue(new QualifiedDouble(current.Value + steps * step)); }
-            catch (Exception ex) { Notify(ex); }
-            Refresh();
         }
     }
 

@@ -7,7 +7,6 @@ namespace Agilent.B1500.GuiModels
     // Binds one model object (Target) to the control that edits it (Gui).
     public interface IObjectGuiMediator : IDisposable
     {
-        object Target { get; }
         Control Gui { get; }
     }
 
@@ -21,9 +20,6 @@ namespace Agilent.B1500.GuiModels
     // A list of providers; the first one that accepts a target is used.
     public interface IObjectGuiMediatorProviderSet
     {
-        int Count { get; }
-        bool Test(object target);
-        IObjectGuiMediatorProvider Find(object target);
         IObjectGuiMediator Create(object target);
     }
 }

@@ -95,13 +95,6 @@ namespace Agilent.B1500.GuiModels
             set { parentField = value; }
         }
 
-        // The text being edited (the text written back to ParentField on OK).
-        public string EditText
-        {
-            get { return display.Text; }
-            set { display.Text = value ?? string.Empty; }
-        }
-
         // null removes the list.
         public void SetVariablesQuery(VariablesQuery query)
         {

@@ -275,7 +275,6 @@ namespace Agilent.B1500.GuiModels
     public interface IVectorProxyManip
     {
         void AssertValueChange();
-        void AssertCandidatesChange();
     }
 
     // The field shows a script (the name of the vector); the data is a table of values with a range
@@ -293,17 +292,11 @@ namespace Agilent.B1500.GuiModels
         public delegate string GettingCellUnitMethod();
         public delegate IQualifiedDoubleRange GetDimensionRangeMethod();
 
-        private readonly SetFieldValueMethod setFieldValue;
-        private readonly GetFieldValueMethod getFieldValue;
         private readonly SetFieldScriptMethod setFieldScript;
         private readonly GetFieldScriptMethod getFieldScript;
-        private readonly EnumeratingFieldMethod fieldCandidates;
         private readonly SetDataMethod setData;
         private readonly GetDataMethod getData;
-        private readonly GetRangeMethod getRange;
         private readonly GettingCellUnitMethod getCellUnit;
-        private readonly GetDimensionRangeMethod getRowRange;
-        private readonly GetDimensionRangeMethod getColumnRange;
 
         public VectorProxy(SetFieldValueMethod setFieldValue, GetFieldValueMethod getFieldValue,
             SetFieldScriptMethod setFieldScript, GetFieldScriptMethod getFieldScript,
@@ -311,35 +304,22 @@ namespace Agilent.B1500.GuiModels
             GetRangeMethod getRange, GettingCellUnitMethod getCellUnit,
             GetDimensionRangeMethod getRowRange, GetDimensionRangeMethod getColumnRange)
         {
-            this.setFieldValue = setFieldValue;
-            this.getFieldValue = getFieldValue;
             this.setFieldScript = setFieldScript;
             this.getFieldScript = getFieldScript;
-            this.fieldCandidates = fieldCandidates;
             this.setData = setData;
             this.getData = getData;
-            this.getRange = getRange;
             this.getCellUnit = getCellUnit;
-            this.getRowRange = getRowRange;
-            this.getColumnRange = getColumnRange;
         }
 
         public bool CanSetFieldScript { get { return setFieldScript != null; } }
 
-        public void SetFieldValue(IDescriptor value) { if (setFieldValue != null) setFieldValue(value); }
-        public IDescriptor GetFieldValue() { return getFieldValue != null ? getFieldValue() : null; }
         public void SetFieldScript(string script) { if (setFieldScript != null) setFieldScript(script); }
         public string GetFieldScript() { return getFieldScript != null ? getFieldScript() : null; }
-        public IDescriptorSet GetFieldCandidates() { return (fieldCandidates != null ? fieldCandidates() : null) ?? new DescriptorSet(); }
         public void SetData(QualifiedDoubleTable data) { if (setData != null) setData(data); }
         public QualifiedDoubleTable GetData() { return getData != null ? getData() : null; }
-        public IQualifiedDoubleRange GetRange() { return getRange != null ? getRange() : null; }
         public string GetCellUnit() { return (getCellUnit != null ? getCellUnit() : null) ?? string.Empty; }
-        public IQualifiedDoubleRange GetRowRange() { return getRowRange != null ? getRowRange() : null; }
-        public IQualifiedDoubleRange GetColumnRange() { return getColumnRange != null ? getColumnRange() : null; }
 
         public void AssertValueChange() { RaiseValueChanged(); }
-        public void AssertCandidatesChange() { RaiseCandidatesChanged(); }
     }
 
     // Named by the project only as a type; no member is used.

@@ -66,7 +66,5 @@ namespace Agilent.B1500.GuiModels
     public class TextFieldTraits
     {
         protected TextFieldTraits() { }
-
-        public Font Font { get { return TraitFonts.Regular; } }
     }
 }

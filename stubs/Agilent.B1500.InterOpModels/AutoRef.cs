@@ -25,8 +25,6 @@ namespace Agilent.B1500.InterOpModels
             this.target = target;
         }
 
-        public object Target { get { return target; } }
-
         // One guard per element; null elements get a guard that releases nothing.
         public static AutoRef[] CreateArray(Array targets)
         {

@@ -6,9 +6,7 @@ namespace Agilent.B1500.Nls
     // A localised model error; callers only read Message.
     public class NlsException : Exception
     {
-        public NlsException() { }
         public NlsException(string message) : base(message) { }
-        public NlsException(string message, Exception inner) : base(message, inner) { }
     }
 
     // Named only by an alias directive in the project.

@@ -62,11 +62,9 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface
     // C-V monitor channels: CMU and SMU monitors in one sequence.
     public interface ICvSweepMonitorScript : IMultiChannelCmuMonitorScript, IMultiChannelSmuMonitorScript
     {
-        new IMonitorScriptSequence Sequence { get; }
     }
 
-    // CMU monitor channels. Typed like IMultiChannelSmuMonitorScript.Sequence so that one
-    // property serves both in ICvSweepMonitorScript.
+    // CMU monitor channels.
     public interface IMultiChannelCmuMonitorScript
     {
         IMonitorScriptSequence Sequence { get; }

@@ -6,7 +6,6 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface
     // The channel definition is not valid.
     public class ChannelDefinitionException : NlsException
     {
-        public ChannelDefinitionException() { }
         public ChannelDefinitionException(string message) : base(message) { }
     }
 
@@ -23,7 +22,6 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface
     // An observable of a versatile test is not valid.
     public class ObservableDefinitionException : NlsException
     {
-        public ObservableDefinitionException() { }
         public ObservableDefinitionException(string message) : base(message) { }
     }
 }

@@ -106,7 +106,6 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         public MonitorScriptSequence CmuMonitors { get; } = new MonitorScriptSequence();
         public MonitorScriptSequence SmuMonitors { get; } = new MonitorScriptSequence();
 
-        public IMonitorScriptSequence Sequence { get { return CmuMonitors; } }
         IMonitorScriptSequence IMultiChannelCmuMonitorScript.Sequence { get { return CmuMonitors; } }
         IMonitorScriptSequence IMultiChannelSmuMonitorScript.Sequence { get { return SmuMonitors; } }
     }
