@@ -164,13 +164,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
             PrimitiveTestSetupUI gui = new PrimitiveTestSetupUI();
             using (Form form = Ui.Host(gui))
             {
-                PrimitiveTestSetupFixture fixture = new PrimitiveTestSetupFixture();
-                PrimitiveTestSetupCoordinator coordinator = Program.CreateCoordinator(fixture, gui, Program.CreateConfiguration("AgB1500A"));
-                Messages messages = new Messages();
-                coordinator.SetMessenger(messages);
+                PrimitiveTestSetupCoordinator coordinator;
+                Messages messages = Ui.Start(gui, new PrimitiveTestSetupFixture(), "AgB1500A", out coordinator);
                 int changed = 0;
                 coordinator.FunctionSetupChanged += delegate { changed++; };
-                coordinator.ShowTestSetupUI();
                 Button apply = Ui.Find<Button>(Editor(gui), "applyFunctionButton");
                 Assert.False(apply.Enabled);
 

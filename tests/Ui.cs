@@ -93,7 +93,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
         /// </summary>
         public static Messages Start(PrimitiveTestSetupUI gui, PrimitiveTestSetupFixture fixture, string instrument)
         {
-            PrimitiveTestSetupCoordinator coordinator = Program.CreateCoordinator(fixture, gui, Program.CreateConfiguration(instrument));
+            PrimitiveTestSetupCoordinator coordinator;
+            return Start(gui, fixture, instrument, out coordinator);
+        }
+
+        public static Messages Start(PrimitiveTestSetupUI gui, PrimitiveTestSetupFixture fixture, string instrument, out PrimitiveTestSetupCoordinator coordinator)
+        {
+            coordinator = Program.CreateCoordinator(fixture, gui, Program.CreateConfiguration(instrument));
             Messages messages = new Messages();
             coordinator.SetMessenger(messages);
             coordinator.ShowTestSetupUI();
