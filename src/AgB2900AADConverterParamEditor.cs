@@ -308,8 +308,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// </summary>
         public void Clear()
         {
-            foreach (System.Windows.Forms.Control control in this.Controls)
-                control.Dispose();
+            for (int i = this.Controls.Count - 1; i >= 0; i--)
+                this.Controls[i].Dispose();
             this.Controls.Clear();
         }
 
