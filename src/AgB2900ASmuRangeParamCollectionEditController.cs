@@ -99,6 +99,18 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
         private void RemoveItem(int argIndex) {
             uiEditors.RemoveAt(argIndex);
         }
+        private int ToSequenceIndex(int argEditorIndex) {
+            int mutableCount = 0;
+            for (int i = 0; i < monitorSetupSeq.Count; i++) {
+                if (((IAgB2900ASmuIvMonitorScript)monitorSetupSeq[i]).Mutable) {
+                    if (mutableCount == argEditorIndex) {
+                        return i;
+                    }
+                    mutableCount++;
+                }
+            }
+            return -1;
+        }
 
         #region Update UI
         /// <summary>
@@ -168,20 +180,20 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
                 return;
             }
             int selectedIndex = selected[0];
-            // Direction 1 moves up and 2 moves down. The editor list and the monitor sequence are
-            // moved by the same position, so the UI and the setup keep the same order. This relies
-            // on the editor index matching the sequence index, which holds only when every monitor
-            // is mutable.
+            int seqIndex = ToSequenceIndex(selectedIndex);
+            // Direction 1 moves up and 2 moves down. The monitor is moved to the sequence position
+            // of the neighbouring editor's monitor, so the UI and the setup keep the same order
+            // even when non-mutable monitors have no editor.
             if (e.Direction == 1) {
                 // No bounds check is made here; the Up and Down enabled flags are what keep the
                 // target inside the list.
                 uiEditors.MoveTo(selectedIndex, selectedIndex - 1);
-                monitorSetupSeq.Move(monitorSetupSeq[selectedIndex], -1);
+                monitorSetupSeq.Move(monitorSetupSeq[seqIndex], ToSequenceIndex(selectedIndex - 1) - seqIndex);
                 UpdateButtonEnabled(selectedIndex - 1);
             }
             if (e.Direction == 2) {
                 uiEditors.MoveTo(selectedIndex, selectedIndex + 1);
-                monitorSetupSeq.Move(monitorSetupSeq[selectedIndex], 1);
+                monitorSetupSeq.Move(monitorSetupSeq[seqIndex], ToSequenceIndex(selectedIndex + 1) - seqIndex);
                 UpdateButtonEnabled(selectedIndex + 1);
             }
         }
