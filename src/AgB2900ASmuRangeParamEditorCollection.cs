@@ -101,8 +101,8 @@ public class AgB2900ASmuRangeParamEditorCollection
 	/// Controls is walked while each child is disposed; the closing Clear empties whatever remains.
 	/// </summary>
 	public void Clear() {
-		foreach (Control editor in base.Controls) {
-			editor.Dispose();
+		for (int i = base.Controls.Count - 1; i >= 0; i--) {
+			base.Controls[i].Dispose();
 		}
 		base.Controls.Clear();
 	}
