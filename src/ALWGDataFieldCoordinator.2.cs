@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 using Agilent.B1500.GuiModels;
@@ -25,6 +26,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
 		void SetScript( string script );
 		string GetScript();
+
+		event EventHandler ValueChanged;
 	}
 
 	/// <summary>

@@ -43,6 +43,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             this.field.EditorButtonClick += new EventHandler(this.editor_ButtonClick);
 
             this.proxy = new AlwgDataProxy();
+            this.proxy.ValueChanged += new EventHandler(this.proxy_ValueChanged);
             this.itemizer = new ItemizerBase();
             this.keypad = new NumericKeyPad();
 
@@ -97,14 +98,17 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             get { return this.proxy; }
             set
             {
+                this.proxy.ValueChanged -= new EventHandler(this.proxy_ValueChanged);
                 // A null proxy is swapped for a default one. The field text is not refreshed in
                 // that case, unlike a real proxy.
                 if (value == null)
                 {
                     this.proxy = new AlwgDataProxy();
+                    this.proxy.ValueChanged += new EventHandler(this.proxy_ValueChanged);
                     return;
                 }
                 this.proxy = value;
+                this.proxy.ValueChanged += new EventHandler(this.proxy_ValueChanged);
                 this.UpdateField();
             }
         }
