@@ -498,6 +498,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
             this.comboBox_Function.SelectionStart = 0;
             this.comboBox_Function.Size = new System.Drawing.Size(104, 22);
             this.comboBox_Function.TabIndex = 6;
+            this.comboBox_Function.Enter += new System.EventHandler(this.editor_Enter);
             // 
             // comboBox_Mode
             // 
