@@ -127,7 +127,7 @@ public class ChannelParamEditorCollection: ParamEditorCollection, IChannelParamE
 	{
 		// Disposing while iterating removes each editor from Controls; Controls.Clear afterwards
 		// makes sure the collection ends empty either way.
-		foreach(Control editor in Controls) editor.Dispose();
+		for(int i = Controls.Count - 1; i >= 0; i--) Controls[i].Dispose();
 
 		Controls.Clear();
 	}
