@@ -109,9 +109,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// </summary>
 		public void Clear()
 		{
-			foreach (Control control in Controls)
+			for (int i = Controls.Count - 1; i >= 0; i--)
 			{
-				control.Dispose();
+				Controls[i].Dispose();
 			}
 
 			Controls.Clear();
