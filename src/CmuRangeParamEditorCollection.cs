@@ -107,9 +107,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         public void Clear()
         {
             // Each control is disposed before the collection is cleared.
-            foreach (Control c in this.Controls)
+            for (int i = this.Controls.Count - 1; i >= 0; i--)
             {
-                c.Dispose();
+                this.Controls[i].Dispose();
             }
             this.Controls.Clear();
         }
