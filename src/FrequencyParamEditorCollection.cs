@@ -127,8 +127,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
         }
 
         public void Clear() {
-            foreach (Control editor in this.Controls) {
-                editor.Dispose();
+            for (int i = this.Controls.Count - 1; i >= 0; i--) {
+                this.Controls[i].Dispose();
             }
             Controls.Clear();
         }
