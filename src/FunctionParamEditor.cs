@@ -304,14 +304,14 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 					changeMenu(menuList.MenuEditVariousBoxSelectOperatorState, comboBox_Unit);
 				}
 				else{
-					changeMenu(menuList.MenuEditVariousBoxSelectState, comboBox_Unit);
+					changeMenu(menuList.MenuEditTextBoxSelectState, comboBox_Unit);
 				}
 			} else if (sender is TextBoxStringField) {
 				if( userAccountState == MenuStateList.UserAccountState.EXP_PROT ){
 					changeMenu(menuList.MenuEditVariousBoxSelectOperatorState, textBox_Name);
 				}
 				else{
-					changeMenu(menuList.MenuEditTextBoxSelectState, textBox_Name);
+					changeMenu(menuList.MenuEditVariousBoxSelectState, textBox_Name);
 				}
 			} else if (sender is TextBoxStringFieldWithKeypad) {
 				if( userAccountState == MenuStateList.UserAccountState.EXP_PROT ){
