@@ -62,8 +62,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             analysisFuncController = new UserFuncParamCollectionEditController(analysisDefinitions, analysisGui);
 			analysisFuncController.SetKeypad(keypad);
 
-            itemizer = new ItemizerBase();
-            messenger = new MessageDialog();
+            SetItemizer(new ItemizerBase());
+            SetMessenger(new MessageDialog());
 		}
 
 		/// <summary>
