@@ -120,9 +120,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
 		public void Clear()
 		{
-			// Disposing a control removes it from Controls during the loop, so this may leave some
-			// children behind; Clear afterwards empties the collection either way.
-			foreach(Control controlObj in this.Controls)
+			// Disposing a control removes it from Controls, so the loop runs over a copy; Clear
+			// afterwards empties the collection either way.
+			Control[] controlList = new Control[this.Controls.Count];
+			this.Controls.CopyTo(controlList, 0);
+			foreach(Control controlObj in controlList)
 			{
 				controlObj.Dispose();
 			}
