@@ -165,9 +165,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 			displayEditor.UnlockCurrentSetup();
 
 			testTitle.FieldEnabled = true;
-			// Unlocking enables apply even when the setup does not allow data processing, until
-			// UpdateSetupUI runs.
-			gui.ApplyFunctionButtonEnabled = true;
+			// Unlocking enables apply only when the setup allows data processing.
+			gui.ApplyFunctionButtonEnabled = abs.DataProcessApplicable;
 		}
 		
 		public override void UpdateSetupUI() {
