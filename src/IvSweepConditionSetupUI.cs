@@ -57,14 +57,14 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			if(this.editMenuChangeRequest != null)
 			{
 				// In the VARIOUS role the operator select state is sent regardless of focus;
-				// otherwise the initial state is only sent while the combo box has focus.
+				// otherwise the select state is only sent while the combo box has focus.
 				if(userAccountState == Agilent.B1500.GuiModels.MenuStateList.UserAccountState.VARIOUS)
 				{
 					this.editMenuChangeRequest(stateList.MenuEditVariousBoxSelectOperatorState, this.conditionComboBox);
 				}
 				else if(this.conditionComboBox.Focused)
 				{
-					this.editMenuChangeRequest(stateList.MenuEditInitState, this.conditionComboBox);
+					this.editMenuChangeRequest(stateList.MenuEditVariousBoxSelectState, this.conditionComboBox);
 				}
 			}
 		}
