@@ -144,9 +144,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			if( abs.Function.Spgu.Pulse != null )
 			{
 				this.spguSetupEditor			= new SpguPulseSetupFormEditor( abs.Function.Spgu ) ;
-				// The click handler is attached only in this branch. If UpdateSpguSetupButton
-				// later enables the button for waveform data, clicks do nothing unless this branch
-				// ran.
+				// The click handler is attached in both branches, so the button works whenever
+				// UpdateSpguSetupButton later enables it.
 				this.gui.OptionButtonsUI.SpguSetupClicked += new EventHandler( OptionButtonsUI_SpguSetupClicked ) ;
 				this.gui.OptionButtonsUI.SpguSetupButtonEnabled = true ;
 			}
@@ -155,6 +154,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 				// A parameterless editor is still created when no pulse data exists, so Lock,
 				// Unlock, Set* and Dispose can call spguSetupEditor without a null check.
 				this.spguSetupEditor = new SpguPulseSetupFormEditor() ;
+				this.gui.OptionButtonsUI.SpguSetupClicked += new EventHandler( OptionButtonsUI_SpguSetupClicked ) ;
 				this.gui.OptionButtonsUI.SpguSetupButtonEnabled = false ;
 			}
 			#endregion
