@@ -190,11 +190,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
 		public void Clear()
 		{
-			// Disposing removes the child from Controls while this loop is running over it, so
-			// some editors may be skipped; the Clear that follows still detaches whatever is left.
-			foreach(Control editor in Controls)
+			// Disposing removes the child from Controls, so the loop runs from the last index down
+			// and every editor is disposed; the Clear that follows detaches whatever is left.
+			for(int i = Controls.Count - 1; i >= 0; i--)
 			{
-				editor.Dispose();// automatically remove from Controls.
+				Controls[i].Dispose();// automatically remove from Controls.
 			}
 
 			Controls.Clear();
