@@ -120,14 +120,14 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		}
 
 		/// <summary>
-		/// Disposing a control removes it from the collection being enumerated, so this loop may
-		/// skip rows; the Clear call afterward removes any left behind.
+		/// Disposing a control removes it from the collection, so this loop walks it from the end
+		/// to dispose every row; the Clear call afterward removes any left behind.
 		/// </summary>
 		public void Clear()
 		{
-			foreach (Control control in Controls)
+			for (int i = Controls.Count - 1; i >= 0; i--)
 			{
-				control.Dispose();
+				Controls[i].Dispose();
 			}
 
 			Controls.Clear();
