@@ -88,9 +88,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             //B1500-U31-8
             if (abs.Function.Spgu.Pulse != null)
             {
-                // The generator button handler is wired only when pulse setup exists; otherwise a
-                // placeholder editor fills the field so lock, unlock and dispose calls have an
-                // object.
+                // The generator button handler is wired in both branches; when no pulse setup
+                // exists a placeholder editor fills the field so lock, unlock and dispose calls
+                // have an object.
                 spguSetupEditor = new SpguPulseSetupFormEditor(
                     abs.Function.Spgu);
                 gui.OptionButtonsUI.SpguSetupClicked += new EventHandler(OptionButtonsUI_SpguClicked);
@@ -98,6 +98,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             else
             {
                 spguSetupEditor = new SpguPulseSetupFormEditor();
+                gui.OptionButtonsUI.SpguSetupClicked += new EventHandler(OptionButtonsUI_SpguClicked);
             }
 
             itemizer = new ItemizerBase();
