@@ -255,8 +255,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		private void SetVar1OutputSequenceValue(Agilent.B1500.DataModels.IDescriptor dsc)
 		{
 			this.abs.Stepping = dsc;
-			// Only picking a descriptor raises OutputSequenceChanged. Setting the sequence through
-			// its script (below) changes Stepping without notifying listeners.
+			// Picking a descriptor raises OutputSequenceChanged. Setting the sequence through
+			// its script (below) raises it as well.
 			this.outputSequenceChanged(this, EventArgs.Empty);
 		}
 
@@ -268,6 +268,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		private void SetVar1OutputSequenceScript(string value)
 		{
 			this.abs.SteppingScript = value;
+			this.outputSequenceChanged(this, EventArgs.Empty);
 		}
 
 		private string GetVar1OutputSequenceScript()
