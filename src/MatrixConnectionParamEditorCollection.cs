@@ -125,9 +125,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         public void Clear()
         {
-            foreach (Control ctrl in Controls)
+            for (int i = Controls.Count - 1; i >= 0; i--)
             {
-                ctrl.Dispose();
+                Controls[i].Dispose();
             }
             // Empties the collection after every child has been disposed, leaving Count at zero.
             Controls.Clear();
