@@ -73,6 +73,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 				UpdateSequenceChangeEvent();
 			} catch ( NlsException nls ) {
 				messenger.Notify(nls);
+				if ( listCoord != null ) { listCoord.Dispose(); listCoord = null; }
+				if ( connectionCoord != null ) { connectionCoord.Dispose(); connectionCoord = null; }
+				if ( matrixForm != null ) { matrixForm.Dispose(); matrixForm = null; }
 				// Rethrown after notifying, so a caller of Form never receives a half-wired form.
 				throw nls;
 			} finally {
