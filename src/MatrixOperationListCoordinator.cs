@@ -188,8 +188,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 				MatrixOperationItemCollection setups = this.gui.GetSelectedItems();
 
 				// Only the first selected item's name appears in the confirmation, even when
-				// several are selected; an empty selection makes this index fail.
-				if (this.ConfirmDeletingSelectedItems(this.abs.Name, setups[0].Name))
+				// several are selected; an empty selection deletes nothing.
+				if (setups.Count > 0 && this.ConfirmDeletingSelectedItems(this.abs.Name, setups[0].Name))
 				{
 					foreach (MatrixOperationItem item in setups)
 					{
