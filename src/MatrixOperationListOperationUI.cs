@@ -301,10 +301,12 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 			// Get hit item.
 			Point p = this.matrixOperationListView.PointToClient(Control.MousePosition);
 			// GetItemAt returns null when the double click lands below the last row, and
-			// item.Index is then read from null.
+			// nothing is edited then.
 			ListViewItem item = this.matrixOperationListView.GetItemAt(p.X, p.Y);
 
-			this.listViewEditCoord.BeginEdit(item.Index, this.nameColumnHeader.Index);
+			if (item != null) {
+				this.listViewEditCoord.BeginEdit(item.Index, this.nameColumnHeader.Index);
+			}
 		}
 
 		/// <summary>
@@ -372,11 +374,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 				Rectangle bounds;
 				Pen pen = new Pen(SystemColors.ControlText, 2.0f);
 				ListViewItem dragItem = (ListViewItem)e.Data.GetData(typeof(ListViewItem));
-				int oldIndex = dragItem.Index;
+				int oldIndex = (dragItem != null) ? dragItem.Index : -1;
 				if (this.previousPointItem != null) {
 					this.matrixOperationListView.Invalidate(this.previousPointItem.GetBounds(ItemBoundsPortion.Entire));
 				}
-				if (this.currentPointItem != null) {
+				if ((this.currentPointItem != null) && (dragItem != null)) {
 					this.currentPointItem.EnsureVisible();
 					bounds = this.currentPointItem.GetBounds(ItemBoundsPortion.Entire);
 					// The line goes above the target row when moving up and below it when moving
