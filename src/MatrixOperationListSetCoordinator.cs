@@ -245,7 +245,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		/// </summary>
 		private IDescriptorSet GetGroupListCandidates() {
 			IMatrixPresetList[] lists = abs.Enumerate();
+			AutoRef[] previous = candidates;
 			candidates = AutoRef.CreateArray( lists );
+			if ( previous != null ) {
+				foreach ( AutoRef arf in previous ) {
+					arf.Dispose();
+				}
+			}
 			DescriptorSet set = new DescriptorSet();
 			for ( int i = 0, x = lists.Length; i < x; i++ ) {
 				set.ForceAdd( lists[i] );
