@@ -50,14 +50,14 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		public void Refresh( string[] items ) {
 		    if ( !this.InvokeRequired ) {
 			    SetGroupItems( items );
+			    UpdateButtonsEnabled();
 		    }
 		    else {
 			    object[] args = new object[] {
 				    items
 			    };
-			    this.Invoke( new SetItemsMethod( SetGroupItems ), args );
+			    this.Invoke( new SetItemsMethod( Refresh ), args );
 		    }
-            UpdateButtonsEnabled();
 		}
         public int GetSelectedIndex() {
             return presetGroupListBox.SelectedIndex;
