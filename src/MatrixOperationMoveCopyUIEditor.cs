@@ -125,7 +125,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
       gui.MatrixListRight.Refresh(items);
       // The left-move button follows the current selection because the refresh may keep or drop
       // the selection.
-      gui.MoveLeftEnabled = gui.MatrixListRight.GetSelectedIndices().Length > 0;
+      gui.MoveLeftEnabled = (groupL != null) && (gui.MatrixListRight.GetSelectedIndices().Length > 0);
     }
 
     private void UpdateItemsGroupL() {
