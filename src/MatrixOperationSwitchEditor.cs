@@ -43,8 +43,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			setWidth();
 			this.Height = switchSize;
 
-			// The bitmap takes the current width. SwitchCount changes the width afterwards but
-			// this bitmap keeps its original size.
+			// The bitmap takes the current width. SwitchCount changes the width afterwards and
+			// replaces this bitmap with one of the new size.
 			this.bmp = new Bitmap(this.Width,this.Height);
 
 			SetStyle(ControlStyles.DoubleBuffer,true);
@@ -79,8 +79,12 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			set 
 			{
 				switchCount = value;
-				initSwitchImage();
 				setWidth();
+				Bitmap oldBmp = bmp;
+				bmp = new Bitmap(this.Width,this.Height);
+				if (oldBmp != null)
+					oldBmp.Dispose();
+				initSwitchImage();
 			}
 		}
 
