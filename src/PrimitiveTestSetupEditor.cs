@@ -371,9 +371,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			try{
 				// Release processes on background. //
 				PrimitiveTestSetupEditor.WaitUIProcessDelegate waitUI = ( PrimitiveTestSetupEditor.WaitUIProcessDelegate )((System.Runtime.Remoting.Messaging.AsyncResult) asyncResult).AsyncDelegate;
-				// EndInvoke rethrows any exception from the background work. The catch clause
-				// below only handles NlsException; other exceptions propagate after the finally
-				// block runs.
+				// EndInvoke rethrows any exception from the background work. The catch clauses
+				// below report it on the UI thread before the finally block runs.
 				waitUI.EndInvoke( asyncResult );
 
 				// Call the method on UI level, if necessary. //
@@ -387,6 +386,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 				// Handle exceptions that occurred during background processes. //
 				gui.BeginInvoke( new PrimitiveTestSetupEditor.NotifyNlsExceptionMethod( this.NotifyResultException ), new object[]{ex} );
 			}
+			catch( Exception ex ){
+				gui.BeginInvoke( new PrimitiveTestSetupEditor.NotifyExceptionMethod( this.NotifyOtherException ), new object[]{ex} );
+			}
 			finally{
 				// Notify UI of asynchronous process end. //
 				gui.BeginInvoke( new MethodInvoker( this.OnUnlockSetupRequested ) );
@@ -398,6 +400,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// Notify result exception
 		/// </summary>
 		private void NotifyResultException( Agilent.B1500.Nls.NlsException e )
+		{
+			messenger.Notify( e );
+		}
+
+		private void NotifyOtherException( Exception e )
 		{
 			messenger.Notify( e );
 		}
@@ -423,6 +430,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		#region Delegates
 		protected delegate void NotifyNlsExceptionMethod( Agilent.B1500.Nls.NlsException e );
 		protected delegate void WaitUIProcessDelegate();
+		private delegate void NotifyExceptionMethod( Exception e );
 		#endregion
 	}
 }
