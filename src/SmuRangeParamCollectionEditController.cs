@@ -181,6 +181,20 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             this.UpdateButtonEnabled(this.uiEditors.IndexOf(e.Target));
         }
 
+        private int SequenceIndexOf(int editorIndex)
+        {
+            int count = 0;
+            for (int i = 0; i < this.monitorSetupSeq.Count; ++i)
+            {
+                if (((ISmuIvMonitorScript)this.monitorSetupSeq[i]).Mutable)
+                {
+                    if (count == editorIndex) return i;
+                    count++;
+                }
+            }
+            return -1;
+        }
+
 
         private void uiPane_SortItem(object sender, ParamEditSortEventArgs e)
         {
@@ -194,13 +208,17 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             // Direction 1 moves up and 2 moves down; any other value does nothing.
             if ((e.Direction == 1))
             {
-                // The editor list and the sequence are moved together to keep them aligned, which
-                // holds only while editor and sequence indices agree, as when every setup is
-                // mutable.
+                // The editor list and the sequence are moved together to keep them aligned; the
+                // sequence item is moved past any fixed setups to the neighbouring mutable one.
                 this.uiEditors.MoveTo(argTarget, (argTarget - 1));
 
-                IMonitorSetup item = this.monitorSetupSeq[argTarget];
-                this.monitorSetupSeq.Move(item, -1);
+                int seqFrom = this.SequenceIndexOf(argTarget);
+                int seqTo = this.SequenceIndexOf(argTarget - 1);
+                IMonitorSetup item = this.monitorSetupSeq[seqFrom];
+                for (int n = seqFrom; n > seqTo; --n)
+                {
+                    this.monitorSetupSeq.Move(item, -1);
+                }
                 // Buttons are recomputed for the row's new position, so moving past the first or
                 // last row becomes disabled.
                 this.UpdateButtonEnabled((argTarget - 1));
@@ -209,8 +227,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             {
                 this.uiEditors.MoveTo(argTarget, (argTarget + 1));
 
-                IMonitorSetup item = this.monitorSetupSeq[argTarget];
-                this.monitorSetupSeq.Move(item, 1);
+                int seqFrom = this.SequenceIndexOf(argTarget);
+                int seqTo = this.SequenceIndexOf(argTarget + 1);
+                IMonitorSetup item = this.monitorSetupSeq[seqFrom];
+                for (int n = seqFrom; n < seqTo; ++n)
+                {
+                    this.monitorSetupSeq.Move(item, 1);
+                }
                 this.UpdateButtonEnabled((argTarget + 1));
             }
         }
