@@ -174,9 +174,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             // Each control is disposed before the list is cleared so the child controls are
             // released.
-            foreach (Control item in Controls)
+            for (int i = Controls.Count - 1; i >= 0; i--)
             {
-                item.Dispose();
+                Controls[i].Dispose();
             }
 
             Controls.Clear();
