@@ -182,9 +182,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         public void Clear()
         {
-            foreach (Control editor in this.Controls)
+            for (int i = this.Controls.Count - 1; i >= 0; i--)
             {
-                editor.Dispose();
+                this.Controls[i].Dispose();
             }
 
             this.Controls.Clear();
