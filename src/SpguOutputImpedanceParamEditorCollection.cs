@@ -120,9 +120,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// </summary>
         public void Clear()
         {
-            foreach (Control control in this.Controls)
+            for (int i = this.Controls.Count - 1; i >= 0; i--)
             {
-                control.Dispose();
+                this.Controls[i].Dispose();
             }
             this.Controls.Clear();
         }
