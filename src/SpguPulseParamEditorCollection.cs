@@ -83,7 +83,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		public void Clear() {
 			// Only disposes here; Clear then drops any entries still held, so the collection ends
 			// empty.
-			foreach (Control ctrl in Controls) { ctrl.Dispose(); }
+			for (int i = Controls.Count - 1; i >= 0; i--) { Controls[i].Dispose(); }
 			Controls.Clear();
 		}
 
