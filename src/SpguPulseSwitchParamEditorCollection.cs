@@ -84,9 +84,9 @@ public class SpguPulseSwitchParamEditorCollection : ParamEditorCollection, ISpgu
     {
         // Each row is disposed before the list is cleared, so no row is left undisposed after
         // Clear.
-        foreach (Control control in Controls)
+        for (int i = Controls.Count - 1; i >= 0; i--)
         { 
-            control.Dispose (); 
+            Controls [i].Dispose (); 
         }
         Controls.Clear ();
     }
