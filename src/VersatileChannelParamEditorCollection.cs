@@ -247,10 +247,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
             // Each editor is disposed before the list is emptied, so no removed editor keeps its
             // handles.
-            foreach (Control editor in Controls)
+            for (int i = Controls.Count - 1; i >= 0; i--)
             {
 
-                editor.Dispose();
+                Controls[i].Dispose();
 
             }
 
