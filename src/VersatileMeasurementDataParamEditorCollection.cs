@@ -110,12 +110,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         public void Clear()
         {
-            // Disposing a child removes it from Controls while the loop is still running, so this
-            // loop can leave some children in place. The Clear call after it detaches whatever is
-            // left.
-            foreach (Control child in this.Controls)
+            // Disposing a child removes it from Controls, so the loop walks from the last index
+            // down. The Clear call after it detaches whatever is left.
+            for (int i = this.Controls.Count - 1; i >= 0; i--)
             {
-                child.Dispose();
+                this.Controls[i].Dispose();
             }
             this.Controls.Clear();
         }
@@ -147,14 +146,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         private void editor_Item_Clicked(object sender, ParamEditEventArgs target)
         {
-            // The clicked editor becomes the only one selected. OnItemClicked is inside the loop,
-            // so Item_Clicked is raised once per child: three editors mean three events for one
+            // The clicked editor becomes the only one selected. Item_Clicked is raised once per
             // click.
             foreach (VersatileMeasurementDataParamEditor child in this.Controls)
             {
                 child.Selected = child.Equals(sender);
-                this.OnItemClicked(target);
             }
+            this.OnItemClicked(target);
         }
 
         /// <summary>
