@@ -112,8 +112,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		public void Clear()
 		{
 			// Editors are disposed as well as detached.
-			foreach( Control control in Controls )
-				control.Dispose();
+			for( int i = Controls.Count - 1; i >= 0; i-- )
+				Controls[ i ].Dispose();
 			Controls.Clear();
 		}
 
