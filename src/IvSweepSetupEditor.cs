@@ -226,9 +226,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             this.displayEditor.UnlockCurrentSetup( );
 
             this.testTitle.FieldEnabled = true;
-            // Unlocking enables apply regardless of DataProcessApplicable; UpdateSetupUI restores
-            // that condition.
-            this.gui.ApplyFunctionButtonEnabled = true;
+            // Unlocking enables apply only when the setup allows data processing.
+            this.gui.ApplyFunctionButtonEnabled = this.abs.DataProcessApplicable;
         }
 
         /// <summary>

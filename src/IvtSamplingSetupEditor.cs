@@ -172,9 +172,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             analysisEditor.UnlockCurrentSetup();
             displayEditor.UnlockCurrentSetup();
             testTitle.FieldEnabled = true;
-            // Unlocking always enables the apply button, even when data processing is not
-            // applicable; UpdateSetupUI restores the setup's own state.
-            gui.ApplyFunctionButtonEnabled = true;
+            // Unlocking enables the apply button only when data processing is applicable.
+            gui.ApplyFunctionButtonEnabled = abs.DataProcessApplicable;
         }
 
         /// <summary>

@@ -200,9 +200,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             this.analysisEditor.UnlockCurrentSetup();
             this.displayEditor.UnlockCurrentSetup();
             this.testTitle.FieldEnabled = true;
-            // Unlocking enables Apply Function without checking DataProcessApplicable;
-            // UpdateSetupUI sets it back to that value.
-            this.gui.ApplyFunctionButtonEnabled = true;
+            // Unlocking enables Apply Function only when DataProcessApplicable allows it.
+            this.gui.ApplyFunctionButtonEnabled = this.abs.DataProcessApplicable;
         }
 
         public override void UpdateSetupUI()
