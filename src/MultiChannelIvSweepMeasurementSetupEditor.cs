@@ -130,6 +130,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             else
             {
                 spguSetupEditor = new SpguPulseSetupFormEditor();
+                gui.OptionButtonsUI.SpguSetupClicked += new EventHandler(OptionButtonsUI_SpguSetupClicked);
                 gui.OptionButtonsUI.SpguSetupButtonEnabled = false;
             }
 
