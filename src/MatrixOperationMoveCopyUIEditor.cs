@@ -79,6 +79,18 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
       base.Dispose(disposing);
     }
 
+    /// <summary>
+    /// Each new enumeration gets its own guards; those of the previous one are released after the
+    /// new ones hold the lists.
+    /// </summary>
+    private void RenewCandidates(IMatrixPresetList[] candidates) {
+      AutoRef[] previous = this.candidatesAll;
+      this.candidatesAll = AutoRef.CreateArray(candidates);
+      foreach (AutoRef candidate in previous) {
+        candidate.Dispose();
+      }
+    }
+
     public void SetItemizer(IItemizer itemizer) {
       this.gui.MatrixListRight.GroupCoordinator.Itemizer = itemizer;
       this.gui.MatrixListLeft.GroupCoordinator.Itemizer = itemizer;
@@ -95,7 +107,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
       // values changed so both selectors re-read them before the item lists are rebuilt.
       RenewAutoRef(this.listSet = listSet);
       IMatrixPresetList[] candidates = listSet.Enumerate();
-      this.candidatesAll = AutoRef.CreateArray(candidates);
+      RenewCandidates(candidates);
       this.groupR = listSet.EffectiveList;
       if (candidates.Length >= 2) {
         this.groupL = candidates[0].Name == groupR.Name ? candidates[1] : candidates[0];
@@ -148,7 +160,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
     /// </summary>
     private IDescriptorSet GetCandidatesForGroupR() {
       IMatrixPresetList[] candidates = listSet.Enumerate();
-      this.candidatesAll = AutoRef.CreateArray(candidates);
+      RenewCandidates(candidates);
       DescriptorSet set = new DescriptorSet();
       int length = candidates.Length;
       for (int i = 0; i < length; i += 1) {
@@ -161,7 +173,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 
     private IDescriptorSet GetCandidatesForGroupL() {
       IMatrixPresetList[] candidates = listSet.Enumerate();
-      this.candidatesAll = AutoRef.CreateArray(candidates);
+      RenewCandidates(candidates);
       DescriptorSet set = new DescriptorSet();
       int length = candidates.Length;
       for (int i = 0; i < length; i += 1) {
