@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Agilent.B1500.GuiModels;
 using Agilent.B1500.Test.Methods.PrimitiveTest;
@@ -44,6 +45,25 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
                 Assert.True(Ui.Find<Control>(form, "comboBox_Range").Enabled);
                 Assert.Equal("50", Ui.Text(form, "textBox_Rate"));
             });
+        }
+
+        [Theory]
+        [InlineData(0)]
+        [InlineData(2)]
+        public void RangeDialogMovesTheRowsMonitorPastAGroundedChannel(int flag)
+        {
+            // SMU2 is grounded and has no row, so the rows are SMU1 and SMU3.
+            IvSweepTestSetup setup = new IvSweepTestSetup();
+            setup.Channels.Channels.ElementAt(1).Set("COMMON", "CONST");
+            setup.DefineChannels();
+            SmuRangeSetupFormEditor editor = new SmuRangeSetupFormEditor(setup.Function.Monitor, flag);
+
+            Ui.InDialog(() => { editor.Refresh(); editor.ShowForm(); }, "button_Close", form =>
+            {
+                Ui.Rows<RadioButton>(form, "radioButton_Selected")[1].PerformClick();
+                Ui.ClickText(form, "Up");
+            });
+            Assert.Equal("SMU3,SMU1,SMU2,SMU4", string.Join(",", setup.Functions.MonitorScript.Monitors.Select(m => ((SmuIvMonitorScript)m).UnitName)));
         }
 
         [Theory]
