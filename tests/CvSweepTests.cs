@@ -34,6 +34,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
                 Ui.Type(Ui.Rows<TextBoxStringField>(ui.ChannelPage, "textBox_VName")[1], "Vg");
                 Ui.Type(Ui.Find<TextBoxStringField>(ui.ChannelPage, "timeStampName"), "T");
                 Assert.Equal("T", setup.OptionalDataSymbolDefinition.TimeStampSymbol);
+                // Entering a row's Function field selects the row, as its other fields do.
+                RadioButton first = Ui.Rows<RadioButton>(ui.ChannelPage, "radioButton_Selected")[0];
+                Assert.False(first.Checked);
+                Ui.Rows<ComboBoxDescriptorField>(ui.ChannelPage, "comboBox_Function")[0].Focus();
+                Assert.True(first.Checked);
                 Ui.Open(ui.SelectTabPage, ui.MeasurementPage);
                 Control page = ui.MeasurementPage;
                 Assert.Equal(new[] { "SMU1" }, Ui.Rows<TextBoxDescriptorField>(page, "textBox_Unit").Select(f => f.Text));
