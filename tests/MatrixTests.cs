@@ -120,19 +120,25 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
                 Assert.Equal("Copy of Group1", copy.Name);
                 Assert.Equal(new[] { "Preset1", "Preset2", "Setup1" }, copy.Sequence.ToArray().Select(p => p.Profile.Name));
 
-                // Organize: move (not copy) Preset1 of Group1 (left) to the copy (right, the shown group); the name
-                // clash is confirmed with the .resx text.
+                // Organize: a double click below the left list's rows edits nothing; move (not copy) Preset1 of
+                // Group1 (left) to the copy (right, the shown group); the name clash is confirmed with the .resx text.
                 string caption = null;
+                Exception doubleClickBelowTheRows = null;
                 Ui.OnNextDialog(dialog =>
                 {
                     Control left = Ui.Find<Control>(dialog, "matrixOperationListL");
-                    Ui.Find<ListView>(left, "matrixOperationListView").Items[0].Selected = true;
+                    ListView leftList = Ui.Find<ListView>(left, "matrixOperationListView");
+                    Cursor.Position = leftList.PointToScreen(new System.Drawing.Point(10, leftList.ClientSize.Height - 5));
+                    try { Invoke(leftList, "OnDoubleClick", EventArgs.Empty); }
+                    catch (Exception e) { doubleClickBelowTheRows = e; }
+                    leftList.Items[0].Selected = true;
                     Ui.Find<CheckBox>(dialog, "copyCheckBox").Checked = false;
                     OnNextMessage(box => { caption = box.Text; Ok(box); });
                     Ui.Find<Button>(dialog, "moveRightButton").PerformClick();
                     Ui.Find<Button>(dialog, "closeButton").PerformClick();
                 });
                 Menu(listSet, "menuOrganizeGroup");
+                Assert.Null(doubleClickBelowTheRows);
                 Assert.Equal("Overwrite Setup", caption);
                 Assert.Equal(new[] { "Preset2", "Setup1" }, matrix.Presets.Enumerate()[0].Sequence.ToArray().Select(p => p.Profile.Name));
                 Assert.Equal(new[] { "Preset1", "Preset2", "Setup1" }, copy.Sequence.ToArray().Select(p => p.Profile.Name));
