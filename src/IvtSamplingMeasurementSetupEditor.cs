@@ -85,7 +85,6 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 modelTypeId);
             gui.OptionButtonsUI.AdvancedClicked += new EventHandler(OptionButtonsUI_AdvancedClicked);
 
-            //B1500-U31-8
             if (abs.Function.Spgu.Pulse != null)
             {
                 // The generator button handler is wired in both branches; when no pulse setup
@@ -214,7 +213,6 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         void UpdateSpguSetupButton()
         {
-            // B1500-U31-8
             // SPGU PULSE
             if (abs.Function.Spgu.Pulse != null && (abs.Function.Spgu.Pulse.Sequence as ISpguPulseSetupSequence).Count > 0)
             {
@@ -329,7 +327,6 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             advancedSetupEditor.ShowForm();
         }
 
-        //B1500-U31-8
         void OptionButtonsUI_SpguClicked(object sender, EventArgs e)
         {
             if (!UserAccountControl.WriteAccess)
@@ -339,7 +336,6 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         }
 
 
-        //B1500-U31-9
         void var1Editor_OutputSequenceChanged(object sender, EventArgs e)
         {
             biasParamController.Refresh();
