@@ -108,7 +108,7 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
     // Parameters of an instruction that acts on an input and some outputs.
     public abstract class MatrixInputDefinition : Swm.IMatrixInstructionDefinition, Swm.IMatrixInputParameter
     {
-        public static readonly SwmInputDescriptorSet InputNames = CreateInputs(14);
+        public static readonly SwmInputDescriptorSet InputNames = CreateInputs(MatrixPreset.InputCount);
 
         private readonly Scripted<Swm.ISwmInputDescriptor> input = new Scripted<Swm.ISwmInputDescriptor>((Swm.ISwmInputDescriptor)InputNames[0]);
         public Swm.ISwmInputDescriptor Input { get { return input.Value; } set { input.Value = value; } }
