@@ -140,7 +140,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
         public void AlwgDialogHoldsWhatIsChangedThere()
         {
             SpguControlTestSetup setup = new SpguControlTestSetup();
-            ((ChannelAssignment)setup.Channels.Channels.First()).Set("ALWG", "CONST");
+            setup.Channels.Channels.First().Set("ALWG", "CONST");
             setup.DefineChannels();
             IMultiChannelSpguScript spgu = setup.Function.Spgu;
             SpguAlwgSetupFormEditor editor = new SpguAlwgSetupFormEditor(spgu);
@@ -171,7 +171,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
         public void AlwgEditorEditsTheSetupsAlwgData()
         {
             SpguControlTestSetup setup = new SpguControlTestSetup();
-            ((ChannelAssignment)setup.Channels.Channels.First()).Set("ALWG", "CONST");
+            setup.Channels.Channels.First().Set("ALWG", "CONST");
             setup.DefineChannels();
             IMultiChannelSpguScript spgu = setup.Function.Spgu;
             SpguAlwgSetupFormEditor editor = new SpguAlwgSetupFormEditor(spgu);
