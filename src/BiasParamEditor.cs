@@ -120,7 +120,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			{
 				// The early return means the focus-specific branches below only run for
 				// non-operator roles.
-				if(userAccountState == MenuStateList.UserAccountState.OPERATOR)
+				if(userAccountState == MenuStateList.UserAccountState.Operator)
 				{
 					this.changeMenu(stateList.MenuEditVariousBoxSelectOperatorState,this.textBox_VName);
 					return;
@@ -214,7 +214,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			if(sender is Agilent.B1500.GuiModels.TextBoxStringField)
 			{
 				Agilent.B1500.GuiModels.TextBoxStringField textBox =(Agilent.B1500.GuiModels.TextBoxStringField)sender;
-				if(userAccountState == MenuStateList.UserAccountState.OPERATOR)
+				if(userAccountState == MenuStateList.UserAccountState.Operator)
 				{
 					if(this.textBox_VName.Name.Equals(textBox.Name))
 					{			
@@ -244,7 +244,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			if(sender is Agilent.B1500.GuiModels.TextBoxDescriptorField)
 			{
 				Agilent.B1500.GuiModels.TextBoxDescriptorField textBox =(Agilent.B1500.GuiModels.TextBoxDescriptorField)sender;
-				if(userAccountState == MenuStateList.UserAccountState.OPERATOR)
+				if(userAccountState == MenuStateList.UserAccountState.Operator)
 				{
 					if(this.textBox_Unit.Name.Equals(textBox.Name))
 					{			
@@ -273,7 +273,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 				Agilent.B1500.GuiModels.TextBoxNumericField textBox =(Agilent.B1500.GuiModels.TextBoxNumericField)sender;
 				if(this.textBox_Source.Name.Equals(textBox.Name))
 				{
-					if(userAccountState == MenuStateList.UserAccountState.OPERATOR)
+					if(userAccountState == MenuStateList.UserAccountState.Operator)
 					{
 						this.changeMenu(stateList.MenuEditVariousBoxSelectOperatorState,this.textBox_Source);										
 					}
@@ -284,7 +284,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 				}
 				if(this.textBox_Compliance.Name.Equals(textBox.Name))
 				{
-					if(userAccountState == MenuStateList.UserAccountState.OPERATOR)
+					if(userAccountState == MenuStateList.UserAccountState.Operator)
 					{
 						this.changeMenu(stateList.MenuEditVariousBoxSelectOperatorState,this.textBox_Compliance);														
 					}
@@ -347,7 +347,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// </summary>
 		private void BiasParamEditor_Enter(object sender, EventArgs e)
 		{
-			if(userAccountState == MenuStateList.UserAccountState.OPERATOR)
+			if(userAccountState == MenuStateList.UserAccountState.Operator)
 			{
 				if(this.textBox_VName.Focused)
 				{	

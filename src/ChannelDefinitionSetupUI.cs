@@ -69,7 +69,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 			if(editMenuChangeRequest != null){
 				// Observers get the initial menu state even on a focused button, so the edit menu
 				// cannot trigger Add, Delete or the moves.
-				if(userAccountState == MenuStateList.UserAccountState.Observer){
+				if(userAccountState == MenuStateList.UserAccountState.Operator){
 					if(this.button_Add.Focused  || this.button_Delete.Focused  || this.button_Up.Focused  || this.button_Down.Focused){
 						editMenuChangeRequest(stateList.MenuEditInitState, this);
 					}
@@ -151,7 +151,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		/// </summary>
 		private void button_Add_Enter(object sender, System.EventArgs e) {
 			if(this.editMenuChangeRequest != null){
-			if(this.userAccountState == MenuStateList.UserAccountState.Observer){
+			if(this.userAccountState == MenuStateList.UserAccountState.Operator){
 				this.editMenuChangeRequest(this.stateList.MenuEditInitState, this);
 			}else{
 				this.editMenuChangeRequest(this.stateList.MenuEditButtonSelectState, this);
@@ -160,7 +160,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		}
 		private void button_Delete_Enter(object sender, System.EventArgs e) {
 			if(this.editMenuChangeRequest != null){
-			if(this.userAccountState == MenuStateList.UserAccountState.Observer){
+			if(this.userAccountState == MenuStateList.UserAccountState.Operator){
 				this.editMenuChangeRequest(this.stateList.MenuEditInitState, this);
 			}else{
 				this.editMenuChangeRequest(this.stateList.MenuEditButtonSelectState, this);
@@ -169,7 +169,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		}
 		private void button_Up_Enter(object sender, System.EventArgs e) {
 			if(this.editMenuChangeRequest != null){
-			if(this.userAccountState == MenuStateList.UserAccountState.Observer){
+			if(this.userAccountState == MenuStateList.UserAccountState.Operator){
 				this.editMenuChangeRequest(this.stateList.MenuEditInitState, this);
 			}else{
 				this.editMenuChangeRequest(this.stateList.MenuEditButtonSelectState, this);
@@ -178,7 +178,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		}
 		private void button_Down_Enter(object sender, System.EventArgs e) {
 			if(this.editMenuChangeRequest != null){
-			if(this.userAccountState == MenuStateList.UserAccountState.Observer){
+			if(this.userAccountState == MenuStateList.UserAccountState.Operator){
 				this.editMenuChangeRequest(this.stateList.MenuEditInitState, this);
 			}else{
 				this.editMenuChangeRequest(this.stateList.MenuEditButtonSelectState, this);

@@ -127,7 +127,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
                 
                 // For an operator the operator menu state is always sent against comboBox_Unit,
                 // whichever field has focus.
-                if (this.userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                if (this.userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     this.changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, this.comboBox_Unit);
                 }
@@ -249,7 +249,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 
                 // Operators get the same restricted state for every field, text boxes included,
                 // while other accounts get a text box state for the name fields.
-                if (this.userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                if (this.userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     // Fields are told apart by their designer Name, so renaming a control without
                     // matching it here stops its menu switching.
@@ -286,7 +286,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
             {
                 TextBoxStringField focusTextBox = (TextBoxStringField)sender;
 
-                if (this.userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                if (this.userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     if (this.textBox_VName.Name.Equals(focusTextBox.Name) == true)
                     {
@@ -351,7 +351,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
         {
             // Repeats the field focus logic when focus enters the editor as a whole, so the menu
             // matches the field that receives focus from outside the row.
-            if (this.userAccountState == MenuStateList.UserAccountState.OPERATOR)
+            if (this.userAccountState == MenuStateList.UserAccountState.Operator)
             {
                 if (this.comboBox_Unit.Focused == true)
                 {

@@ -62,7 +62,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             {
                 // A read-only user always gets the initial menu state, whichever child has focus,
                 // so no edit command is offered.
-                if (userAccountState == MenuStateList.UserAccountState.READ_ONLY)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     editMenuChangeRequest(stateList.MenuEditInitState, this);
                 }
@@ -135,7 +135,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             // Use for file naming
             if (editMenuChangeRequest != null)
             {
-                if (userAccountState == MenuStateList.UserAccountState.READ_ONLY)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     editMenuChangeRequest(stateList.MenuEditReadOnlyBoxState, fNameTextBox);
                 }
@@ -150,7 +150,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             if (editMenuChangeRequest != null) 
             {
-                if (userAccountState == MenuStateList.UserAccountState.READ_ONLY)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     // A read-only user gets a different state for the numeric box than for the
                     // file-name box, which gets MenuEditReadOnlyBoxState.
@@ -194,7 +194,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             if (editMenuChangeRequest != null)
             {
-                if (userAccountState == MenuStateList.UserAccountState.READ_ONLY)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     // The four button Enter handlers are identical: read-only users get the
                     // initial state, all others get the button-select state, and the panel itself
@@ -212,7 +212,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             if (editMenuChangeRequest != null) 
             {
-                if (userAccountState == MenuStateList.UserAccountState.READ_ONLY)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     editMenuChangeRequest(stateList.MenuEditInitState, this);
                 }
@@ -227,7 +227,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             if (editMenuChangeRequest != null)
             {
-                if (userAccountState == MenuStateList.UserAccountState.READ_ONLY)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     editMenuChangeRequest(stateList.MenuEditInitState, this);
                 }
@@ -243,7 +243,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             if (editMenuChangeRequest != null)
             {
-                if (userAccountState == MenuStateList.UserAccountState.READ_ONLY)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     editMenuChangeRequest(stateList.MenuEditInitState, this);
                 }

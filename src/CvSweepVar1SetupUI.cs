@@ -132,7 +132,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             {
                 // For an operator, the read-only state is always sent for var1VName, whichever
                 // field actually has focus.
-                if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     changeMenu(stateList.MenuEditReadOnlyBoxState, var1VName);
                 }
@@ -222,7 +222,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             {
                 TextBoxStringField txtField = (TextBoxStringField)sender;
                 //ユーザのレベルがOPERATORのとき
-                if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     if (var1VName.Name.Equals(txtField.Name))
                     {
@@ -262,7 +262,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             if (sender is ComboBoxDescriptorField)
             {
                 ComboBoxDescriptorField conField = (ComboBoxDescriptorField)sender;
-                if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     if (var1Model.Name.Equals(conField.Name))
                     {
@@ -298,7 +298,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             {
                 TextBoxNumericField numField = (TextBoxNumericField)sender;
                 //ユーザのレベルがOPERATORのとき
-                if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     if (var1NameA.Name.Equals(numField.Name))
                     {
@@ -444,7 +444,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         private void CvSweepVar1SetupUI_Enter(object sender, EventArgs e)
         {
             //ユーザのレベルがOPERATORのとき
-            if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+            if (userAccountState == MenuStateList.UserAccountState.Operator)
             {
                 if (var1VName.Focused == true)
                 {

@@ -203,7 +203,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             {
                 // User-level accounts get the initial menu state when the button gains focus;
                 // other accounts get the button-select state.
-                if (this.userAccountState == MenuStateList.UserAccountState.User)
+                if (this.userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     editMenuChangeRequest(stateList.MenuEditInitState, this);
                 }

@@ -186,9 +186,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			// With no subscriber the state is stored but no menu is sent; gotFocus still reads the
 			// stored state later.
 			if( editMenuChangeRequest != null ){
-				// At the EXP_PROT level the operator menu is sent for the name box, whichever
+				// For the operator account the operator menu is sent for the name box, whichever
 				// field has focus.
-				if( userAccountState == MenuStateList.UserAccountState.EXP_PROT ){
+				if( userAccountState == MenuStateList.UserAccountState.Operator ){
 					changeMenu(menuList.MenuEditVariousBoxSelectOperatorState, textBox_Name);
 					return;
 				}
@@ -300,21 +300,21 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		private void gotFocus(object sender, EventArgs e)
 		{
 			if (sender is ComboBoxDescriptorField) {
-				if( userAccountState == MenuStateList.UserAccountState.EXP_PROT ){
+				if( userAccountState == MenuStateList.UserAccountState.Operator ){
 					changeMenu(menuList.MenuEditVariousBoxSelectOperatorState, comboBox_Unit);
 				}
 				else{
 					changeMenu(menuList.MenuEditTextBoxSelectState, comboBox_Unit);
 				}
 			} else if (sender is TextBoxStringField) {
-				if( userAccountState == MenuStateList.UserAccountState.EXP_PROT ){
+				if( userAccountState == MenuStateList.UserAccountState.Operator ){
 					changeMenu(menuList.MenuEditVariousBoxSelectOperatorState, textBox_Name);
 				}
 				else{
 					changeMenu(menuList.MenuEditVariousBoxSelectState, textBox_Name);
 				}
 			} else if (sender is TextBoxStringFieldWithKeypad) {
-				if( userAccountState == MenuStateList.UserAccountState.EXP_PROT ){
+				if( userAccountState == MenuStateList.UserAccountState.Operator ){
 					changeMenu(menuList.MenuEditVariousBoxSelectOperatorState, textBox_Definition);
 				}
 				else{
@@ -340,7 +340,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		private void FunctionParamEditor_Enter(object sender, EventArgs e)
 		{
 			if(this.textBox_Name.Focused) {
-				if( userAccountState == MenuStateList.UserAccountState.EXP_PROT ){
+				if( userAccountState == MenuStateList.UserAccountState.Operator ){
 					changeMenu(menuList.MenuEditVariousBoxSelectOperatorState, textBox_Name);
 				}
 				else{
@@ -348,7 +348,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 				}
 			}
 			if(this.comboBox_Unit.Focused) {
-				if( userAccountState == MenuStateList.UserAccountState.EXP_PROT ){
+				if( userAccountState == MenuStateList.UserAccountState.Operator ){
 					changeMenu(menuList.MenuEditVariousBoxSelectOperatorState, comboBox_Unit);
 				}
 				else{
@@ -356,7 +356,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 				}
 			}
 			if(this.textBox_Definition.Focused) {
-				if( userAccountState == MenuStateList.UserAccountState.EXP_PROT ){
+				if( userAccountState == MenuStateList.UserAccountState.Operator ){
 					changeMenu(menuList.MenuEditVariousBoxSelectOperatorState, textBox_Definition);
 				}
 				else{

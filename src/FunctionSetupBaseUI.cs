@@ -255,7 +255,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		{
 			if (this.editMenuChangeRequest != null)
 			{
-				if(this.userAccountState == Agilent.B1500.GuiModels.MenuStateList.UserAccountState.OPERATOR)
+				if(this.userAccountState == Agilent.B1500.GuiModels.MenuStateList.UserAccountState.Operator)
 				{
 					this.editMenuChangeRequest(stateList.MenuEditInitState, this);
 				}
@@ -272,7 +272,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		{
 			if (this.editMenuChangeRequest != null)
 			{
-				if(this.userAccountState == Agilent.B1500.GuiModels.MenuStateList.UserAccountState.OPERATOR)
+				if(this.userAccountState == Agilent.B1500.GuiModels.MenuStateList.UserAccountState.Operator)
 				{
 					this.editMenuChangeRequest(stateList.MenuEditInitState, this);
 				}
@@ -289,7 +289,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		{
 			if (this.editMenuChangeRequest != null)
 			{
-				if(this.userAccountState == Agilent.B1500.GuiModels.MenuStateList.UserAccountState.OPERATOR)
+				if(this.userAccountState == Agilent.B1500.GuiModels.MenuStateList.UserAccountState.Operator)
 				{
 					this.editMenuChangeRequest(stateList.MenuEditInitState, this);
 				}
@@ -306,7 +306,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		{
 			if (this.editMenuChangeRequest != null)
 			{
-				if(this.userAccountState == Agilent.B1500.GuiModels.MenuStateList.UserAccountState.OPERATOR)
+				if(this.userAccountState == Agilent.B1500.GuiModels.MenuStateList.UserAccountState.Operator)
 				{
 					this.editMenuChangeRequest(stateList.MenuEditInitState, this);
 				}

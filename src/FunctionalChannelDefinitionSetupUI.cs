@@ -185,10 +185,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
                 // A request is raised only while one of this pane's buttons has focus. When focus
                 // is elsewhere, this call only stores the state and passes it on to the rows.
                 if ( this.ContainsFocus ) {
-                    // A remote backup folder gets the initial menu state, and every other account
+                    // An operator account gets the initial menu state, and every other account
                     // state gets the button-select state. The button Enter handlers follow the
                     // same rule.
-                    if ( userAccountState == MenuStateList.UserAccountState.RemoteBackupOnly ) {
+                    if ( userAccountState == MenuStateList.UserAccountState.Operator ) {
                         if ( button_Add.Focused || button_AddSpgu.Focused ||  button_Delete.Focused || button_Up.Focused || button_Down.Focused ) {
                             editMenuChangeRequest( stateList.MenuEditInitState, this );
                         }
@@ -299,7 +299,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
         /// </summary>
         private void button_AddSpgu_Enter( object sender, EventArgs e ) {
             if ( editMenuChangeRequest != null ) {
-                if ( userAccountState == MenuStateList.UserAccountState.RemoteBackupOnly ) {
+                if ( userAccountState == MenuStateList.UserAccountState.Operator ) {
                     editMenuChangeRequest( stateList.MenuEditInitState, this);
                 }
                 else {
@@ -325,7 +325,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
         /// </summary>
         private void button_Add_Enter( object sender, EventArgs e ) {
             if ( editMenuChangeRequest != null ) {
-                if ( userAccountState == MenuStateList.UserAccountState.RemoteBackupOnly ) {
+                if ( userAccountState == MenuStateList.UserAccountState.Operator ) {
                     editMenuChangeRequest( stateList.MenuEditInitState, this);
                 }
                 else {
@@ -339,7 +339,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
         /// </summary>
         private void button_Delete_Enter( object sender, EventArgs e ) {
             if ( editMenuChangeRequest != null ) {
-                if ( userAccountState == MenuStateList.UserAccountState.RemoteBackupOnly ) {
+                if ( userAccountState == MenuStateList.UserAccountState.Operator ) {
                     editMenuChangeRequest( stateList.MenuEditInitState, this);
                 }
                 else {
@@ -353,7 +353,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
         /// </summary>
         private void button_Up_Enter( object sender, EventArgs e ) {
             if ( editMenuChangeRequest != null ) {
-                if ( userAccountState == MenuStateList.UserAccountState.RemoteBackupOnly ) {
+                if ( userAccountState == MenuStateList.UserAccountState.Operator ) {
                     editMenuChangeRequest( stateList.MenuEditInitState, this);
                 }
                 else {
@@ -368,7 +368,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
         /// </summary>
         private void button_Down_Enter( object sender, EventArgs e ) {			
             if ( editMenuChangeRequest != null ) {
-                if ( userAccountState == MenuStateList.UserAccountState.RemoteBackupOnly ) {
+                if ( userAccountState == MenuStateList.UserAccountState.Operator ) {
                     editMenuChangeRequest( stateList.MenuEditInitState, this);
                 }
                 else {

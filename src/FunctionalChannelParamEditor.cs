@@ -249,7 +249,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 				// Operators get the restricted menu whatever field has focus, and it is always
 				// aimed at comboBox_Unit. The return keeps the per-field states below from
 				// overriding it.
-				if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+				if (userAccountState == MenuStateList.UserAccountState.Operator)
 				{
 					changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, comboBox_Unit);
 					return;
@@ -373,7 +373,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 // unique within this row.
                 if (box.Name.Equals(comboBox_Unit.Name))
                 {                      
-                    if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                    if (userAccountState == MenuStateList.UserAccountState.Operator)
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, comboBox_Unit);
                     }
@@ -384,7 +384,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 }
                 else if (box.Name.Equals(comboBox_Mode.Name))
                 {
-                    if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                    if (userAccountState == MenuStateList.UserAccountState.Operator)
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, comboBox_Mode);
                     }
@@ -399,7 +399,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                     // disabled IName box gets the plain read-only state instead.
                     if (box.Enabled)
                     {
-                        if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                        if (userAccountState == MenuStateList.UserAccountState.Operator)
                         {
                             changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, comboBox_Function);
                         }
@@ -422,7 +422,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 {
                     // In operator mode text boxes get the same restricted box state as combo
                     // boxes, not a text-box state.
-                    if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                    if (userAccountState == MenuStateList.UserAccountState.Operator)
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, textBox_VName);
                     }
@@ -435,7 +435,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 {
                     if (textBox.Enabled)
                     {
-                        if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                        if (userAccountState == MenuStateList.UserAccountState.Operator)
                         {
                             changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, textBox_IName);
                         }
@@ -495,7 +495,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             // Runs when focus enters the row as a whole. It applies the same per-field menu choice
             // as gotFocus, but without the read-only cases for disabled fields.
-            if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+            if (userAccountState == MenuStateList.UserAccountState.Operator)
             {
                 if (comboBox_Unit.Focused)
                 {

@@ -126,7 +126,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		}
 
 		/// <summary>
-		/// A STEPKEEPER account always gets the operator menu state, tied to the delay list field
+		/// An operator account always gets the operator menu state, tied to the delay list field
 		/// whatever has focus; other accounts get a state only for the field that currently has
 		/// focus, and none if no field has it.
 		/// </summary>
@@ -136,7 +136,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
 			if (this.editMenuChangeRequest != null)
 			{              
-				if (userAccountState == MenuStateList.UserAccountState.STEPKEEPER)
+				if (userAccountState == MenuStateList.UserAccountState.Operator)
 				{
 					this.editMenuChangeRequest(stateList.MenuEditVariousBoxSelectOperatorState, this.delayTime);
 				}
@@ -179,13 +179,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
 		/// <summary>
 		/// Each Enter handler reports the entered field so the edit menu follows focus, using the
-		/// operator state for STEPKEEPER accounts.
+		/// operator state for operator accounts.
 		/// </summary>
 		private void delayTime_Enter(object sender, System.EventArgs e)
 		{
 			if (this.editMenuChangeRequest != null)
 			{
-				if (userAccountState == MenuStateList.UserAccountState.STEPKEEPER)
+				if (userAccountState == MenuStateList.UserAccountState.Operator)
 				{
 					this.editMenuChangeRequest(stateList.MenuEditVariousBoxSelectOperatorState, this.delayTime);
 				}
@@ -200,7 +200,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		{
 			if (this.editMenuChangeRequest != null)
 			{
-				if (userAccountState == MenuStateList.UserAccountState.STEPKEEPER)
+				if (userAccountState == MenuStateList.UserAccountState.Operator)
 				{
 					this.editMenuChangeRequest(stateList.MenuEditVariousBoxSelectOperatorState, this.holdTime);
 				}
@@ -215,7 +215,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		{
 			if (this.editMenuChangeRequest != null)
 			{
-				if (userAccountState == MenuStateList.UserAccountState.STEPKEEPER)
+				if (userAccountState == MenuStateList.UserAccountState.Operator)
 				{
 					this.editMenuChangeRequest(stateList.MenuEditVariousBoxSelectOperatorState, this.delayTimeSclr);
 				}

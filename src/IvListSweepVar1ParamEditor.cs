@@ -161,7 +161,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		public void SetEditMenu(MenuStateList.UserAccountState userState) {
 			this.userAccountState = userState;
 			if (this.editMenuChangeRequest != null) {
-				if (this.userAccountState == MenuStateList.UserAccountState.OPERATOR) {
+				if (this.userAccountState == MenuStateList.UserAccountState.Operator) {
 					if (this.textBox_Unit.Focused)
 						this.changeMenu(this.stateList.MenuEditReadOnlyBoxState, this.textBox_Unit);
 					if (this.textBox_Sources.Focused)
@@ -230,7 +230,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		/// <summary>
 		/// A box is matched by both its type and its Name. The Unit box always gets the read-only
 		/// menu whatever the account, and the other three pick the operator variant when the stored
-		/// state is OPERATOR.
+		/// state is Operator.
 		/// </summary>
 		private void gotFocus(object sender, EventArgs e) {
 			if (sender is TextBoxDescriptorField) {
@@ -242,7 +242,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 			if (sender is TextBoxVectorField) {
 				TextBoxVectorField textbox = (TextBoxVectorField)sender;
 				if (this.textBox_Sources.Name.Equals(textbox.Name))
-					if (this.userAccountState == MenuStateList.UserAccountState.OPERATOR)
+					if (this.userAccountState == MenuStateList.UserAccountState.Operator)
 						this.changeMenu(this.stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_Sources);
 					else
 						this.changeMenu(this.stateList.MenuEditVariousBoxSelectState, this.textBox_Sources);
@@ -251,12 +251,12 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 			if (sender is TextBoxNumericField) {
 				TextBoxNumericField textbox = (TextBoxNumericField)sender;
 				if (this.textBox_Compliance.Name.Equals(textbox.Name))
-					if (this.userAccountState == MenuStateList.UserAccountState.OPERATOR)
+					if (this.userAccountState == MenuStateList.UserAccountState.Operator)
 						this.changeMenu(this.stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_Compliance);
 					else
 						this.changeMenu(this.stateList.MenuEditVariousBoxSelectState, this.textBox_Compliance);
 				if (this.textBox_PowerCompliance.Name.Equals(textbox.Name))
-					if (this.userAccountState == MenuStateList.UserAccountState.OPERATOR)
+					if (this.userAccountState == MenuStateList.UserAccountState.Operator)
 						this.changeMenu(this.stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_PowerCompliance);
 					else
 						this.changeMenu(this.stateList.MenuEditVariousBoxSelectState, this.textBox_PowerCompliance);
@@ -296,17 +296,17 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 			if (this.textBox_Unit.Focused)
 				this.changeMenu(this.stateList.MenuEditReadOnlyBoxState, this.textBox_Unit);
 			if (this.textBox_Sources.Focused)
-				if (this.userAccountState == MenuStateList.UserAccountState.OPERATOR)
+				if (this.userAccountState == MenuStateList.UserAccountState.Operator)
 					this.changeMenu(this.stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_Sources);
 				else
 					this.changeMenu(this.stateList.MenuEditVariousBoxSelectState, this.textBox_Sources);
 			if (this.textBox_Compliance.Focused)
-				if (this.userAccountState == MenuStateList.UserAccountState.OPERATOR)
+				if (this.userAccountState == MenuStateList.UserAccountState.Operator)
 					this.changeMenu(this.stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_Compliance);
 				else
 					this.changeMenu(this.stateList.MenuEditVariousBoxSelectState, this.textBox_Compliance);
 			if (this.textBox_PowerCompliance.Focused)
-				if (this.userAccountState == MenuStateList.UserAccountState.OPERATOR)
+				if (this.userAccountState == MenuStateList.UserAccountState.Operator)
 					this.changeMenu(this.stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_PowerCompliance);
 				else
 					this.changeMenu(this.stateList.MenuEditVariousBoxSelectState, this.textBox_PowerCompliance);

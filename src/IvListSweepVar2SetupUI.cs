@@ -107,7 +107,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             // level made elsewhere does not move the edit menu.
             if ((this.editMenuChangeRequest != null) && this.ContainsFocus)
             {
-                if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     // For an operator the Unit box is always reported as the menu target,
                     // whichever child actually has focus.
@@ -167,7 +167,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 // Name, as set in InitializeComponent.
                 if (this.textBox_Unit.Name.Equals(sourceTBox.Name))
                 {
-                    if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                    if (userAccountState == MenuStateList.UserAccountState.Operator)
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_Unit);
                     }
@@ -183,7 +183,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
                 if (this.textBox_Name.Name.Equals(sourceTBox.Name))
                 {
-                    if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                    if (userAccountState == MenuStateList.UserAccountState.Operator)
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_Name);
                     }
@@ -199,7 +199,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
                 if (this.textBox_Sources.Name.Equals(sourceTBox.Name))
                 {
-                    if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                    if (userAccountState == MenuStateList.UserAccountState.Operator)
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_Sources);
                     }
@@ -217,7 +217,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
                 if (this.textBox_Compliance.Name.Equals(sourceTBox.Name))
                 {
-                    if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                    if (userAccountState == MenuStateList.UserAccountState.Operator)
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_Compliance);
                     }
@@ -228,7 +228,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 }
                 if (this.textBox_PwrComp.Name.Equals(sourceTBox.Name))
                 {
-                    if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                    if (userAccountState == MenuStateList.UserAccountState.Operator)
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_PwrComp);
                     }
@@ -295,7 +295,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// </summary>
         private void IvListSweepVar2SetupUI_Enter(object sender, System.EventArgs e)
         {
-            if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+            if (userAccountState == MenuStateList.UserAccountState.Operator)
             {
                 if (this.textBox_Unit.Focused)
                     changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_Unit);

@@ -56,9 +56,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			userAccountState = userState;
 			if(this.editMenuChangeRequest != null)
 			{
-				// In the VARIOUS role the operator select state is sent regardless of focus;
+				// For the operator account the operator select state is sent regardless of focus;
 				// otherwise the select state is only sent while the combo box has focus.
-				if(userAccountState == Agilent.B1500.GuiModels.MenuStateList.UserAccountState.VARIOUS)
+				if(userAccountState == Agilent.B1500.GuiModels.MenuStateList.UserAccountState.Operator)
 				{
 					this.editMenuChangeRequest(stateList.MenuEditVariousBoxSelectOperatorState, this.conditionComboBox);
 				}
@@ -98,7 +98,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		{
 			if(this.editMenuChangeRequest != null)
 			{
-				if(userAccountState == Agilent.B1500.GuiModels.MenuStateList.UserAccountState.VARIOUS)
+				if(userAccountState == Agilent.B1500.GuiModels.MenuStateList.UserAccountState.Operator)
 				{
 					this.editMenuChangeRequest(stateList.MenuEditVariousBoxSelectOperatorState, this.conditionComboBox);
 				}

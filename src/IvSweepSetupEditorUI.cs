@@ -321,10 +321,10 @@ public class IvSweepSetupEditorUI :
     }
 
     private void applyFunctionButton_Enter(object sender, EventArgs e) {
-        // EasyUser accounts keep the initial edit-menu state even while the apply button has
+        // Operator accounts keep the initial edit-menu state even while the apply button has
         // focus, so the menu select command is not offered to them; other accounts get the
         // button-select state.
-        if (userAccountState == MenuStateList.UserAccountState.EasyUser) {
+        if (userAccountState == MenuStateList.UserAccountState.Operator) {
             changeMenu(stateList.MenuEditInitState, this);
         } else {
             changeMenu(stateList.MenuEditButtonSelectState, this);

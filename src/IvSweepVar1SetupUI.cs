@@ -134,9 +134,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             //get USER Account information.
                 userAccountState = userState;
                 if ((editMenuChangeRequest != null) && (this.ContainsFocus)) {
-                    // For ET_USER the operator state is sent tagged with var1Unit whichever field
+                    // For the operator account the operator state is sent tagged with var1Unit whichever field
                     // holds focus. Other roles get a state chosen per focused field.
-                    if ( userAccountState == MenuStateList.UserAccountState.ET_USER )
+                    if ( userAccountState == MenuStateList.UserAccountState.Operator )
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, var1Unit);
                     }
@@ -189,7 +189,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             }
         }
         /// <summary>
-        /// Runs for every descendant that gains focus. For ET_USER every field gets the operator
+        /// Runs for every descendant that gains focus. For the operator account every field gets the operator
         /// state. Otherwise Unit and Name, which are ReadOnly, get the read-only state, No. of
         /// Steps gets read-only without select-all, and the remaining fields get the editable
         /// selection state. The role used is whatever SetEditMenu last stored; before the first
@@ -205,7 +205,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 // for that field is silently skipped.
                 if (var1Unit.Name.Equals(te.Name))
                 {
-                    if (userAccountState == MenuStateList.UserAccountState.ET_USER)
+                    if (userAccountState == MenuStateList.UserAccountState.Operator)
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, var1Unit);
                     }
@@ -220,7 +220,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 Agilent.B1500.GuiModels.TextBoxStringField te = (Agilent.B1500.GuiModels.TextBoxStringField)sender;
                 if (var1Name.Name.Equals(te.Name))
                 {
-                    if (userAccountState == MenuStateList.UserAccountState.ET_USER)
+                    if (userAccountState == MenuStateList.UserAccountState.Operator)
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, var1Name);
                     }
@@ -233,7 +233,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             if (sender is Agilent.B1500.GuiModels.ComboBoxDescriptorField)
             {
                 Agilent.B1500.GuiModels.ComboBoxDescriptorField te = (Agilent.B1500.GuiModels.ComboBoxDescriptorField)sender;
-                if (userAccountState == MenuStateList.UserAccountState.ET_USER)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     if (var1Direction.Name.Equals(te.Name))
                     {
@@ -259,7 +259,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             if (sender is Agilent.B1500.GuiModels.TextBoxNumericField)
             {
                 Agilent.B1500.GuiModels.TextBoxNumericField te = (Agilent.B1500.GuiModels.TextBoxNumericField)sender;
-                if (userAccountState == MenuStateList.UserAccountState.ET_USER)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     if (var1Start.Name.Equals(te.Name))
                     {
@@ -386,7 +386,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// </summary>
         void IvSweepVar1SetupUI_Enter(object sender , System.EventArgs e)
         {
-            if (userAccountState == MenuStateList.UserAccountState.ET_USER)
+            if (userAccountState == MenuStateList.UserAccountState.Operator)
             {
                 if (var1Unit.Focused)
                     changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, var1Unit);

@@ -140,7 +140,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             {
                 // In the operator case the request always names unitTextBox, whichever field has
                 // the focus.
-                if (this.userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                if (this.userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     changeMenu(this.stateList.MenuEditVariousBoxSelectOperatorState, this.unitTextBox);
                 }
@@ -519,7 +519,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 {
                     // For vName and iName the operator gets the operator menu. Every other role
                     // gets the read-only menu.
-                    if (this.userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                    if (this.userAccountState == MenuStateList.UserAccountState.Operator)
                     {
                         changeMenu(this.stateList.MenuEditVariousBoxSelectOperatorState, this.vNameTextBox);
                     }
@@ -530,7 +530,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 }
                 if (this.iNameTextBox.Name.Equals(textBox.Name))
                 {
-                    if (this.userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                    if (this.userAccountState == MenuStateList.UserAccountState.Operator)
                     {
                         changeMenu(this.stateList.MenuEditVariousBoxSelectOperatorState, this.iNameTextBox);
                     }
@@ -545,7 +545,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 TextBoxNumericField textBox = (TextBoxNumericField)sender;
                 // Numeric fields are the editable ones. The operator gets the operator menu, and
                 // every other role gets the general selection menu.
-                if (this.userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                if (this.userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     if (this.baseTextBox.Name.Equals(textBox.Name)) { changeMenu(this.stateList.MenuEditVariousBoxSelectOperatorState, this.baseTextBox); }
                     if (this.sourceTextBox.Name.Equals(textBox.Name)) { changeMenu(this.stateList.MenuEditVariousBoxSelectOperatorState, this.sourceTextBox); }
@@ -605,7 +605,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             // This runs when focus enters the editor as a whole. As the editor is entered, one
             // field at most reports Focused, so at most one request is sent.
-            if (this.userAccountState == MenuStateList.UserAccountState.OPERATOR)
+            if (this.userAccountState == MenuStateList.UserAccountState.Operator)
             {
                 if (this.unitTextBox.Focused)
                     changeMenu(this.stateList.MenuEditVariousBoxSelectOperatorState, this.unitTextBox);

@@ -101,7 +101,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             {
                 // For an operator this always reports the operator state against var1LinearLog,
                 // whichever field has focus, and skips the per-field checks below.
-                if (userAccountState == MenuStateList.UserAccountState.OperatorAccountState)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     this.changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, var1LinearLog);
                     return;
@@ -163,7 +163,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             {
                 ComboBoxDescriptorField senderComboBox = (ComboBoxDescriptorField)sender;
 
-                if (userAccountState == MenuStateList.UserAccountState.OperatorAccountState)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     if (var1LinearLog.Name.Equals(senderComboBox.Name))
                         this.changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, var1LinearLog);
@@ -185,7 +185,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             if (sender is TextBoxNumericField)
             {
                 TextBoxNumericField senderTextBox = (TextBoxNumericField)sender;
-                if (userAccountState == MenuStateList.UserAccountState.OperatorAccountState)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     if (var1Interval.Name.Equals(senderTextBox.Name))
                         this.changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, var1Interval);
@@ -269,7 +269,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// </summary>
         private void IvTSamplingVar1SetupUI_Enter(object sender, System.EventArgs e)
         {
-            if (userAccountState == MenuStateList.UserAccountState.OperatorAccountState)
+            if (userAccountState == MenuStateList.UserAccountState.Operator)
             {
                 if (var1LinearLog.Focused)
                     this.changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, var1LinearLog);

@@ -182,10 +182,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			userAccountState = userState;
 			if (this.editMenuChangeRequestHandler != null)
 			{
-				// Init state always requests MenuEditInitState. Otherwise the button-select state
+				// The operator account always requests MenuEditInitState. Otherwise the button-select state
 				// is sent, but only while one of the five buttons has focus. Nothing is sent when
 				// the focus is elsewhere.
-				if (userAccountState == MenuStateList.UserAccountState.Init)
+				if (userAccountState == MenuStateList.UserAccountState.Operator)
 				{
 					if (button_Add.Focused || button_AddSpgu.Focused || button_Delete.Focused || button_Up.Focused || button_Down.Focused)
 					{
@@ -260,14 +260,14 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		}
 
 		/// <summary>
-		/// All five button Enter handlers share one rule: Init state gets the init menu, any other
+		/// All five button Enter handlers share one rule: the operator account gets the init menu, any other
 		/// state gets the button-select menu.
 		/// </summary>
 		private void button_AddSpgu_Enter(object sender, EventArgs e)
 		{
 			if (this.editMenuChangeRequestHandler != null)
 			{
-				if (userAccountState == MenuStateList.UserAccountState.Init)
+				if (userAccountState == MenuStateList.UserAccountState.Operator)
 				{
 					this.editMenuChangeRequestHandler(stateList.MenuEditInitState, this);
 					return;
@@ -280,7 +280,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		{
 			if (this.editMenuChangeRequestHandler != null)
 			{
-				if (userAccountState == MenuStateList.UserAccountState.Init)
+				if (userAccountState == MenuStateList.UserAccountState.Operator)
 				{
 					this.editMenuChangeRequestHandler(stateList.MenuEditInitState, this);
 					return;
@@ -293,7 +293,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		{
 			if (this.editMenuChangeRequestHandler != null)
 			{
-				if (userAccountState == MenuStateList.UserAccountState.Init)
+				if (userAccountState == MenuStateList.UserAccountState.Operator)
 				{
 					this.editMenuChangeRequestHandler(stateList.MenuEditInitState, this);
 					return;
@@ -306,7 +306,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		{
 			if (this.editMenuChangeRequestHandler != null)
 			{
-				if (userAccountState == MenuStateList.UserAccountState.Init)
+				if (userAccountState == MenuStateList.UserAccountState.Operator)
 				{
 					this.editMenuChangeRequestHandler(stateList.MenuEditInitState, this);
 					return;
@@ -319,7 +319,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		{
 			if (this.editMenuChangeRequestHandler != null)
 			{
-				if (userAccountState == MenuStateList.UserAccountState.Init)
+				if (userAccountState == MenuStateList.UserAccountState.Operator)
 				{
 					this.editMenuChangeRequestHandler(stateList.MenuEditInitState, this);
 					return;

@@ -207,7 +207,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			{
 				// An operator always gets the operator menu against the unit box, whichever field
 				// has focus.
-				if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+				if (userAccountState == MenuStateList.UserAccountState.Operator)
 				{
 					changeMenu(stateList.MenuEditVariousBoxSelectOperatorState,comboBox_Unit);
 				}
@@ -309,7 +309,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			{
 				TextBoxStringField textBoxStringField = (TextBoxStringField) sender;
 
-				if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+				if (userAccountState == MenuStateList.UserAccountState.Operator)
 				{
 					// Operators get the same restricted menu for text boxes as for combo boxes.
 					if (textBox_VName.Name.Equals(textBoxStringField.Name))
@@ -340,7 +340,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			{
 				ComboBoxDescriptorField field = (ComboBoxDescriptorField) sender;
 
-				if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+				if (userAccountState == MenuStateList.UserAccountState.Operator)
 				{
 					if (comboBox_Unit.Name.Equals(field.Name))
 					{
@@ -412,7 +412,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// </summary>
 		private void IvtSamplingChannelParamEditor_Enter(object sender, System.EventArgs e)
 		{
-			if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+			if (userAccountState == MenuStateList.UserAccountState.Operator)
 			{
 				if (comboBox_Unit.Focused)
 				{

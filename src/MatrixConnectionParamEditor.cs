@@ -47,7 +47,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		private EventHandler operationValueChanged = null;
 		private EditMenuChangeRequestEventHandler editMenuChangeRequest = null;
 
-		private MenuStateList.UserAccountState userAccountState = 0;//user account
+		private MenuStateList.UserAccountState userAccountState = MenuStateList.UserAccountState.Expert;//user account
 		private MenuStateList stateList = new MenuStateList();
 
 		#region Designer

@@ -113,9 +113,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 {
                     switch (this.userAccountState)
                     {
-                        // A Wgfmu account gets the read-only edit menu. Every other account state
+                        // An operator account gets the read-only edit menu. Every other account state
                         // gets the text-selection menu.
-                        case MenuStateList.UserAccountState.Wgfmu:
+                        case MenuStateList.UserAccountState.Operator:
                             changeMenu(stateList.MenuEditReadOnlyBoxState, this.indexName);
                             break;
                         default:
@@ -127,7 +127,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 {
                     switch (this.userAccountState)
                     {
-                        case MenuStateList.UserAccountState.Wgfmu:
+                        case MenuStateList.UserAccountState.Operator:
                             changeMenu(stateList.MenuEditReadOnlyBoxState, this.timeStampName);
                             break;
                         default:
@@ -173,7 +173,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 {
                     switch (this.userAccountState)
                     {
-                        case MenuStateList.UserAccountState.Wgfmu:
+                        case MenuStateList.UserAccountState.Operator:
                             changeMenu(stateList.MenuEditReadOnlyBoxState, this.indexName);
                             break;
                         default:
@@ -185,7 +185,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 {
                     switch (this.userAccountState)
                     {
-                        case MenuStateList.UserAccountState.Wgfmu:
+                        case MenuStateList.UserAccountState.Operator:
                             changeMenu(stateList.MenuEditReadOnlyBoxState, this.timeStampName);
                             break;
                         default:
@@ -226,7 +226,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             {
                 switch (this.userAccountState)
                 {
-                    case MenuStateList.UserAccountState.Wgfmu:
+                    case MenuStateList.UserAccountState.Operator:
                         changeMenu(stateList.MenuEditReadOnlyBoxState, this.indexName);
                         break;
                     default:
@@ -238,7 +238,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             {
                 switch (this.userAccountState)
                 {
-                    case MenuStateList.UserAccountState.Wgfmu:
+                    case MenuStateList.UserAccountState.Operator:
                         changeMenu(stateList.MenuEditReadOnlyBoxState, this.timeStampName);
                         break;
                     default:

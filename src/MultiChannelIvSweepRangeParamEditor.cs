@@ -226,7 +226,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			userAccountState = userState;
 			if (editMenuChangeRequestHandler != null)
 			{
-				if (userAccountState == UserAccountState.OPERATOR)
+				if (userAccountState == UserAccountState.Operator)
 				{
 					changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, textBox_Unit);
 					return;
@@ -331,7 +331,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		{
 			if (sender is TextBoxDescriptorField)
 			{
-				if (userAccountState == UserAccountState.OPERATOR)
+				if (userAccountState == UserAccountState.Operator)
 				{
 					changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, textBox_Unit);
 				}
@@ -342,7 +342,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			}
 			else if (sender is TextBoxStringField)
 			{
-				if (userAccountState == UserAccountState.OPERATOR)
+				if (userAccountState == UserAccountState.Operator)
 				{
 					changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, textBox_Name);
 				}
@@ -361,7 +361,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 				TextBoxNumericField textBoxNumericField = (TextBoxNumericField)sender;
 				// Operators get the operator menu state for every box, including the editable
 				// ones.
-				if (userAccountState == UserAccountState.OPERATOR)
+				if (userAccountState == UserAccountState.Operator)
 				{
 					if (textBox_Start.Name.Equals(textBoxNumericField.Name))
 					{
@@ -445,7 +445,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// </summary>
 		private void MultiChannelIvSweepRangeParamEditor_Enter(object sender, EventArgs e)
 		{
-			if (userAccountState == UserAccountState.OPERATOR)
+			if (userAccountState == UserAccountState.Operator)
 			{
 				if (textBox_Unit.Focused)
 				{

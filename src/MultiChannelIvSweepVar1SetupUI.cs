@@ -158,7 +158,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 // A limited user always gets the operator state, reported against the Direction
                 // field whatever control has focus. Other users get a request only for a field
                 // that currently has focus.
-                if( this.userAccountState == MenuStateList.UserAccountState.LimitedUser )
+                if( this.userAccountState == MenuStateList.UserAccountState.Operator )
                 {
                     em(stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_Direction);
                 }
@@ -272,7 +272,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			{
                 // A limited user gets the operator menu state and returns early, so the normal
                 // select state is never sent.
-                if( userAccountState == MenuStateList.UserAccountState.LimitedUser )
+                if( userAccountState == MenuStateList.UserAccountState.Operator )
                 {
                     em(stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_Direction);
                     return;
@@ -301,7 +301,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		{
 			if (em != null)
 			{
-                if( userAccountState == MenuStateList.UserAccountState.LimitedUser )
+                if( userAccountState == MenuStateList.UserAccountState.Operator )
                 {
                     em(stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_LinearLog);
                     return;
@@ -331,7 +331,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			// menu for it.
 			if (em != null)
 			{
-                if( userAccountState == MenuStateList.UserAccountState.LimitedUser )
+                if( userAccountState == MenuStateList.UserAccountState.Operator )
                 {
                     em(stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_NoOfStep);
                     return;

@@ -464,7 +464,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		public void SetEditMenu(MenuStateList.UserAccountState userState) {
 			this.userAccountState = userState;
 			if (editMenuChangeRequest != null)
-			if (userAccountState == MenuStateList.UserAccountState.operatorPriviledge)
+			if (userAccountState == MenuStateList.UserAccountState.Operator)
 				editMenuChangeRequest(stateList.MenuEditVariousBoxSelectOperatorState, this.freqTextBox);
 			else if (freqTextBox.Focused)
 				editMenuChangeRequest(stateList.MenuEditVariousBoxSelectState, this.freqTextBox);
@@ -481,7 +481,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		private void editor_Enter(object sender, EventArgs e) {
 			OnItemClicked(new ParamEditEventArgs(this));
 			if (editMenuChangeRequest != null)
-			if (userAccountState == MenuStateList.UserAccountState.operatorPriviledge)
+			if (userAccountState == MenuStateList.UserAccountState.Operator)
 				editMenuChangeRequest(stateList.MenuEditVariousBoxSelectOperatorState, this.freqTextBox);
 			else
 				editMenuChangeRequest(stateList.MenuEditVariousBoxSelectState, this.freqTextBox);

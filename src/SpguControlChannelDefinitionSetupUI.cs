@@ -52,7 +52,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
             if (this.editMenuChangeRequest != null) {
                 // Observers get the initial menu state, so the menu does not offer button actions
                 // to them.
-                if (userAccountState == MenuStateList.UserAccountState.Observer) {
+                if (userAccountState == MenuStateList.UserAccountState.Operator) {
                     if (this.button_Add.Focused  || this.button_Delete.Focused || this.button_Up.Focused  || this.button_Down.Focused)
                         this.editMenuChangeRequest(stateList.MenuEditInitState, this);
                 }
@@ -137,7 +137,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
         /// </summary>
         private void button_Add_Enter(object sender, System.EventArgs e) {
             if (editMenuChangeRequest != null) {
-                if (userAccountState == MenuStateList.UserAccountState.Observer)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                     editMenuChangeRequest(stateList.MenuEditInitState, this);
                 else
                     editMenuChangeRequest(stateList.MenuEditButtonSelectState, this);
@@ -146,7 +146,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 
         private void button_Delete_Enter(object sender, System.EventArgs e) {
             if (editMenuChangeRequest != null) {
-                if (userAccountState == MenuStateList.UserAccountState.Observer)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                     editMenuChangeRequest(stateList.MenuEditInitState, this);
                 else
                     editMenuChangeRequest(stateList.MenuEditButtonSelectState, this);
@@ -155,7 +155,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 
         private void button_Up_Enter(object sender, System.EventArgs e) {
             if (editMenuChangeRequest != null) {
-                if (userAccountState == MenuStateList.UserAccountState.Observer)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                     editMenuChangeRequest(stateList.MenuEditInitState, this);
                 else
                     editMenuChangeRequest(stateList.MenuEditButtonSelectState, this);
@@ -164,7 +164,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 
         private void button_Down_Enter(object sender, System.EventArgs e) {
             if (editMenuChangeRequest != null) {
-                if (userAccountState == MenuStateList.UserAccountState.Observer)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                     editMenuChangeRequest(stateList.MenuEditInitState, this);
                 else
                     editMenuChangeRequest(stateList.MenuEditButtonSelectState, this);

@@ -242,7 +242,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 // For an operator, the operator menu state is always reported against the unit
                 // combo, whichever control has focus, and the method returns without checking
                 // focus.
-                if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {//opがユーザーになっている場合
                     // メニュー更新通知
                     changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, this.comboBox_Unit);
@@ -344,7 +344,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
                     // An operator gets the same restricted menu state for the text box as for the
                     // combos. Other users get the text-box state.
-                    if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                    if (userAccountState == MenuStateList.UserAccountState.Operator)
                     {//opがユーザーになっている場合
                         // メニュー更新通知
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_VName);
@@ -360,7 +360,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             {//コンボボックスの処理
                 ComboBoxDescriptorField fld = (ComboBoxDescriptorField)sender;
 
-                if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {//opがユーザーになっている場合
                     if (comboBox_Unit.Name.Equals(fld.Name))
                     {
@@ -428,7 +428,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
 
             //username check 
-            if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+            if (userAccountState == MenuStateList.UserAccountState.Operator)
             {//opのメニューに更新
 
                 if (comboBox_Unit.Focused == true)

@@ -68,7 +68,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		public void SetEditMenu(MenuStateList.UserAccountState userState){
 			userAccountState = userState;
 			if (editMenuChangeRequest != null) {
-				if (userAccountState == MenuStateList.UserAccountState.ReadOnly) {
+				if (userAccountState == MenuStateList.UserAccountState.Operator) {
 					if (checkBox_Graph.Focused 
 						|| checkBox_List.Focused 				   
 						) {
@@ -116,7 +116,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		/// </summary>
 		private void checkBox_Graph_Enter(object sender, EventArgs e) {
 			if (editMenuChangeRequest != null) {					
-				if (userAccountState == MenuStateList.UserAccountState.ReadOnly) {
+				if (userAccountState == MenuStateList.UserAccountState.Operator) {
 					editMenuChangeRequest(stateList.MenuEditInitState,this);						
 					return;
 				}						
@@ -126,7 +126,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 
 		private void checkBox_List_Enter(object sender, EventArgs e) {
 			if (editMenuChangeRequest != null) {				
-				if (userAccountState == MenuStateList.UserAccountState.ReadOnly) {
+				if (userAccountState == MenuStateList.UserAccountState.Operator) {
 					editMenuChangeRequest(stateList.MenuEditInitState,this);						
 					return;
 				}				

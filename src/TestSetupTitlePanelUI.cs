@@ -97,7 +97,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			// another control owns the edit menu.
 			if(editMenuChangeRequest != null && ContainsFocus == true)
 			{
-				if(userState == MenuStateList.UserAccountState.OPERATOR)
+				if(userState == MenuStateList.UserAccountState.Operator)
 				{
 					if(informationButton.Focused == true)
 					{
@@ -176,7 +176,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			{
 			    if(editMenuChangeRequest != null)
 				{
-					if(userAccountState == MenuStateList.UserAccountState.OPERATOR)
+					if(userAccountState == MenuStateList.UserAccountState.Operator)
 					{
 						editMenuChangeRequest(stateList.MenuEditVariousBoxSelectOperatorState, this);						
 					}
@@ -212,7 +212,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		{
 			if(titleTextBox.Focused == true && editMenuChangeRequest != null)
 			{
-				if(userAccountState == MenuStateList.UserAccountState.OPERATOR)
+				if(userAccountState == MenuStateList.UserAccountState.Operator)
 				{
 					editMenuChangeRequest(stateList.MenuEditVariousBoxSelectOperatorState, titleTextBox);					
 				}

@@ -103,10 +103,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             if (this.editMenuChangeRequest != null)
             {
-                // This is the same rule as SetEditMenu: in SingleEdit_Modification_ButtonSelect a
+                // This is the same rule as SetEditMenu: for the operator account a
                 // focused button gives the init menu, and otherwise it gives the button-select
                 // menu. The same check is repeated for each button.
-                if (this.userAccountState == MenuStateList.UserAccountState.SingleEdit_Modification_ButtonSelect)
+                if (this.userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     this.editMenuChangeRequest(this.stateList.MenuEditInitState, this);
                 }
@@ -143,7 +143,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             if (this.editMenuChangeRequest != null)
             {
-                if (this.userAccountState == MenuStateList.UserAccountState.SingleEdit_Modification_ButtonSelect)
+                if (this.userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     this.editMenuChangeRequest(this.stateList.MenuEditInitState, this);
                 }
@@ -174,7 +174,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             if (this.editMenuChangeRequest != null)
             {
-                if (this.userAccountState == MenuStateList.UserAccountState.SingleEdit_Modification_ButtonSelect)
+                if (this.userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     this.editMenuChangeRequest(this.stateList.MenuEditInitState, this);
                 }
@@ -197,7 +197,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             if (this.editMenuChangeRequest != null)
             {
-                if (this.userAccountState == MenuStateList.UserAccountState.SingleEdit_Modification_ButtonSelect)
+                if (this.userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     this.editMenuChangeRequest(this.stateList.MenuEditInitState, this);
                 }
@@ -220,7 +220,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             if (this.editMenuChangeRequest != null)
             {
-                if (this.userAccountState == MenuStateList.UserAccountState.SingleEdit_Modification_ButtonSelect)
+                if (this.userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     this.editMenuChangeRequest(this.stateList.MenuEditInitState, this);
                 }
@@ -243,7 +243,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             if (this.editMenuChangeRequest != null)
             {
-                if (this.userAccountState == MenuStateList.UserAccountState.SingleEdit_Modification_ButtonSelect)
+                if (this.userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     this.editMenuChangeRequest(this.stateList.MenuEditInitState, this);
                 }
@@ -404,7 +404,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             // not a request is raised.
             if (this.editMenuChangeRequest != null)
             {
-                if (this.userAccountState == MenuStateList.UserAccountState.SingleEdit_Modification_ButtonSelect)
+                if (this.userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     // In button-select mode, a focused button puts the menu back to the init
                     // state.

@@ -250,7 +250,7 @@ public class VersatileChannelParamEditor : ParamEditor,
         {
             // An operator gets the operator menu whichever field has focus, and it is always
             // reported against the unit box.
-            if (this.userAccountState == MenuStateList.UserAccountState.OPERATOR)
+            if (this.userAccountState == MenuStateList.UserAccountState.Operator)
             {
                 this.changeMenu(this.stateList.MenuEditVariousBoxSelectOperatorState, this.comboBox_Unit);
             }
@@ -385,7 +385,7 @@ public class VersatileChannelParamEditor : ParamEditor,
             // Fields are matched by name, so the designer names must stay distinct.
             if (this.comboBox_Unit.Name.Equals(control.Name))
             {
-                if (this.userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                if (this.userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     this.changeMenu(this.stateList.MenuEditVariousBoxSelectOperatorState, this.comboBox_Unit);
                 }
@@ -401,7 +401,7 @@ public class VersatileChannelParamEditor : ParamEditor,
         {
             TextBoxStringField control = (TextBoxStringField)sender;
             // Operators get the same restricted menu state in the text boxes as in the unit box.
-            if (this.userAccountState == MenuStateList.UserAccountState.OPERATOR)
+            if (this.userAccountState == MenuStateList.UserAccountState.Operator)
             {
                 if (this.textBox_VName.Name.Equals(control.Name))
                 {
@@ -470,7 +470,7 @@ public class VersatileChannelParamEditor : ParamEditor,
     {
         // Focus can already be on a child field when the whole editor is entered, so the menu is
         // set here as well as in gotFocus.
-        if (this.userAccountState == MenuStateList.UserAccountState.OPERATOR)
+        if (this.userAccountState == MenuStateList.UserAccountState.Operator)
         {
             if (this.comboBox_Unit.Focused)
             {

@@ -57,10 +57,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             this.userAccountState = userAccountState;
             if (editMenuChangeRequest != null)
             {
-                // Expert setup asks for the initial menu state, and any other account level asks
-                // for the button-selected state. This matches the button Enter handlers, and it
+                // The operator account asks for the initial menu state, and any other account level
+                // asks for the button-selected state. This matches the button Enter handlers, and it
                 // only applies while a button has focus.
-                if (userAccountState == MenuStateList.UserAccountState.ExpertSetup) 
+                if (userAccountState == MenuStateList.UserAccountState.Operator) 
                 {
                     if (button_Add.Focused == true || button_Delete.Focused == true || button_Up.Focused == true || button_Down.Focused == true)
                     {
@@ -137,7 +137,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             if (editMenuChangeRequest != null)
             {
-                if (userAccountState == MenuStateList.UserAccountState.ExpertSetup) editMenuChangeRequest(stateList.MenuEditInitState, this);
+                if (userAccountState == MenuStateList.UserAccountState.Operator) editMenuChangeRequest(stateList.MenuEditInitState, this);
                 else editMenuChangeRequest(stateList.MenuEditButtonSelectState, this);
             }
         }
@@ -146,7 +146,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             if (editMenuChangeRequest != null)
             {
-                if (userAccountState == MenuStateList.UserAccountState.ExpertSetup) editMenuChangeRequest(stateList.MenuEditInitState, this);
+                if (userAccountState == MenuStateList.UserAccountState.Operator) editMenuChangeRequest(stateList.MenuEditInitState, this);
                 else editMenuChangeRequest(stateList.MenuEditButtonSelectState, this);
             }
         }
@@ -155,7 +155,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             if (editMenuChangeRequest != null)
             {
-                if (userAccountState == MenuStateList.UserAccountState.ExpertSetup) editMenuChangeRequest(stateList.MenuEditInitState, this);
+                if (userAccountState == MenuStateList.UserAccountState.Operator) editMenuChangeRequest(stateList.MenuEditInitState, this);
                 else editMenuChangeRequest(stateList.MenuEditButtonSelectState, this);
             }
         }
@@ -164,7 +164,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             if (editMenuChangeRequest != null)
             {
-                if (userAccountState == MenuStateList.UserAccountState.ExpertSetup) editMenuChangeRequest(stateList.MenuEditInitState, this);
+                if (userAccountState == MenuStateList.UserAccountState.Operator) editMenuChangeRequest(stateList.MenuEditInitState, this);
                 else editMenuChangeRequest(stateList.MenuEditButtonSelectState, this);
             }
         }

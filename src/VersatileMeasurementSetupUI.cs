@@ -72,7 +72,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             // requested; it is still stored and passed on to the command list.
             if (this.editMenuChangeRequest != null)
             {
-                if (this.userAccountState == UserAccountState.LoginPermissiveState)
+                if (this.userAccountState == UserAccountState.Operator)
                 {
                     if (this.advancedSetupButton.Focused)
                     {

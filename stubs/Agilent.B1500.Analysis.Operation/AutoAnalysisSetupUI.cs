@@ -134,7 +134,7 @@ namespace Agilent.B1500.Analysis.Operation
             if (var2StepCheckBox.Focused)
                 RequestMenu(stateList.MenuEditCheckBoxSelectState);
             else if (FocusedBox != null)
-                RequestMenu(userState == MenuStateList.UserAccountState.OPERATOR
+                RequestMenu(userState == MenuStateList.UserAccountState.Operator
                     ? stateList.MenuEditVariousBoxSelectOperatorState
                     : stateList.MenuEditTextBoxSelectState);
         }
