@@ -184,14 +184,14 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
             // Direction 1 moves up and 2 moves down. The monitor is moved to the sequence position
             // of the neighbouring editor's monitor, so the UI and the setup keep the same order
             // even when non-mutable monitors have no editor.
-            if (e.Direction == 1) {
+            if (e.Direction == ParamEditSortEventArgs.SortDirection.Up) {
                 // No bounds check is made here; the Up and Down enabled flags are what keep the
                 // target inside the list.
                 uiEditors.MoveTo(selectedIndex, selectedIndex - 1);
                 monitorSetupSeq.Move(monitorSetupSeq[seqIndex], ToSequenceIndex(selectedIndex - 1) - seqIndex);
                 UpdateButtonEnabled(selectedIndex - 1);
             }
-            if (e.Direction == 2) {
+            if (e.Direction == ParamEditSortEventArgs.SortDirection.Down) {
                 uiEditors.MoveTo(selectedIndex, selectedIndex + 1);
                 monitorSetupSeq.Move(monitorSetupSeq[seqIndex], ToSequenceIndex(selectedIndex + 1) - seqIndex);
                 UpdateButtonEnabled(selectedIndex + 1);

@@ -260,12 +260,12 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 				ParamEditSortEventArgs args = new ParamEditSortEventArgs();
 				// Direction 1 means move up and 2 means move down; the controller's sort handler
 				// checks for exactly these values.
-				args.Direction = 1;
+				args.Direction = ParamEditSortEventArgs.SortDirection.Up;
 				this.OnSortItem(args);
 			}
 			if (this.button_Down.Focused) {
 				ParamEditSortEventArgs args = new ParamEditSortEventArgs();
-				args.Direction = 2;
+				args.Direction = ParamEditSortEventArgs.SortDirection.Down;
 				this.OnSortItem(args);
 			}
 		}

@@ -164,7 +164,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 				return;
 			}
 			int selectedIndex = selected[0];
-			if (e.Direction == 1) {
+			if (e.Direction == ParamEditSortEventArgs.SortDirection.Up) {
 				// The view and the model are moved in the same step so they keep the same order;
 				// the enabled buttons keep first rows from moving up and last rows from moving
 				// down.
@@ -172,7 +172,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 				this.definitions.Move(this.definitions[selectedIndex], -1);
 				this.UpdateButtonEnabled(selectedIndex - 1);
 			}
-			if (e.Direction == 2) {
+			if (e.Direction == ParamEditSortEventArgs.SortDirection.Down) {
 				this.uiEditors.MoveTo(selectedIndex, selectedIndex + 1);
 				this.definitions.Move(this.definitions[selectedIndex], 1);
 				this.UpdateButtonEnabled(selectedIndex + 1);

@@ -313,13 +313,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 ParamEditSortEventArgs e = new ParamEditSortEventArgs();
                 // Moving up and moving down share one sort path and differ only in the Direction
                 // value.
-                e.Direction = MenuStateList.EditDirection.UP;
+                e.Direction = ParamEditSortEventArgs.SortDirection.Up;
                 this.OnSortItem(e);
             }
             if (button_Down.Focused)
             {
                 ParamEditSortEventArgs e = new ParamEditSortEventArgs();
-                e.Direction = MenuStateList.EditDirection.DOWN;
+                e.Direction = ParamEditSortEventArgs.SortDirection.Down;
                 this.OnSortItem(e);
             }
         }

@@ -203,7 +203,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
             }
             int index = target[0];
 
-            if (e.Direction == (int)ParamEditSortEventArgs.EditSortArgumentDirection.Up) {
+            if (e.Direction == ParamEditSortEventArgs.SortDirection.Up) {
                 // The editor and its definition move by the same step so the orders stay aligned,
                 // and the target follows the moved row.
                 this.uiEditors.MoveTo(index, index - 1);
@@ -211,7 +211,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
                 UpdateButtonEnabled(index - 1);
             }
 
-            if (e.Direction == (int)ParamEditSortEventArgs.EditSortArgumentDirection.Down) {
+            if (e.Direction == ParamEditSortEventArgs.SortDirection.Down) {
                 this.uiEditors.MoveTo(index, index + 1);
                 this.definitions.Move(this.definitions[index], 1);
                 UpdateButtonEnabled(index + 1);

@@ -93,13 +93,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			if (this.button_Up.Focused)
 			{
 				ParamEditSortEventArgs e = new ParamEditSortEventArgs();
-				e.Direction = (int)ParamEditSortEventArgs.SortDirections.Up;
+				e.Direction = ParamEditSortEventArgs.SortDirection.Up;
 				this.OnSortItem(e);
 			}
 			if (this.button_Down.Focused)
 			{
 				ParamEditSortEventArgs e = new ParamEditSortEventArgs();
-				e.Direction = (int)ParamEditSortEventArgs.SortDirections.Down;
+				e.Direction = ParamEditSortEventArgs.SortDirection.Down;
 				this.OnSortItem(e);
 			}
 		}

@@ -418,13 +418,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 				ParamEditSortEventArgs paramEditSortEventArgs = new ParamEditSortEventArgs();
 				// Direction 1 moves up and 2 moves down; the base OnSortItem receives these
 				// values.
-				paramEditSortEventArgs.Direction = 1;
+				paramEditSortEventArgs.Direction = ParamEditSortEventArgs.SortDirection.Up;
 				base.OnSortItem(paramEditSortEventArgs);
 			}
 			if (button_Down.Focused)
 			{
 				ParamEditSortEventArgs paramEditSortEventArgs2 = new ParamEditSortEventArgs();
-				paramEditSortEventArgs2.Direction = 2;
+				paramEditSortEventArgs2.Direction = ParamEditSortEventArgs.SortDirection.Down;
 				base.OnSortItem(paramEditSortEventArgs2);
 			}
 		}

@@ -151,12 +151,12 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
                 return;
             }
             int target = indices[0];
-            if (e.Direction == InstructionDirection.Up) {
+            if (e.Direction == ParamEditSortEventArgs.SortDirection.Up) {
                 uiEditors.MoveTo(target, target - 1);
                 definitions.Move(definitions[target], -1);
                 UpdateButtonEnabled(target - 1);
             }
-            if (e.Direction == InstructionDirection.Down) {
+            if (e.Direction == ParamEditSortEventArgs.SortDirection.Down) {
                 uiEditors.MoveTo(target, target + 1);
                 definitions.Move(definitions[target], +1);
                 UpdateButtonEnabled(target + 1);

@@ -298,13 +298,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             if (button_Up.Focused == true)
             {
                 Agilent.B1500.GuiModels.Composition.ParamEditSortEventArgs sortEventArgs = new Agilent.B1500.GuiModels.Composition.ParamEditSortEventArgs();
-                sortEventArgs.Direction = Agilent.B1500.GuiModels.Composition.SortDirection.Up;
+                sortEventArgs.Direction = Agilent.B1500.GuiModels.Composition.ParamEditSortEventArgs.SortDirection.Up;
                 this.OnSortItem(sortEventArgs);
             }
             if (button_Down.Focused == true)
             {
                 Agilent.B1500.GuiModels.Composition.ParamEditSortEventArgs sortEventArgs = new Agilent.B1500.GuiModels.Composition.ParamEditSortEventArgs();
-                sortEventArgs.Direction = Agilent.B1500.GuiModels.Composition.SortDirection.Down;
+                sortEventArgs.Direction = Agilent.B1500.GuiModels.Composition.ParamEditSortEventArgs.SortDirection.Down;
                 this.OnSortItem(sortEventArgs);
             }
         }

@@ -320,13 +320,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 				return;
 
 			var i = indices[0];
-			if (e.Direction == 1 && i > 0) {
+			if (e.Direction == ParamEditSortEventArgs.SortDirection.Up && i > 0) {
 				// The frequency and its editor are moved by the same step, and the moved entry
 				// stays selected at its new index.
 				this.frequencies.Move(this.frequencies[i], -1);
 				this.editors.MoveTo(i, i - 1);
 				this.UpdateCollectionOperabilities(i - 1);
-			} else if (e.Direction == 2 && i < this.editors.Count - 1) {
+			} else if (e.Direction == ParamEditSortEventArgs.SortDirection.Down && i < this.editors.Count - 1) {
 				this.frequencies.Move(this.frequencies[i], +1);
 				this.editors.MoveTo(i, i + 1);
 				this.UpdateCollectionOperabilities(i + 1);

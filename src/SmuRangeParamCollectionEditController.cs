@@ -206,7 +206,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             }
             int argTarget = selectedIndices[0];
             // Direction 1 moves up and 2 moves down; any other value does nothing.
-            if ((e.Direction == 1))
+            if ((e.Direction == ParamEditSortEventArgs.SortDirection.Up))
             {
                 // The editor list and the sequence are moved together to keep them aligned; the
                 // sequence item is moved past any fixed setups to the neighbouring mutable one.
@@ -223,7 +223,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 // last row becomes disabled.
                 this.UpdateButtonEnabled((argTarget - 1));
             }
-            if ((e.Direction == 2))
+            if ((e.Direction == ParamEditSortEventArgs.SortDirection.Down))
             {
                 this.uiEditors.MoveTo(argTarget, (argTarget + 1));
 

@@ -214,9 +214,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
             if (this.button_Delete.Focused)
                 this.OnDeleteItem(new ParamEditEventArgs());
             if (this.button_Up.Focused)
-                this.OnSortItem(new ParamEditSortEventArgs() { Direction = ListDirection.Up });
+                this.OnSortItem(new ParamEditSortEventArgs() { Direction = ParamEditSortEventArgs.SortDirection.Up });
             if (this.button_Down.Focused)
-                this.OnSortItem(new ParamEditSortEventArgs() { Direction = ListDirection.Down});
+                this.OnSortItem(new ParamEditSortEventArgs() { Direction = ParamEditSortEventArgs.SortDirection.Down});
         }
         public void SelectAll() { }
         public void UnSelectAll() { }

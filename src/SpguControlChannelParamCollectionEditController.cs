@@ -54,14 +54,14 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
                 return;
             int index = indieces[0];
 
-            switch ((ListDirection)e.Direction) {
-                case ListDirection.Up:
+            switch (e.Direction) {
+                case ParamEditSortEventArgs.SortDirection.Up:
                 ((IParamEditorCollectionUI)this.uiEditors).MoveTo(index, index - 1);
                 this.definitions.Move(definitions[index],-1);
                 this.UpdateButtonEnabled(index - 1);
                 break;
 
-            case ListDirection.Down:
+            case ParamEditSortEventArgs.SortDirection.Down:
                 ((IParamEditorCollectionUI)this.uiEditors).MoveTo(index, index + 1);
                 this.definitions.Move(definitions[index],1);
                 this.UpdateButtonEnabled(index + 1);

@@ -146,14 +146,14 @@ public class UserFuncParamCollectionEditController
         int[] ss = this.editors.SelectedIndices;
         if(ss.Length < 1) return;
         int selected = ss[0];
-        if(e.Direction == ParamEditSortEventArgs.Direction_.Up && selected > 0)
+        if(e.Direction == ParamEditSortEventArgs.SortDirection.Up && selected > 0)
         {
             // The definition and the editor move by the same step so their indices stay paired.
             this.definitions.Move(this.definitions[selected], -1);
             this.editors.MoveTo(selected, selected - 1);
             this.UpdateCollectionOperabilities(selected - 1);
         }
-        else if(e.Direction == ParamEditSortEventArgs.Direction_.Down && selected < this.editors.Count - 1)
+        else if(e.Direction == ParamEditSortEventArgs.SortDirection.Down && selected < this.editors.Count - 1)
         {
             this.definitions.Move(this.definitions[selected], 1);
             this.editors.MoveTo(selected, selected + 1);

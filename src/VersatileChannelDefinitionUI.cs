@@ -379,13 +379,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             if (this.button_Up.Focused)
             {
                 ParamEditSortEventArgs e = new ParamEditSortEventArgs();
-                e.Direction = ParamEditSortDirection.Up;
+                e.Direction = ParamEditSortEventArgs.SortDirection.Up;
                 this.OnSortItem(e);
             }
             if (this.button_Down.Focused)
             {
                 ParamEditSortEventArgs args2 = new ParamEditSortEventArgs();
-                args2.Direction = ParamEditSortDirection.Down;
+                args2.Direction = ParamEditSortEventArgs.SortDirection.Down;
                 this.OnSortItem(args2);
             }
         }

@@ -299,7 +299,7 @@ public class VersatileChannelParamCollectionEditController :
 		}
 		int first = indices[0];
 
-		if (e.Direction == SortDirection.Up)
+		if (e.Direction == ParamEditSortEventArgs.SortDirection.Up)
 		{
 			// Editor and definition are moved by the same step so the two lists stay
 			// index-aligned; the definition is looked up before its position changes.
@@ -307,7 +307,7 @@ public class VersatileChannelParamCollectionEditController :
             this.definitions.Move(this.definitions[first], -1);
 			this.UpdateButtonEnabled(first - 1);
 		}
-		else if (e.Direction == SortDirection.Down)
+		else if (e.Direction == ParamEditSortEventArgs.SortDirection.Down)
 		{
 			this.uiEditors.MoveTo(first, first + 1);
             this.definitions.Move(this.definitions[first], 1);

@@ -187,7 +187,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             int index = selected[0];
             // Editors and commands are moved by the same one step, then only the two swapped rows
             // are relabeled.
-            if (e.Direction == 1)//Up
+            if (e.Direction == ParamEditSortEventArgs.SortDirection.Up)
             {
                 // Nothing here checks for the first row. The Up button is enabled only when index
                 // is at least 1.
@@ -197,7 +197,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 uiEditors[index].SetLineNumber(index);
                 UpdateButtonEnabled(index - 1);
             }
-            else if (e.Direction == 2)//Down
+            else if (e.Direction == ParamEditSortEventArgs.SortDirection.Down)
             {
                 // Likewise, only UpdateButtonEnabled keeps the last row out of this branch.
                 uiEditors.MoveTo(index, index + 1);

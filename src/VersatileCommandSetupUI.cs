@@ -383,13 +383,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			{
 				ParamEditSortEventArgs upArgs = new ParamEditSortEventArgs();
 				// A sort direction of 1 means up and 2 means down, as used with OnSortItem.
-				upArgs.Direction = 1;
+				upArgs.Direction = ParamEditSortEventArgs.SortDirection.Up;
 				OnSortItem( upArgs );
 			}
 			if ( button_Down.Focused )
 			{
 				ParamEditSortEventArgs downArgs = new ParamEditSortEventArgs();
-				downArgs.Direction = 2;
+				downArgs.Direction = ParamEditSortEventArgs.SortDirection.Down;
 				OnSortItem( downArgs );
 			}
 		}

@@ -246,13 +246,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             if (button_Up.Focused)
             {
                 ParamEditSortEventArgs e = new ParamEditSortEventArgs();
-                e.Direction = 1;
+                e.Direction = ParamEditSortEventArgs.SortDirection.Up;
                 this.OnSortItem(e);
             }
             if (button_Down.Focused)
             {
                 ParamEditSortEventArgs e = new ParamEditSortEventArgs();
-                e.Direction = 2;
+                e.Direction = ParamEditSortEventArgs.SortDirection.Down;
                 this.OnSortItem(e);
             }
         }

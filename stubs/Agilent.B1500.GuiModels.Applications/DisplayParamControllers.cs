@@ -178,7 +178,7 @@ namespace Agilent.B1500.GuiModels.Applications
         {
             int index = SelectedIndex;
             IList list = ModifiableList;
-            int to = e.Direction == ParamEditDirection.Up ? index - 1 : e.Direction == ParamEditDirection.Down ? index + 1 : index;
+            int to = e.Direction == ParamEditSortEventArgs.SortDirection.Up ? index - 1 : e.Direction == ParamEditSortEventArgs.SortDirection.Down ? index + 1 : index;
             if (index < 0 || list == null || to == index || to < 0 || to >= editors.Count)
                 return;
             try

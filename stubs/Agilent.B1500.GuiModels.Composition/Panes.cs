@@ -36,7 +36,7 @@ namespace Agilent.B1500.GuiModels.Composition
     }
 
     // A titled list pane: caption, basepanel, and Add / Delete / Up / Down buttons at the top of
-    // basepanel. The buttons raise AddItem, DeleteItem and SortItem (Direction 1 = up, 2 = down);
+    // basepanel. The buttons raise AddItem, DeleteItem and SortItem (Direction Up or Down);
     // the *_Enabled flags enable the buttons. The subclass puts its ParamEditorCollection on basepanel.
     public class TitledParamCollectionEditPane : ParamCollectionEditPane, IParamsEditCoordinatorUI
     {
@@ -62,8 +62,8 @@ namespace Agilent.B1500.GuiModels.Composition
             button_Down = CreateButton("button_Down", "Down", 3);
             button_Add.Click += delegate { OnAddItem(); };
             button_Delete.Click += delegate { OnDeleteItem(new ParamEditEventArgs()); };
-            button_Up.Click += delegate { OnSortItem(new ParamEditSortEventArgs() { Direction = ParamEditDirection.Up }); };
-            button_Down.Click += delegate { OnSortItem(new ParamEditSortEventArgs() { Direction = ParamEditDirection.Down }); };
+            button_Up.Click += delegate { OnSortItem(new ParamEditSortEventArgs() { Direction = ParamEditSortEventArgs.SortDirection.Up }); };
+            button_Down.Click += delegate { OnSortItem(new ParamEditSortEventArgs() { Direction = ParamEditSortEventArgs.SortDirection.Down }); };
             basepanel.ResumeLayout(false);
             ResumeLayout(false);
         }
@@ -165,9 +165,9 @@ namespace Agilent.B1500.GuiModels.Composition
             else if (button_Delete.Focused && button_Delete.Enabled)
                 OnDeleteItem(new ParamEditEventArgs());
             else if (button_Up.Focused && button_Up.Enabled)
-                OnSortItem(new ParamEditSortEventArgs() { Direction = ParamEditDirection.Up });
+                OnSortItem(new ParamEditSortEventArgs() { Direction = ParamEditSortEventArgs.SortDirection.Up });
             else if (button_Down.Focused && button_Down.Enabled)
-                OnSortItem(new ParamEditSortEventArgs() { Direction = ParamEditDirection.Down });
+                OnSortItem(new ParamEditSortEventArgs() { Direction = ParamEditSortEventArgs.SortDirection.Down });
         }
 
         public virtual void SelectAll() { }
