@@ -12,7 +12,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// <summary>
         /// 入力モデルです。
         /// </summary>
-        private IMultiChannelIvPulseScript missingInputModel;
+        private IMultiChannelIvPulseScript inputModel;
         /// <summary>
         /// プロキシです。
         /// </summary>
@@ -26,15 +26,15 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// <summary>
         /// PulseAveragingCountSetupEditor クラスの新しいインスタンスを初期化します。
         /// </summary>
-        public PulseAveragingCountSetupEditor( IMultiChannelIvPulseScript missingInputModel, PulseAveragingCountSetupUI gui ) : base( missingInputModel )
+        public PulseAveragingCountSetupEditor( IMultiChannelIvPulseScript inputModel, PulseAveragingCountSetupUI gui ) : base( inputModel )
         {
             // Only gui is checked. A null model is accepted, and the proxy then serves a stub
             // count. The base constructor has already run with the model.
             if ( gui == null ) { throw new System.ArgumentNullException(); }
             // 入力モデル、プロキシと GUI を記録します。
-            this.missingInputModel = missingInputModel;
+            this.inputModel = inputModel;
             // The proxy wraps the same model that is passed to the base class.
-            this.proxy = new PulseAveragingCountSetupProxy( this.missingInputModel );
+            this.proxy = new PulseAveragingCountSetupProxy( this.inputModel );
             this.gui = gui;
             // プロキシを接続します。
             this.gui.CountCoordinator.Proxy = proxy.CountProxy;

@@ -119,9 +119,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             // For example, with setups [mutable, fixed, mutable] the editors are 0 and 1, and
             // their proxies carry indices 0 and 2.
-            int argCount = this.monitorSetupSeq.Count;
+            int setupCount = this.monitorSetupSeq.Count;
             int editorIndex = 0;
-            for (int i = 0; i < argCount; ++i)
+            for (int i = 0; i < setupCount; ++i)
             {
                 ISmuIvMonitorScript mon_setup = ((Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface.ISmuIvMonitorScript)this.monitorSetupSeq[i]);
                 if (mon_setup.Mutable)
@@ -143,12 +143,12 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 }
             }
             // Remove unnecessary editors
-            int argDraftCleanEditorCount = editorIndex;
+            int keptEditorCount = editorIndex;
             // Surplus editors are removed from the end backward, so each RemoveAt index stays
             // valid.
-            if (argDraftCleanEditorCount < this.uiEditors.Count)
+            if (keptEditorCount < this.uiEditors.Count)
             {
-                for (int i = this.uiEditors.Count - 1; i >= argDraftCleanEditorCount; --i)
+                for (int i = this.uiEditors.Count - 1; i >= keptEditorCount; --i)
                 {
                     this.RemoveItem(i);
                 }

@@ -32,7 +32,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// <summary>
         /// This member keeps the handlers of the Item_Clicked event.
         /// </summary>
-        private ParamEditEventHandler ey;
+        private ParamEditEventHandler itemClickedHandlers;
         
         #endregion
 
@@ -45,8 +45,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             // Handlers are kept in a private delegate so OnItemClicked can invoke them with this
             // collection as sender.
-            add { ey = (ParamEditEventHandler)System.Delegate.Combine(ey, value); }
-            remove { ey = (ParamEditEventHandler)System.Delegate.Remove(ey, value); }
+            add { itemClickedHandlers = (ParamEditEventHandler)System.Delegate.Combine(itemClickedHandlers, value); }
+            remove { itemClickedHandlers = (ParamEditEventHandler)System.Delegate.Remove(itemClickedHandlers, value); }
         }
 
         #endregion
@@ -192,9 +192,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// <param name="e">The object which handles the arguments of the event.</param>
         protected void OnItemClicked(ParamEditEventArgs e)
         {
-            if (ey != null)
+            if (itemClickedHandlers != null)
             {
-                ey(this, e);
+                itemClickedHandlers(this, e);
             }
         }
 
