@@ -24,10 +24,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
 			// Applies the shared field label style after InitializeComponent, overriding the font
 			// set by the designer.
-			FieldLabelTraits font = new FieldLabelTraits();
-			font.ApplyTo(label_Unit);
-			font.ApplyTo(label_VName);
-			font.ApplyTo(label_Impedance);
+			FieldLabelTraits labelTraits = new FieldLabelTraits();
+			labelTraits.ApplyTo(label_Unit);
+			labelTraits.ApplyTo(label_VName);
+			labelTraits.ApplyTo(label_Impedance);
 		}
 		public ISpguOutputImpedanceParamEditorCollection Editors
 		{

@@ -129,16 +129,16 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 				return new PointF[] { } ;
 			}
 
-			int spuchiI = 3;
+			int samplesPerSegment = 3;
 			for (int i = 0; i < primaryPoints.Length - 1; i++)
 			{
 				float a = primaryPoints[i].X;
 				float b = primaryPoints[i + 1].X;
 
-				for (int j = 0; j < spuchiI; j++)
+				for (int j = 0; j < samplesPerSegment; j++)
 				{
-					float spuchi = ((spuchiI - j) * a + j * b) / spuchiI;
-					points.Add(new PointF(spuchi, Interpolate(spuchi, primaryPoints) + Interpolate(spuchi, secondaryPoints)));
+					float x = ((samplesPerSegment - j) * a + j * b) / samplesPerSegment;
+					points.Add(new PointF(x, Interpolate(x, primaryPoints) + Interpolate(x, secondaryPoints)));
 				}
 			}
 			for (int i = 0; i < secondaryPoints.Length - 1; i++)
@@ -146,21 +146,21 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 				float a = secondaryPoints[i].X;
 				float b = secondaryPoints[i + 1].X;
 
-				for (int j = 0; j < spuchiI; j++)
+				for (int j = 0; j < samplesPerSegment; j++)
 				{
-					float spuchi = ((spuchiI - j) * a + j * b) / spuchiI;
-					points.Add(new PointF(spuchi, Interpolate(spuchi, primaryPoints) + Interpolate(spuchi, secondaryPoints)));
+					float x = ((samplesPerSegment - j) * a + j * b) / samplesPerSegment;
+					points.Add(new PointF(x, Interpolate(x, primaryPoints) + Interpolate(x, secondaryPoints)));
 				}
 			}
 
-			int spuchiJ = 500;
+			int evenSampleIntervals = 500;
 			// Example: with a primary span of 0 to 20, the interval is 0.04 and samples fall at 0,
 			// 0.04, ..., 20.
-			float interval = (primaryPoints[primaryPoints.Length - 1].X - primaryPoints[0].X) / spuchiJ;
-			for (int i = 0; i <= spuchiJ; i++)
+			float interval = (primaryPoints[primaryPoints.Length - 1].X - primaryPoints[0].X) / evenSampleIntervals;
+			for (int i = 0; i <= evenSampleIntervals; i++)
 			{
-				float spuchi = primaryPoints[0].X + (i * interval);
-				points.Add(new PointF(spuchi, Interpolate(spuchi, primaryPoints) + Interpolate(spuchi, secondaryPoints)));
+				float x = primaryPoints[0].X + (i * interval);
+				points.Add(new PointF(x, Interpolate(x, primaryPoints) + Interpolate(x, secondaryPoints)));
 			}
 
 			points.Sort(new PointFComparer());
