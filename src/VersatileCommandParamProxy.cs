@@ -138,27 +138,27 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// </summary>
 		string[] GetFormedArguments( string argStr )
 		{
-			char[] stra = argStr.ToCharArray();
+			char[] chars = argStr.ToCharArray();
 
 			ArrayList arglist = new ArrayList();
 			ArrayList argelm = new ArrayList();
 
-			int search_start_index = 0;
+			int parenDepth = 0;
 			bool in_doublequotation = false;
 
-			for ( int i = 0; i < stra.Length; ++i )
+			for ( int i = 0; i < chars.Length; ++i )
 			{
-				switch ( stra[ i ] )
+				switch ( chars[ i ] )
 				{
 					case '(':
-						search_start_index++;
+						parenDepth++;
 						break;
 					case ')':
 						// A ')' with no matching '(' is ignored, so the depth never becomes
 						// negative.
-						if ( search_start_index > 0 )
+						if ( parenDepth > 0 )
 						{
-							search_start_index--;
+							parenDepth--;
 						}
 						break;
 					case '\"':
@@ -168,14 +168,14 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
 				// The separator itself is never copied into an item. Two commas in a row, or a
 				// leading comma, give an empty string.
-				if ( search_start_index == 0 && !in_doublequotation
-						 && separators.IndexOf( stra[ i ] ) > -1 )
+				if ( parenDepth == 0 && !in_doublequotation
+						 && separators.IndexOf( chars[ i ] ) > -1 )
 				{
 					arglist.Add( new String( (char[])argelm.ToArray( typeof( char ) ) ) );
 					argelm.Clear();
 				}
 				else
-					argelm.Add( stra[ i ] );
+					argelm.Add( chars[ i ] );
 			}
 
 			// A trailing comma does not add an empty last item, and an empty input gives an empty

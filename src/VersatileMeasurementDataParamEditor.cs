@@ -19,7 +19,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		ParamEditor,
 		IVersatileMeasurementDataParamEditor, IVersatileMeasurementDataParamEditorManip, IItemizing, IMessaging {
 		private global::Agilent.B1500.GuiModels.MenuStateList stateList = new global::Agilent.B1500.GuiModels.MenuStateList();
-		global::Agilent.B1500.GuiModels.EditMenuChangeRequestEventHandler gc;
+		global::Agilent.B1500.GuiModels.EditMenuChangeRequestEventHandler editMenuChangeRequestHandlers;
 		global::Agilent.B1500.GuiModels.MenuStateList.UserAccountState userAccountState;
 
 		VersatileMeasurementDataParamProxy proxy = null;
@@ -109,15 +109,15 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 			}
 		}
 		/// <summary>
-		/// Private backing event whose handlers are held in gc, so changeMenu and SetEditMenu can
+		/// Private backing event whose handlers are held in editMenuChangeRequestHandlers, so changeMenu and SetEditMenu can
 		/// test for subscribers.
 		/// </summary>
 		private event global::Agilent.B1500.GuiModels.EditMenuChangeRequestEventHandler editMenuChangeRequest {
 			add {
-				this.gc = (global::Agilent.B1500.GuiModels.EditMenuChangeRequestEventHandler)global::System.Delegate.Combine((global::System.Delegate)this.gc, (global::System.Delegate)value);
+				this.editMenuChangeRequestHandlers = (global::Agilent.B1500.GuiModels.EditMenuChangeRequestEventHandler)global::System.Delegate.Combine((global::System.Delegate)this.editMenuChangeRequestHandlers, (global::System.Delegate)value);
 			}
 			remove {
-				this.gc = (global::Agilent.B1500.GuiModels.EditMenuChangeRequestEventHandler)global::System.Delegate.Remove((global::System.Delegate)this.gc, (global::System.Delegate)value);
+				this.editMenuChangeRequestHandlers = (global::Agilent.B1500.GuiModels.EditMenuChangeRequestEventHandler)global::System.Delegate.Remove((global::System.Delegate)this.editMenuChangeRequestHandlers, (global::System.Delegate)value);
 			}
 		}
 		public event global::Agilent.B1500.GuiModels.EditMenuChangeRequestEventHandler EditMenuChangeRequest {
@@ -158,7 +158,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		/// </summary>
 		public void SetEditMenu(global::Agilent.B1500.GuiModels.MenuStateList.UserAccountState userState) {
 			this.userAccountState = userState;
-			if (gc == null) return;
+			if (editMenuChangeRequestHandlers == null) return;
 
 			// Operators get the operator menu for the unit box regardless of which field has
 			// focus.
@@ -331,8 +331,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		/// The menu change is sent only when a handler is attached.
 		/// </summary>
 		private void changeMenu(int[] list,global::Agilent.B1500.GuiModels.IEditMenu menu ){
-			if (gc != null) {
-				gc(list,menu);
+			if (editMenuChangeRequestHandlers != null) {
+				editMenuChangeRequestHandlers(list,menu);
 			}
 		}
 
