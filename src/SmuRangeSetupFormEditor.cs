@@ -6,8 +6,6 @@ using System.Collections;
 
 using MethodScriptModel = Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface.IMultiChannelSmuMonitorScript;
 
-using ControlList = System.ComponentModel.Container;
-
 using GuiModels = Agilent.B1500.GuiModels;
 
 using InterOpModels = Agilent.B1500.InterOpModels;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using Agilent.B1500.GuiModels;
-using Math_ = System.Math;
 
 namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 	/// <summary>
@@ -248,7 +247,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 			ISpguPulseOutline plus = CreatePlusPulse(primary, secondary);
 
 			// 縦軸の描画範囲を拡大
-			double absYMax = Math_.Max(0.1, Math_.Max(FindMaxYAbs(primary.Path), Math_.Max(FindMaxYAbs(secondary.Path), FindMaxYAbs(plus.Path))));
+			double absYMax = Math.Max(0.1, Math.Max(FindMaxYAbs(primary.Path), Math.Max(FindMaxYAbs(secondary.Path), FindMaxYAbs(plus.Path))));
 
 			// ただし最大値は "AbsVMax" で制限する
 			if (absYMax > AbsVMax) {
@@ -453,8 +452,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		private static double FindMaxYAbs(PointF[] points) {
 			double maxYAbs = 0;
 			for (int i = 0; i < points.Length; i++) {
-				if (Math_.Abs(points[i].Y) > maxYAbs) {
-					maxYAbs = Math_.Abs(points[i].Y);
+				if (Math.Abs(points[i].Y) > maxYAbs) {
+					maxYAbs = Math.Abs(points[i].Y);
 				}
 			}
 			return maxYAbs;
