@@ -93,7 +93,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 				onEditMenuChangeRequest(list, menu);
 		}
 		#endregion
-		#region SNEs_30_GUI_DISPLAY
+		#region Auto-scroll control
 		/// <summary>
 		/// When false, focus changes no longer scroll the focused control into view;
 		/// ScrollToControl keeps the current position.
@@ -111,7 +111,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		}
 		#endregion
 
-		#region SNEs_30_GUI_DISPLAY
+		#region Auto-scroll control
 		/// <summary>
 		/// Returning the negated current scroll offsets leaves the view where it is; e.g. offsets
 		/// (0, 120) give Point(0, -120), so nothing moves.
