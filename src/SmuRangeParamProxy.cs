@@ -396,7 +396,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         private void SetUnitValue( DataModels.IDescriptor dsc ){
             DeviceModels.IResourceDescriptorSet units = Units;
             try{
-                Unit = units[ ( units as DataModels.IDescriptorSet ).IndexOf( dsc ) ];
+                Unit = units[ units.IndexOf( dsc ) ];
             }
             catch( ArgumentOutOfRangeException ){
             }
@@ -409,7 +409,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         }
 
         private DataModels.IDescriptorSet EnumUnit( ){
-            return Units as DataModels.IDescriptorSet;
+            return Units;
         }
 
         //## get set NameProxy(Source)
@@ -481,7 +481,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         }
 
         private DataModels.IDescriptorSet EnumMode( ){
-            return Modes as DataModels.IDescriptorSet;
+            return Modes;
         }
 
 
@@ -527,7 +527,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         }
 
         private DataModels.IDescriptorSet EnumRange( ){
-            return Ranges as DataModels.IDescriptorSet;
+            return Ranges;
         }
 
         //## get set RulePoxy(Source)
@@ -568,7 +568,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         }
 
         private DataModels.IDescriptorSet EnumRule( ){
-            return Rules as DataModels.IDescriptorSet;
+            return Rules;
         }
 
         //## get set RatePoxy(Source)

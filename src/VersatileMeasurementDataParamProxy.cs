@@ -79,7 +79,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         private void SetUnitValue(IDescriptor value)
         {
             IResourceDescriptorSet collection = setup.Units;
-            int index = ((IDescriptorSet)collection).IndexOf(value);
+            int index = collection.IndexOf(value);
             if (index < 0) return;
             setup.Unit = collection[index];
             // The list of valid types and the name can depend on the unit, so candidates and
