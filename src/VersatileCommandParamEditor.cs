@@ -32,7 +32,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             proxy = null;
 			InitializeComponent();
-            ((SelectionFieldBase)this.comboBox_Command).ValueChanged += new EventHandler(comboBox_ValueChanged);
+            this.comboBox_Command.ValueChanged += new EventHandler(comboBox_ValueChanged);
             // This runs after InitializeComponent because it walks the child controls that method
             // creates.
             setFocusCallbacks(this);
@@ -49,7 +49,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			}
 			proxy = argProxy;
 			InitializeComponent();
-            ((SelectionFieldBase)this.comboBox_Command).ValueChanged += new EventHandler(comboBox_ValueChanged);
+            this.comboBox_Command.ValueChanged += new EventHandler(comboBox_ValueChanged);
             AssignProxies();
             setFocusCallbacks(this);
         }

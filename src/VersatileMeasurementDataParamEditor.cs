@@ -114,10 +114,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		/// </summary>
 		private event global::Agilent.B1500.GuiModels.EditMenuChangeRequestEventHandler editMenuChangeRequest {
 			add {
-				this.editMenuChangeRequestHandlers = (global::Agilent.B1500.GuiModels.EditMenuChangeRequestEventHandler)global::System.Delegate.Combine((global::System.Delegate)this.editMenuChangeRequestHandlers, (global::System.Delegate)value);
+				this.editMenuChangeRequestHandlers = (global::Agilent.B1500.GuiModels.EditMenuChangeRequestEventHandler)global::System.Delegate.Combine(this.editMenuChangeRequestHandlers, value);
 			}
 			remove {
-				this.editMenuChangeRequestHandlers = (global::Agilent.B1500.GuiModels.EditMenuChangeRequestEventHandler)global::System.Delegate.Remove((global::System.Delegate)this.editMenuChangeRequestHandlers, (global::System.Delegate)value);
+				this.editMenuChangeRequestHandlers = (global::Agilent.B1500.GuiModels.EditMenuChangeRequestEventHandler)global::System.Delegate.Remove(this.editMenuChangeRequestHandlers, value);
 			}
 		}
 		public event global::Agilent.B1500.GuiModels.EditMenuChangeRequestEventHandler EditMenuChangeRequest {
