@@ -202,27 +202,26 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// <param name="itemizer">Itemizer object to set.</param>
         public void SetItemizer(IItemizer itemizer)
         {
-            ((ITextFieldCoordinator)this.textBox_Unit.Coordinator).Itemizer = itemizer;
+            this.textBox_Unit.Coordinator.Itemizer = itemizer;
 
-            ((ITextFieldCoordinator)this.textBox_Name.Coordinator).Itemizer = itemizer;
-            ((ITextFieldCoordinator)this.comboBox_Mode.Coordinator).Itemizer = itemizer;
-            ((ITextFieldCoordinator)this.comboBox_Range.Coordinator).Itemizer = itemizer;
-            ((ITextFieldCoordinator)this.comboBox_Rule.Coordinator).Itemizer = itemizer;
-            ((ITextFieldCoordinator)this.textBox_Rate.Coordinator).Itemizer = itemizer;
+            this.textBox_Name.Coordinator.Itemizer = itemizer;
+            this.comboBox_Mode.Coordinator.Itemizer = itemizer;
+            this.comboBox_Range.Coordinator.Itemizer = itemizer;
+            this.comboBox_Rule.Coordinator.Itemizer = itemizer;
+            this.textBox_Rate.Coordinator.Itemizer = itemizer;
         }
 
         /// <summary>
-        /// Every field's coordinator gets the same messenger; each must be an ITextFieldCoordinator
-        /// or the cast throws.
+        /// Every field's coordinator gets the same messenger.
         /// </summary>
         public void SetMessenger(IMessenger messenger)
         {
-            ((ITextFieldCoordinator)this.textBox_Unit.Coordinator).Messenger = messenger;
-            ((ITextFieldCoordinator)this.textBox_Name.Coordinator).Messenger = messenger;
-            ((ITextFieldCoordinator)this.comboBox_Mode.Coordinator).Messenger = messenger;
-            ((ITextFieldCoordinator)this.comboBox_Range.Coordinator).Messenger = messenger;
-            ((ITextFieldCoordinator)this.comboBox_Rule.Coordinator).Messenger = messenger;
-            ((ITextFieldCoordinator)this.textBox_Rate.Coordinator).Messenger = messenger;
+            this.textBox_Unit.Coordinator.Messenger = messenger;
+            this.textBox_Name.Coordinator.Messenger = messenger;
+            this.comboBox_Mode.Coordinator.Messenger = messenger;
+            this.comboBox_Range.Coordinator.Messenger = messenger;
+            this.comboBox_Rule.Coordinator.Messenger = messenger;
+            this.textBox_Rate.Coordinator.Messenger = messenger;
         }
 
         /// <summary>
@@ -231,7 +230,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// <param name="keypad">Keypad to set.</param>
         public void SetKeypad(NumericKeyPad keypad)
         {
-            ((IKeypadCoordinator)this.textBox_Rate.Coordinator).SetKeypad(keypad);
+            this.textBox_Rate.Coordinator.SetKeypad(keypad);
         }
 
         #endregion

@@ -95,7 +95,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// </summary>
         public void SetKeypad(Agilent.B1500.GuiModels.NumericKeyPad keypad)
         {
-            (this.textBoxNumericField_Load.Coordinator as IKeypadCoordinator).SetKeypad(keypad);
+            this.textBoxNumericField_Load.Coordinator.SetKeypad(keypad);
         }
 
         #endregion
