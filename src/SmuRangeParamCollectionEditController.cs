@@ -75,7 +75,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         public void SetItemizer(IItemizer itemizer)
         {
-            ((IItemizing)uiEditors).SetItemizer(itemizer);
+            uiEditors.SetItemizer(itemizer);
         }
 
         #endregion
@@ -84,7 +84,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         public void SetMessenger(IMessenger messenger)
         {
-            ((IMessaging)uiEditors).SetMessenger(messenger);
+            uiEditors.SetMessenger(messenger);
 
             this.messenger = messenger;
         }

@@ -20,7 +20,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 
         private void uiEditors_Item_Clicked(object sender, ParamEditEventArgs e) {
             // Enables the buttons for the clicked editor's position.
-            int index = ((IParamEditorCollectionUI)this.uiEditors).IndexOf(e.Target);
+            int index = this.uiEditors.IndexOf(e.Target);
             this.UpdateButtonEnabled(index);
         }
         private void uiPane_AddItem(object sender, ParamEditEventArgs e) {
@@ -29,7 +29,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
             this.UpdateButtonEnabled(index);
         }
         private void uiPane_DeleteItem(object sender, ParamEditEventArgs e) {
-            int[] indieces = ((IParamEditorCollectionUI)this.uiEditors).SelectedIndices;
+            int[] indieces = this.uiEditors.SelectedIndices;
             if (indieces.Length < 1)
                 return;
             int index = indieces[0];
@@ -38,7 +38,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
             // preference and otherwise the next one, so focus stays in the list.
             if (index > 0)
                 ((Control)this.uiEditors[index - 1]).Focus();
-            if (index == 0 && ((IParamEditorCollectionUI)this.uiEditors).Count > 1)
+            if (index == 0 && this.uiEditors.Count > 1)
                 ((Control)this.uiEditors[index + 1]).Focus();
 
             this.RemoveItem(index);
@@ -46,23 +46,23 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
             // After removing index 0 the old second entry becomes index 0, so it stays the target;
             // otherwise the previous entry is the target. -1 on an emptied list disables all but
             // Add.
-            this.UpdateButtonEnabled(index == 0 && ((IParamEditorCollectionUI)this.uiEditors).Count > 0 ? index : index - 1);
+            this.UpdateButtonEnabled(index == 0 && this.uiEditors.Count > 0 ? index : index - 1);
         }
         private void uiPane_SortItem(object sender, ParamEditSortEventArgs e) {
-            int[] indieces = ((IParamEditorCollectionUI)this.uiEditors).SelectedIndices;
+            int[] indieces = this.uiEditors.SelectedIndices;
             if (indieces.Length < 1)
                 return;
             int index = indieces[0];
 
             switch (e.Direction) {
                 case ParamEditSortEventArgs.SortDirection.Up:
-                ((IParamEditorCollectionUI)this.uiEditors).MoveTo(index, index - 1);
+                this.uiEditors.MoveTo(index, index - 1);
                 this.definitions.Move(definitions[index],-1);
                 this.UpdateButtonEnabled(index - 1);
                 break;
 
             case ParamEditSortEventArgs.SortDirection.Down:
-                ((IParamEditorCollectionUI)this.uiEditors).MoveTo(index, index + 1);
+                this.uiEditors.MoveTo(index, index + 1);
                 this.definitions.Move(definitions[index],1);
                 this.UpdateButtonEnabled(index + 1);
                 break;
@@ -126,11 +126,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
         }
 
         public void SetItemizer(IItemizer itemizer) {
-            ((IItemizing)this.uiEditors).SetItemizer(itemizer);
+            this.uiEditors.SetItemizer(itemizer);
         }
 
         public void SetMessenger(IMessenger messenger) {
-            ((IMessaging)this.uiEditors).SetMessenger(messenger);
+            this.uiEditors.SetMessenger(messenger);
             this.messenger = messenger;
         }
 

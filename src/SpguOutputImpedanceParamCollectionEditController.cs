@@ -41,7 +41,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         public void SetItemizer(IItemizer itemizer)
         {
-            ((IItemizing)uiEditors).SetItemizer(itemizer);
+            uiEditors.SetItemizer(itemizer);
         }
 
         #endregion
@@ -50,7 +50,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         public void SetMessenger(IMessenger messenger)
         {
-            ((IMessaging)uiEditors).SetMessenger(messenger);
+            uiEditors.SetMessenger(messenger);
             // Editors get the messenger first, then it is kept here.
             this.messenger = messenger;
         }

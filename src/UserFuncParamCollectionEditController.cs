@@ -35,7 +35,7 @@ public class UserFuncParamCollectionEditController
         this.gui.SortItem   += new ParamEditSortEventHandler(this.SortItem);
 
         editors = gui.Editors;
-        ((IFunctionParamEditorEvent)this.editors).Item_Clicked += new ParamEditEventHandler(this.HandleItemSelected);
+        this.editors.Item_Clicked += new ParamEditEventHandler(this.HandleItemSelected);
 
         this.itemizer  = new ItemizerBase();
         this.messenger = new MessageDialog();
@@ -89,8 +89,8 @@ public class UserFuncParamCollectionEditController
             for(; i < this.definitions.Count; ++i)
             {
                 int index = this.editors.Add(new FunctionParamProxy(this.definitions[i]));
-                ((IItemizing)this.editors[index]).SetItemizer(this.itemizer);
-                ((IMessaging)this.editors[index]).SetMessenger(this.messenger);
+                this.editors[index].SetItemizer(this.itemizer);
+                this.editors[index].SetMessenger(this.messenger);
                 this.editors[index].SetKeypad(this.keypad);
             }
         }
@@ -114,8 +114,8 @@ public class UserFuncParamCollectionEditController
         // The new definition is appended and its editor lands at the same index. The editor gets
         // the same itemizer, messenger and keypad as the others.
         int selected = this.editors.Add(new FunctionParamProxy(this.definitions.Add()));
-        ((IItemizing)this.editors[selected]).SetItemizer(this.itemizer);
-        ((IMessaging)this.editors[selected]).SetMessenger(this.messenger);
+        this.editors[selected].SetItemizer(this.itemizer);
+        this.editors[selected].SetMessenger(this.messenger);
         this.editors[selected].SetKeypad(this.keypad);
         this.editors[selected].Focus();
 
