@@ -45,11 +45,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             setup = argParams;
 
-            IMonitorScriptSequence argSource = argParams.Sequence;
-            IMonitorSetupSequence autoRef = argSource;
-            this.monitorSetupSeq = argSource;
+            this.monitorSetupSeq = argParams.Sequence;
 
-            AddAutoRef(autoRef);
+            AddAutoRef(this.monitorSetupSeq);
 
 
 
