@@ -45,11 +45,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             setup = argParams;
 
-            IMonitorScriptSequence argSource = argParams.Sequence;
-            IMonitorSetupSequence autoRef = argSource;
-            this.monitorSetupSeq = argSource;
+            this.monitorSetupSeq = argParams.Sequence;
 
-            AddAutoRef(autoRef);
+            AddAutoRef(this.monitorSetupSeq);
 
 
 
@@ -75,7 +73,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         public void SetItemizer(IItemizer itemizer)
         {
-            ((IItemizing)uiEditors).SetItemizer(itemizer);
+            uiEditors.SetItemizer(itemizer);
         }
 
         #endregion
@@ -84,7 +82,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         public void SetMessenger(IMessenger messenger)
         {
-            ((IMessaging)uiEditors).SetMessenger(messenger);
+            uiEditors.SetMessenger(messenger);
 
             this.messenger = messenger;
         }
@@ -119,9 +117,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             // For example, with setups [mutable, fixed, mutable] the editors are 0 and 1, and
             // their proxies carry indices 0 and 2.
-            int argCount = this.monitorSetupSeq.Count;
+            int setupCount = this.monitorSetupSeq.Count;
             int editorIndex = 0;
-            for (int i = 0; i < argCount; ++i)
+            for (int i = 0; i < setupCount; ++i)
             {
                 ISmuIvMonitorScript mon_setup = ((Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface.ISmuIvMonitorScript)this.monitorSetupSeq[i]);
                 if (mon_setup.Mutable)
@@ -143,12 +141,12 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 }
             }
             // Remove unnecessary editors
-            int argDraftCleanEditorCount = editorIndex;
+            int keptEditorCount = editorIndex;
             // Surplus editors are removed from the end backward, so each RemoveAt index stays
             // valid.
-            if (argDraftCleanEditorCount < this.uiEditors.Count)
+            if (keptEditorCount < this.uiEditors.Count)
             {
-                for (int i = this.uiEditors.Count - 1; i >= argDraftCleanEditorCount; --i)
+                for (int i = this.uiEditors.Count - 1; i >= keptEditorCount; --i)
                 {
                     this.RemoveItem(i);
                 }
