@@ -30,27 +30,27 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
       AddAutoRef(pulseScript = abs.Function.Pulse);
       this.gui = gui ;
       this.configuration = configuration;
-      int grouping = 0;
+      int mainFrameType = 0;
       // The exact runtime type is compared, so a subclass of either configuration type falls
-      // through to grouping 0. The grouping value is passed unchanged to every child editor that
+      // through to mainFrameType 0. The mainFrameType value is passed unchanged to every child editor that
       // takes one.
       if (configuration.GetType() == typeof(AgE5270BPrimitiveTestSetupEditorConfiguration)) {
-        grouping = 1;
+        mainFrameType = 1;
       } else if (configuration.GetType() == typeof(AgB2900APrimitiveTestSetupEditorConfiguration)) {
-        grouping = 2;
+        mainFrameType = 2;
       }
-      this.var1SetupEditor = new IvListSweepVar1SetupEditor(abs.Function.Sweep.Primary, gui.Var1SetupUI, grouping) ;
+      this.var1SetupEditor = new IvListSweepVar1SetupEditor(abs.Function.Sweep.Primary, gui.Var1SetupUI, mainFrameType) ;
       this.var1SetupEditor.PowerComplianceChanged += new EventHandler(var1SetupEditor_PowerComplianceChanged);
-      this.var2SetupEditor = new IvListSweepVar2SetupEditor(abs.Function.Sweep.Secondary, gui.Var2SetupUI, grouping) ;
-      this.timingEditor = new IvListSweepTimingSetupEditor(abs.Function.Timing, gui.TimingSetupUI, grouping) ;
+      this.var2SetupEditor = new IvListSweepVar2SetupEditor(abs.Function.Sweep.Secondary, gui.Var2SetupUI, mainFrameType) ;
+      this.timingEditor = new IvListSweepTimingSetupEditor(abs.Function.Timing, gui.TimingSetupUI, mainFrameType) ;
       this.biasParamController = new BiasParamCollectionEditController(abs.Function.Bias, gui.BiasSequenceSetupUI) ;
-      this.rangeSetupEditor = new SmuRangeSetupFormEditor(abs.Function.Monitor, grouping) ;
+      this.rangeSetupEditor = new SmuRangeSetupFormEditor(abs.Function.Monitor, mainFrameType) ;
       gui.OptionButtonsUI.RangeClicked += new EventHandler(OptionButtonsUI_RangeClicked);
-      this.adcIntegTimeSetupEditor = new AdcIntegrationTimeSetupFormEditor(abs.Function.Monitor, abs.Function.Adc, grouping) ;
+      this.adcIntegTimeSetupEditor = new AdcIntegrationTimeSetupFormEditor(abs.Function.Monitor, abs.Function.Adc, mainFrameType) ;
       gui.OptionButtonsUI.AdcIntegClicked += new EventHandler(OptionButtonsUI_AdcIntegClicked);
-      this.advancedSetupEditor = new AdvancedSetupFormEditor(abs.Function.Wait, abs.Function.Port, abs.Function.SelectorRelay, abs.Function.Sweep.Primary, grouping) ;
+      this.advancedSetupEditor = new AdvancedSetupFormEditor(abs.Function.Wait, abs.Function.Port, abs.Function.SelectorRelay, abs.Function.Sweep.Primary, mainFrameType) ;
       gui.OptionButtonsUI.AdvancedClicked += new EventHandler(OptionButtonsUI_AdvancedClicked);
-      this.pulseEditor = new MultiChannelIvPulseSetupEditor(abs.Function.Adc, abs.Function.Pulse, grouping) ;
+      this.pulseEditor = new MultiChannelIvPulseSetupEditor(abs.Function.Adc, abs.Function.Pulse, mainFrameType) ;
       gui.OptionButtonsUI.PulseSetupClicked += new EventHandler(OptionButtonsUI_PulseSetupClicked);
       // When there is no SPGU pulse, a parameterless SpguPulseSetupFormEditor is still created.
       // This means Lock/Unlock, Dispose and the Set* methods never meet a null field, and the SPGU

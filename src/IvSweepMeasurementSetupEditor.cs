@@ -82,28 +82,28 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			this.keypad.SetVariablesQuery( new NumericKeyPad.VariablesQuery( this.QueryVariables ) ) ;
 
 
-			// Dialog editors take this flag to pick model-specific behaviour: 1 for an AgE5270B
+			// Dialog editors take this mainframe type to pick model-specific behaviour: 1 for an AgE5270B
 			// configuration, 2 for an AgB2900A configuration, 0 for any other. The test is on the
 			// exact runtime type, so a subclass of either configuration gets 0.
-			int snappingFlag =
+			int mainFrameType =
 				( configuration.GetType()==typeof( AgE5270BPrimitiveTestSetupEditorConfiguration ) )? 1:
 				( configuration.GetType()==typeof( AgB2900APrimitiveTestSetupEditorConfiguration ) )? 2: 0 ;
 
 
 			# region chidred editors initialization
 
-			this.var1IEditor	= new IvSweepMeasurementSetupISweepEditor( abs.Function.Sweep.Primary.ISweep, gui.Var1SetupUI, snappingFlag ) ;
+			this.var1IEditor	= new IvSweepMeasurementSetupISweepEditor( abs.Function.Sweep.Primary.ISweep, gui.Var1SetupUI, mainFrameType ) ;
 			this.var1IEditor.Value_Changed += new System.EventHandler( this.PwrComp_ValueChanged ) ;
 			this.var1IEditor.StartValueChanged += new System.EventHandler( this.UpdateVar1DashAndPulsedField ) ;
 			this.var1IEditor.StopValueChanged += new System.EventHandler( this.UpdateVar1DashAndPulsedField ) ;
 
-			this.var1VEditor	= new IvSweepMeasurementSetupVSweepEditor( abs.Function.Sweep.Primary.VSweep, gui.Var1SetupUI, snappingFlag ) ;
+			this.var1VEditor	= new IvSweepMeasurementSetupVSweepEditor( abs.Function.Sweep.Primary.VSweep, gui.Var1SetupUI, mainFrameType ) ;
 			this.var1VEditor.Value_Changed += new System.EventHandler( this.PwrComp_ValueChanged ) ;
 			this.var1VEditor.StartValueChanged += new System.EventHandler( this.UpdateVar1DashAndPulsedField ) ;
 			this.var1VEditor.StopValueChanged += new System.EventHandler( this.UpdateVar1DashAndPulsedField ) ;
 
-			this.var2IEditor	= new IvSweepMeasurementSetupVar2IEditor( abs.Function.Sweep.Secondary.ISweep, gui.Var2SetupUI, snappingFlag ) ;
-			this.var2VEditor	= new IvSweepMeasurementSetupVar2VEditor( abs.Function.Sweep.Secondary.VSweep, gui.Var2SetupUI, snappingFlag ) ;
+			this.var2IEditor	= new IvSweepMeasurementSetupVar2IEditor( abs.Function.Sweep.Secondary.ISweep, gui.Var2SetupUI, mainFrameType ) ;
+			this.var2VEditor	= new IvSweepMeasurementSetupVar2VEditor( abs.Function.Sweep.Secondary.VSweep, gui.Var2SetupUI, mainFrameType ) ;
 
 			this.var1DashIEditor	= new IvSweepMeasurementSetupVar1DashIEditor( abs.Function.Sweep.Primary.ISweep.Synchronous, gui.Var1DashSetupUI ) ;
 			
@@ -129,15 +129,15 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
 			#region option buttons
 			// RangeSetupEditor
-			this.rangeSetupEditor			= new SmuRangeSetupFormEditor( abs.Function.Monitor, snappingFlag ) ;
+			this.rangeSetupEditor			= new SmuRangeSetupFormEditor( abs.Function.Monitor, mainFrameType ) ;
 			this.gui.OptionButtonsUI.RangeClicked += new EventHandler( OptionButtonsUI_RangeClicked ) ;
 			
 			// AdcIntegTimeSetupEditor
-			this.adcIntegTimeSetupEditor	= new AdcIntegrationTimeSetupFormEditor( abs.Function.Monitor, abs.Function.Adc, snappingFlag ) ;
+			this.adcIntegTimeSetupEditor	= new AdcIntegrationTimeSetupFormEditor( abs.Function.Monitor, abs.Function.Adc, mainFrameType ) ;
 			this.gui.OptionButtonsUI.AdcIntegClicked += new EventHandler( OptionButtonsUI_AdcIntegClicked ) ;
 
 			// AdvancedSetupEditor
-			this.advancedSetupEditor		= new AdvancedSetupFormEditor( abs.Function.Wait, abs.Function.Port, abs.Function.SelectorRelay, abs.Function.Sweep.Primary, snappingFlag ) ;
+			this.advancedSetupEditor		= new AdvancedSetupFormEditor( abs.Function.Wait, abs.Function.Port, abs.Function.SelectorRelay, abs.Function.Sweep.Primary, mainFrameType ) ;
 			this.gui.OptionButtonsUI.AdvancedClicked += new EventHandler( OptionButtonsUI_AdvancedClicked ) ;
 
 			// SpguSetup Editor
