@@ -37,10 +37,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
 		    // The high-resolution mode, factor and auto-zero fields are enabled only when the mode
 		    // proxy offers at least one candidate. An empty list disables all three fields.
-		    var visible = (proxy.HrModeProxy.GetCandidates().Count!=0);
-		    this.gui.HrAdcModeCoordinator.FieldEnabled = visible;
-		    this.gui.HrAdcFactorCoordinator.FieldEnabled = visible;
-		    this.gui.HrAdcAutoZeroCoordinator.FieldEnabled = visible;
+		    var hrAdcAvailable = (proxy.HrModeProxy.GetCandidates().Count!=0);
+		    this.gui.HrAdcModeCoordinator.FieldEnabled = hrAdcAvailable;
+		    this.gui.HrAdcFactorCoordinator.FieldEnabled = hrAdcAvailable;
+		    this.gui.HrAdcAutoZeroCoordinator.FieldEnabled = hrAdcAvailable;
 		}
 
 		public void SetItemizer(IItemizer itemizer)
@@ -99,10 +99,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
 	    private void UpdateFields()
 	    {
-	        var visible = (proxy.HrModeProxy.GetCandidates().Count!=0);
-	        gui.HrAdcModeCoordinator.FieldEnabled = visible;
-	        gui.HrAdcFactorCoordinator.FieldEnabled = visible;
-	        gui.HrAdcAutoZeroCoordinator.FieldEnabled = visible;
+	        var hrAdcAvailable = (proxy.HrModeProxy.GetCandidates().Count!=0);
+	        gui.HrAdcModeCoordinator.FieldEnabled = hrAdcAvailable;
+	        gui.HrAdcFactorCoordinator.FieldEnabled = hrAdcAvailable;
+	        gui.HrAdcAutoZeroCoordinator.FieldEnabled = hrAdcAvailable;
 	    }
     }
 }

@@ -185,10 +185,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
       // A non-empty pulse sequence selects the pulsed layout. In that layout the Pulse button is
       // shown, and the Range button and the timing delay field are hidden or disabled. An empty
       // sequence gives the reverse.
-      bool standard = pulseScript.Sequence.Count > 0;
-      gui.OptionButtonsUI.PulseButtonVisibled = standard;
-      gui.OptionButtonsUI.RangeButtonVisibled = !standard;
-      timingDelayScalar.FieldEnabled = !standard;
+      bool pulsed = pulseScript.Sequence.Count > 0;
+      gui.OptionButtonsUI.PulseButtonVisibled = pulsed;
+      gui.OptionButtonsUI.RangeButtonVisibled = !pulsed;
+      timingDelayScalar.FieldEnabled = !pulsed;
     }
 
     private void UpdatePrimaryField (
