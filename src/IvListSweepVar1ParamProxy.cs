@@ -13,7 +13,6 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         Agilent.B1500.Instrumentation.Models.Spa.Primitives.ServiceInterface.ISmuListSweepSetup;
     using IDescriptorProxyManip = Agilent.B1500.GuiModels.IDescriptorProxyManip;
     using INumericProxyManip = Agilent.B1500.GuiModels.INumericProxyManip;
-	using IPowerComplianceProxy = Agilent.B1500.GuiModels.INumericProxy;
 	using Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface;
 
     /// <summary>
@@ -130,7 +129,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// <summary>
         /// See <see cref="IIvListSweepVar1ParamEditor.PowerComplianceProxy"/>.
         /// </summary>
-        public IPowerComplianceProxy PowerComplianceProxy
+        public INumericProxy PowerComplianceProxy
         {
             get
             {
