@@ -7,10 +7,6 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 	using IDescriptorProxy = Agilent.B1500.GuiModels.IDescriptorProxy;
     using ITableProxy = Agilent.B1500.GuiModels.ITableProxy;
     using INumericProxy = Agilent.B1500.GuiModels.INumericProxy;
-	using ISmuIvListSweepSetup = 
-        Agilent.B1500.Instrumentation.Models.Spa.Primitives.ServiceInterface.ISmuIvListSweepSetup;
-	using ISmuListSweepSetup = 
-        Agilent.B1500.Instrumentation.Models.Spa.Primitives.ServiceInterface.ISmuListSweepSetup;
     using IDescriptorProxyManip = Agilent.B1500.GuiModels.IDescriptorProxyManip;
     using INumericProxyManip = Agilent.B1500.GuiModels.INumericProxyManip;
 	using Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface;
@@ -175,7 +171,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         private IDescriptor GetUnitValue()
 		{
             // The unit shown is the descriptor of whichever SMU is currently the sweep.
-            return ((ISmuIvListSweepSetup)this.setup).Sweep.SmuDscr;
+            return this.setup.Sweep.SmuDscr;
 		}
 		#endregion
 
@@ -194,10 +190,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			if (value.Name != string.Empty)
 				throw new System.ArgumentException();
 
-			if (((ISmuIvListSweepSetup)this.setup).Sweep == this.setup.ISweep)
-				((ISmuListSweepScript)this.setup.ISweep).SourcesScript = null;
+			if (this.setup.Sweep == this.setup.ISweep)
+				this.setup.ISweep.SourcesScript = null;
 			else
-				((ISmuListSweepScript)this.setup.VSweep).SourcesScript = null;
+				this.setup.VSweep.SourcesScript = null;
 		}
 
 		/// <summary>
@@ -206,13 +202,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// <param name="text">Script.</param>
 		public void SetSourcesScript(string text)
 		{
-			if (((ISmuIvListSweepSetup)this.setup).Sweep == this.setup.ISweep)
+			if (this.setup.Sweep == this.setup.ISweep)
 			{
-				((ISmuListSweepScript)this.setup.ISweep).SourcesScript = text;
+				this.setup.ISweep.SourcesScript = text;
 			}
 			else
 			{
-				((ISmuListSweepScript)this.setup.VSweep).SourcesScript = text;
+				this.setup.VSweep.SourcesScript = text;
 			}
 		}
 
@@ -222,13 +218,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// <returns>Script.</returns>
 		public string GetSourcesScript()
 		{
-			if (((ISmuIvListSweepSetup)this.setup).Sweep.Equals(this.setup.ISweep))
+			if (this.setup.Sweep.Equals(this.setup.ISweep))
 			{
-				return ((ISmuListSweepScript)this.setup.ISweep).SourcesScript;
+				return this.setup.ISweep.SourcesScript;
 			}
 			else
 			{
-				return ((ISmuListSweepScript)this.setup.VSweep).SourcesScript;
+				return this.setup.VSweep.SourcesScript;
 			}
 		}
 
@@ -240,13 +236,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// </param>
 		private void SetSourcesData(QualifiedDoubleTable value)
 		{
-			if (((ISmuIvListSweepSetup)this.setup).Sweep == this.setup.ISweep)
+			if (this.setup.Sweep == this.setup.ISweep)
 			{
-				((ISmuListSweepSetup)this.setup.ISweep).Sources = value;
+				this.setup.ISweep.Sources = value;
 			}
 			else
 			{
-				((ISmuListSweepSetup)this.setup.VSweep).Sources = value;
+				this.setup.VSweep.Sources = value;
 			}
 		}
 
@@ -258,13 +254,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// </returns>
 		private QualifiedDoubleTable GetSourcesData()
 		{
-			if (((ISmuIvListSweepSetup)this.setup).Sweep.Equals(this.setup.ISweep))
+			if (this.setup.Sweep.Equals(this.setup.ISweep))
 			{
-				return ((ISmuListSweepSetup)this.setup.ISweep).Sources ;
+				return this.setup.ISweep.Sources ;
 			}
 			else
 			{
-				return ((ISmuListSweepSetup)this.setup.VSweep).Sources;
+				return this.setup.VSweep.Sources;
 			}
 		}
 
@@ -286,7 +282,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// <returns>Unit of the sources.</returns>
 		private string GetSourcesUnit()
 		{
-			if (((ISmuIvListSweepSetup)this.setup).Sweep.Equals(this.setup.ISweep))
+			if (this.setup.Sweep.Equals(this.setup.ISweep))
 			{
 				return PhysicalUnit.Current.ToString();
 			}
@@ -301,7 +297,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// </summary>
 		private IQualifiedDoubleRange GetSourcesDim1()
 		{
-			return ((ISmuIvListSweepSetup)this.setup).Sweep.SourcesRange;
+			return this.setup.Sweep.SourcesRange;
 		}
 
 		/// <summary>
@@ -322,12 +318,12 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		#region Compliance methods
         private void SetComplianceValue(IQualifiedDouble value)
         {   
-            ((ISmuIvListSweepSetup)this.setup).Sweep.Compliance = value;
+            this.setup.Sweep.Compliance = value;
         }
 
         private IQualifiedDouble GetComplianceValue()
         {
-            return ((ISmuIvListSweepSetup)this.setup).Sweep.Compliance;
+            return this.setup.Sweep.Compliance;
         }
 
 		/// <summary>
@@ -336,13 +332,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// <param name="script">Script.</param>
 		private void SetComplianceScript(string script)
 		{
-            if (((ISmuIvListSweepSetup)this.setup).Sweep.Equals(this.setup.ISweep))
+            if (this.setup.Sweep.Equals(this.setup.ISweep))
 			{
-				((ISmuListSweepScript)this.setup.ISweep).ComplianceScript = script;
+				this.setup.ISweep.ComplianceScript = script;
 			}
 			else
 			{
-				((ISmuListSweepScript)this.setup.VSweep).ComplianceScript = script;
+				this.setup.VSweep.ComplianceScript = script;
 			}
 		}
 
@@ -352,24 +348,24 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// <returns>Script.</returns>
 		private string GetComplianceScript()
 		{
-            if (((ISmuIvListSweepSetup)this.setup).Sweep.Equals(this.setup.ISweep))
+            if (this.setup.Sweep.Equals(this.setup.ISweep))
 			{
-				return ((ISmuListSweepScript)this.setup.ISweep).ComplianceScript;
+				return this.setup.ISweep.ComplianceScript;
 			}
 			else
 			{
-				return ((ISmuListSweepScript)this.setup.VSweep).ComplianceScript;
+				return this.setup.VSweep.ComplianceScript;
 			}
 		}        
 
         private IQualifiedDouble[] EnumerateComplianceValues()
         {
-            return ((ISmuIvListSweepSetup)this.setup).Sweep.Compliances;
+            return this.setup.Sweep.Compliances;
         }
 
         private string GetComplianceUnit()
         {
-            if (((ISmuIvListSweepSetup)this.setup).Sweep.Equals(this.setup.ISweep))
+            if (this.setup.Sweep.Equals(this.setup.ISweep))
 			{
 				return PhysicalUnit.Voltage.ToString();
 			}
@@ -389,7 +385,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// <param name="value">An instance of <see cref="IQualifiedDouble"/>.</param>
         private void SetPowerComplianceValue(IQualifiedDouble value)
         {   
-            ((ISmuIvListSweepSetup)this.setup).Sweep.PowerCompliance = value;
+            this.setup.Sweep.PowerCompliance = value;
             // Listeners are told the power compliance changed after the value has been written.
             this.UpdatePowerCompliance();
 		}
@@ -399,7 +395,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// <returns> An instance of <see cref="IQualifiedDouble"/>.</returns>
         private IQualifiedDouble GetPowerComplianceValue()
         {
-            return ((ISmuIvListSweepSetup)this.setup).Sweep.PowerCompliance;
+            return this.setup.Sweep.PowerCompliance;
         }
 
 		/// <summary>
@@ -408,13 +404,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// <param name="script">Script.</param>
 		private void SetPowerComplianceScript(string script)
 		{
-			if (((ISmuIvListSweepSetup)this.setup).Sweep.Equals(this.setup.ISweep))
+			if (this.setup.Sweep.Equals(this.setup.ISweep))
 			{
-				((ISmuListSweepScript)this.setup.ISweep).PowerComplianceScript = script;
+				this.setup.ISweep.PowerComplianceScript = script;
 			}
 			else
 			{
-				((ISmuListSweepScript)this.setup.VSweep).PowerComplianceScript = script;
+				this.setup.VSweep.PowerComplianceScript = script;
 			}
 
             this.UpdatePowerCompliance();
@@ -426,13 +422,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// <returns>Script.</returns>
 		private string GetPowerComplianceScript()
 		{
-            if (((ISmuIvListSweepSetup)this.setup).Sweep.Equals(this.setup.ISweep))
+            if (this.setup.Sweep.Equals(this.setup.ISweep))
 			{
-				return ((ISmuListSweepScript)this.setup.ISweep).PowerComplianceScript;
+				return this.setup.ISweep.PowerComplianceScript;
 			}
 			else
 			{
-				return ((ISmuListSweepScript)this.setup.VSweep).PowerComplianceScript;
+				return this.setup.VSweep.PowerComplianceScript;
 			}
 		}
 
@@ -442,7 +438,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// <returns>Enumeration of power compliance values.</returns>
         private IQualifiedDouble[] EnumeratePowerComplianceValues()
         {
-            return ((ISmuIvListSweepSetup)this.setup).Sweep.PowerCompliances;
+            return this.setup.Sweep.PowerCompliances;
         }
 
 		/// <summary>
