@@ -2,7 +2,6 @@ using System;
 using Agilent.B1500.DataModels;
 using Agilent.B1500.GuiModels;
 using Agilent.B1500.GuiModels.Composition;
-using Ssi = Agilent.B1500.Instrumentation.Models.Spa.Primitives.ServiceInterface;
 using TstSsi  = Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface;
 
 namespace Agilent.B1500.Test.Operation.PrimitiveTest
@@ -129,16 +128,16 @@ public class IvListSweepVar2SetupProxy : ParamProxy
         // Sweep is compared with ISweep to find which variant is active, and anything else is
         // treated as VSweep. Script edits go to that active variant only.
         if (setup.Sweep.Equals(setup.ISweep))
-            ((TstSsi.ISmuSecondaryListSweepScript)setup.ISweep).ComplianceScript = script;
+            setup.ISweep.ComplianceScript = script;
         else
-            ((TstSsi.ISmuSecondaryListSweepScript)setup.VSweep).ComplianceScript = script;
+            setup.VSweep.ComplianceScript = script;
     }
     private string GetComplianceScript()
     {
         if(setup.Sweep.Equals(setup.ISweep))
-            return ((TstSsi.ISmuSecondaryListSweepScript)setup.ISweep).ComplianceScript;
+            return setup.ISweep.ComplianceScript;
         else
-            return ((TstSsi.ISmuSecondaryListSweepScript)setup.VSweep).ComplianceScript;
+            return setup.VSweep.ComplianceScript;
     }
     private IQualifiedDouble[] EnumerateComplianceValues() { return setup.Sweep.Compliances; }
     private string GetComplianceUnit()
@@ -159,16 +158,16 @@ public class IvListSweepVar2SetupProxy : ParamProxy
         // This uses the same I/V routing as the compliance script, so each variant keeps its own
         // power compliance text.
         if (setup.Sweep.Equals(setup.ISweep))
-            ((TstSsi.ISmuSecondaryListSweepScript)setup.ISweep).PowerComplianceScript = script;
+            setup.ISweep.PowerComplianceScript = script;
         else
-            ((TstSsi.ISmuSecondaryListSweepScript)setup.VSweep).PowerComplianceScript = script;
+            setup.VSweep.PowerComplianceScript = script;
     }
     private string GetPowerComplianceScript()
     {
         if (setup.Sweep.Equals(setup.ISweep))
-            return ((TstSsi.ISmuSecondaryListSweepScript)setup.ISweep).PowerComplianceScript;
+            return setup.ISweep.PowerComplianceScript;
         else
-            return ((TstSsi.ISmuSecondaryListSweepScript)setup.VSweep).PowerComplianceScript;
+            return setup.VSweep.PowerComplianceScript;
     }
     private IQualifiedDouble[] EnumeratePowerComplianceValues()
     {
@@ -189,23 +188,23 @@ public class IvListSweepVar2SetupProxy : ParamProxy
 
         // secondary sweep
         if (setup.Sweep == setup.ISweep)
-            ((TstSsi.ISmuSecondaryListSweepScript)setup.ISweep).SourcesScript = null;
-        else ((TstSsi.ISmuSecondaryListSweepScript)setup.VSweep).SourcesScript = null;
+            setup.ISweep.SourcesScript = null;
+        else setup.VSweep.SourcesScript = null;
     }
     public void SetSourcesScript(string text)
     {
         // secondary sweep
         if (setup.Sweep == setup.ISweep)
-            ((TstSsi.ISmuSecondaryListSweepScript)setup.ISweep).SourcesScript = text;
-        else ((TstSsi.ISmuSecondaryListSweepScript)setup.VSweep).SourcesScript = text;
+            setup.ISweep.SourcesScript = text;
+        else setup.VSweep.SourcesScript = text;
     }
     public string GetSourcesScript()
     {
        // secondary sweep
         if (setup.Sweep.Equals(setup.ISweep))
-            return ((TstSsi.ISmuSecondaryListSweepScript)setup.ISweep).SourcesScript;
+            return setup.ISweep.SourcesScript;
         else
-            return ((TstSsi.ISmuSecondaryListSweepScript)setup.VSweep).SourcesScript;
+            return setup.VSweep.SourcesScript;
     }
 
     /// <summary>
@@ -214,15 +213,15 @@ public class IvListSweepVar2SetupProxy : ParamProxy
     private void SetSourcesData(QualifiedDoubleTable value) // secondary sweep
     {
         // Data goes to the active variant only; the inactive one keeps its own list.
-        if (setup.Sweep == setup.ISweep) ((Ssi.ISmuSecondaryListSweepSetup)setup.ISweep).Sources = value; // I
-        else  ((Ssi.ISmuSecondaryListSweepSetup)setup.VSweep).Sources = value; // V
+        if (setup.Sweep == setup.ISweep) setup.ISweep.Sources = value; // I
+        else  setup.VSweep.Sources = value; // V
     }
     private QualifiedDoubleTable GetSourcesData()
     {
         if (setup.Sweep.Equals(setup.ISweep)) // I
-            return ((Ssi.ISmuSecondaryListSweepSetup)setup.ISweep).Sources;
+            return setup.ISweep.Sources;
         else // V
-        return ((Ssi.ISmuSecondaryListSweepSetup)setup.VSweep).Sources;
+        return setup.VSweep.Sources;
     }
     private IQualifiedDoubleRange GetSourcesRange() 
     {
