@@ -120,7 +120,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			foreach(FunctionParamEditor editor in base.Controls)
 			{
 				// Only the row that raised the click stays selected; all others are cleared.
-				editor.Selected = ((object)editor).Equals(sender);
+				editor.Selected = editor.Equals(sender);
 			}
 			OnItemClicked(e);
 		}

@@ -143,7 +143,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			// A unit that is not in the setup's unit set is ignored without error, and the stored
 			// unit is always the set's own instance rather than the argument.
 			IResourceDescriptorSet units = setup.Units;
-			int index = ((IDescriptorSet)units).IndexOf(value);
+			int index = units.IndexOf(value);
 			if(index < 0)
 			{
 				return;

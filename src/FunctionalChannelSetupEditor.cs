@@ -143,7 +143,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// </summary>
 		public void ExitPage()
 		{
-			((IPrimitiveTestSetup)(this.testSetup)).DefineChannels();
+			this.testSetup.DefineChannels();
 		}
 
 		private void SetItemizer()
