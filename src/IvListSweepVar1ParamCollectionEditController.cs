@@ -53,7 +53,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
 		public void SetItemizer(IItemizer itemizer)
 		{
-			((IItemizing)this.uiEditors).SetItemizer(itemizer);
+			this.uiEditors.SetItemizer(itemizer);
 		}
 
 		#endregion
@@ -62,7 +62,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
 		public void SetMessenger(IMessenger messenger)
 		{
-			((IMessaging)this.uiEditors).SetMessenger(messenger);
+			this.uiEditors.SetMessenger(messenger);
 		}
 
 		public void SetKeypad(NumericKeyPad keypad)

@@ -156,12 +156,12 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			{
 				// Field offsets are relative to each editor, so the list's X position is added to
 				// convert them into panel coordinates.
-				label_Unit.Left = editors.Location.X + ((IBiasParamEditorManipulator)editors[0]).FieldLocations.UnitTextBoxLeft;
-				label_VName.Left = editors.Location.X + ((IBiasParamEditorManipulator)editors[0]).FieldLocations.VNameLeft;
-				label_IName.Left = editors.Location.X + ((IBiasParamEditorManipulator)editors[0]).FieldLocations.INameLeft;
-				label_Mode.Left = editors.Location.X + ((IBiasParamEditorManipulator)editors[0]).FieldLocations.ModeTextBoxLeft;
-				label_Source.Left = editors.Location.X + ((IBiasParamEditorManipulator)editors[0]).FieldLocations.SourceLeft;
-				label_Compliance.Left = editors.Location.X + ((IBiasParamEditorManipulator)editors[0]).FieldLocations.ComplianceLeft;
+				label_Unit.Left = editors.Location.X + editors[0].FieldLocations.UnitTextBoxLeft;
+				label_VName.Left = editors.Location.X + editors[0].FieldLocations.VNameLeft;
+				label_IName.Left = editors.Location.X + editors[0].FieldLocations.INameLeft;
+				label_Mode.Left = editors.Location.X + editors[0].FieldLocations.ModeTextBoxLeft;
+				label_Source.Left = editors.Location.X + editors[0].FieldLocations.SourceLeft;
+				label_Compliance.Left = editors.Location.X + editors[0].FieldLocations.ComplianceLeft;
 			}
 		}
 		#endregion
