@@ -187,10 +187,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		#endregion
 		/// <summary>Updates the values of the SWEEP PULSE BIAS SETUP.</summary>
 		private void UpdateValues() {
-			((IDescriptorProxyManip)(object)unitProxy).AssertValueChange();
-			((INumericProxyManip)(object)periodProxy).AssertValueChange();
-			((INumericProxyManip)(object)widthProxy).AssertValueChange();
-			((INumericProxyManip)(object)baseProxy).AssertValueChange();
+			((IDescriptorProxyManip)unitProxy).AssertValueChange();
+			((INumericProxyManip)periodProxy).AssertValueChange();
+			((INumericProxyManip)widthProxy).AssertValueChange();
+			((INumericProxyManip)baseProxy).AssertValueChange();
 		}
 	}
 }
