@@ -10,10 +10,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 	/// </summary>
 	public class IvSweepMeasurementSetupISweepEditor : IvSweepMeasurementSetupSweepEditorBase {
 		/// <summary>
-		/// The "as" cast yields null if the script is not also an ISmuPrimarySweepScript, which the
-		/// base constructor then rejects with ArgumentNullException.
+		/// A null script is rejected by the base constructor with ArgumentNullException.
 		/// </summary>
-		public IvSweepMeasurementSetupISweepEditor(Methods::ISmuPrimaryISweepScript abs, IIvSweepVar1SetupUI gui, int MainFrameType) : base(abs as Methods::ISmuPrimarySweepScript, gui, MainFrameType) { }
+		public IvSweepMeasurementSetupISweepEditor(Methods::ISmuPrimaryISweepScript abs, IIvSweepVar1SetupUI gui, int MainFrameType) : base(abs, gui, MainFrameType) { }
 		protected override string GetVar1StartUnit() { return PhysicalUnit.Current.ToString(); }
 		protected override string GetVar1StopUnit() { return PhysicalUnit.Current.ToString(); }
 		protected override string GetVar1StepUnit() { return PhysicalUnit.Current.ToString(); }

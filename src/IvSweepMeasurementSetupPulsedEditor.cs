@@ -83,23 +83,22 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         }
 
         /// <summary>
-        /// The coordinators are cast with "as", so a coordinator that does not implement
-        /// ITextFieldCoordinator causes a NullReferenceException rather than being skipped.
+        /// A coordinator that is null causes a NullReferenceException rather than being skipped.
         /// </summary>
         public void SetItemizer(IItemizer itemizer)
         {
-            (this.pulsedBiasUnit as ITextFieldCoordinator).Itemizer = itemizer;
-            (this.pulsedBiasPeriod as ITextFieldCoordinator).Itemizer = itemizer;
-            (this.pulsedBiasWidth as ITextFieldCoordinator).Itemizer = itemizer;
-            (this.pulsedBiasBase as ITextFieldCoordinator).Itemizer = itemizer;
+            this.pulsedBiasUnit.Itemizer = itemizer;
+            this.pulsedBiasPeriod.Itemizer = itemizer;
+            this.pulsedBiasWidth.Itemizer = itemizer;
+            this.pulsedBiasBase.Itemizer = itemizer;
         }
 
         public void SetMessenger(IMessenger messenger)
         {
-            (this.pulsedBiasUnit as ITextFieldCoordinator).Messenger = messenger;
-            (this.pulsedBiasPeriod as ITextFieldCoordinator).Messenger = messenger;
-            (this.pulsedBiasWidth as ITextFieldCoordinator).Messenger = messenger;
-            (this.pulsedBiasBase as ITextFieldCoordinator).Messenger = messenger;
+            this.pulsedBiasUnit.Messenger = messenger;
+            this.pulsedBiasPeriod.Messenger = messenger;
+            this.pulsedBiasWidth.Messenger = messenger;
+            this.pulsedBiasBase.Messenger = messenger;
         }
 
         /// <summary>
@@ -107,9 +106,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// </summary>
         public void SetKeypad(NumericKeyPad keypad)
         {
-            (this.pulsedBiasPeriod as IKeypadCoordinator).SetKeypad(keypad);
-            (this.pulsedBiasWidth as IKeypadCoordinator).SetKeypad(keypad);
-            (this.pulsedBiasBase as IKeypadCoordinator).SetKeypad(keypad);
+            this.pulsedBiasPeriod.SetKeypad(keypad);
+            this.pulsedBiasWidth.SetKeypad(keypad);
+            this.pulsedBiasBase.SetKeypad(keypad);
         }
 
         // coordinators
