@@ -180,10 +180,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             {
 				// A new FieldLocations is built on each read from the live controls, so it
 				// reflects the current layout.
-				FieldLocations locations =
-					new FieldLocations(comboBox_Unit, textBox_VName, textBox_IName,
+				return new FieldLocations(comboBox_Unit, textBox_VName, textBox_IName,
 					comboBox_Mode, comboBox_Function);
-				return locations;
             }
         }
 

@@ -187,11 +187,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
       // Styling is applied at load rather than in the constructor, so it runs after the handle
       // exists and the designer layout is set.
-      TabControlTraits tabControlTraits = new TabControlTraits();
-      tabControlTraits.ApplyTo(tabControl);
+      new TabControlTraits().ApplyTo(tabControl);
 
-      ButtonTraits applyFunctionButtonTraits = new ButtonTraits();
-      applyFunctionButtonTraits.ApplyTo(applyFunctionButton);
+      new ButtonTraits().ApplyTo(applyFunctionButton);
     }
 
     private void SetApplyFunctionButtonEnabled(bool value) {
