@@ -93,9 +93,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             // Fields are matched by Name, so renaming a field in the designer without updating the
             // match stops its menu updates.
             if (sender is TextBoxDescriptorField){
-                TextBoxDescriptorField way = (TextBoxDescriptorField)sender;
+                TextBoxDescriptorField field = (TextBoxDescriptorField)sender;
                 
-                if (smuPulseUnit.Name.Equals(way.Name)){
+                if (smuPulseUnit.Name.Equals(field.Name)){
                     // Read-only unit field: operators get the operator state, others the read-only
                     // box state.
                     if (userAccountState == MenuStateList.UserAccountState.Operator)
@@ -110,18 +110,18 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             }
             
             if (sender is TextBoxNumericField){
-                TextBoxNumericField way = (TextBoxNumericField)sender;
+                TextBoxNumericField field = (TextBoxNumericField)sender;
                 // userAccountState keeps its default until SetEditMenu is first called, so before
                 // that every field takes the non-operator branch.
                 if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
-                    if (smuPulsePeriod.Name.Equals(way.Name)) {
+                    if (smuPulsePeriod.Name.Equals(field.Name)) {
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, smuPulsePeriod);
                     }
-                    if (smuPulseWidth.Name.Equals(way.Name)) {
+                    if (smuPulseWidth.Name.Equals(field.Name)) {
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, smuPulseWidth);
                     }
-                    if (smuPulseBase.Name.Equals(way.Name)) {
+                    if (smuPulseBase.Name.Equals(field.Name)) {
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, smuPulseBase);
                         // Base is the last check, so this return skips nothing.
                         return;
@@ -129,13 +129,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 }
                 else
                 {
-                    if (smuPulsePeriod.Name.Equals(way.Name)) {
+                    if (smuPulsePeriod.Name.Equals(field.Name)) {
                         changeMenu(stateList.MenuEditVariousBoxSelectState, smuPulsePeriod);
                     }
-                    if (smuPulseWidth.Name.Equals(way.Name)) {
+                    if (smuPulseWidth.Name.Equals(field.Name)) {
                         changeMenu(stateList.MenuEditVariousBoxSelectState, smuPulseWidth);
                     }
-                    if (smuPulseBase.Name.Equals(way.Name)) {
+                    if (smuPulseBase.Name.Equals(field.Name)) {
                         changeMenu(stateList.MenuEditVariousBoxSelectState, smuPulseBase);
                     }
                 }
@@ -148,20 +148,20 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// </summary>
         private void lostFocus(object sender, EventArgs e) {
             if (sender is TextBoxDescriptorField) {
-                TextBoxDescriptorField way = (TextBoxDescriptorField)sender;
-                if (smuPulseUnit.Name.Equals(way.Name)){
+                TextBoxDescriptorField field = (TextBoxDescriptorField)sender;
+                if (smuPulseUnit.Name.Equals(field.Name)){
                     changeMenu(stateList.MenuEditInitState, smuPulseUnit);
                 }
             }
             if (sender is TextBoxNumericField) {
-                TextBoxNumericField way = (TextBoxNumericField)sender;
-                if (smuPulsePeriod.Name.Equals(way.Name)) {
+                TextBoxNumericField field = (TextBoxNumericField)sender;
+                if (smuPulsePeriod.Name.Equals(field.Name)) {
                     changeMenu(stateList.MenuEditInitState, smuPulsePeriod);
                 }
-                if (smuPulseWidth.Name.Equals(way.Name)) {
+                if (smuPulseWidth.Name.Equals(field.Name)) {
                     changeMenu(stateList.MenuEditInitState, smuPulseWidth);
                 }
-                if (smuPulseBase.Name.Equals(way.Name)) {
+                if (smuPulseBase.Name.Equals(field.Name)) {
                     changeMenu(stateList.MenuEditInitState, smuPulseBase);
                 }
             }

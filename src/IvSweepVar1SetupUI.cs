@@ -199,11 +199,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             if (sender is Agilent.B1500.GuiModels.TextBoxDescriptorField)
             {
-                Agilent.B1500.GuiModels.TextBoxDescriptorField te = (Agilent.B1500.GuiModels.TextBoxDescriptorField)sender;
+                Agilent.B1500.GuiModels.TextBoxDescriptorField field = (Agilent.B1500.GuiModels.TextBoxDescriptorField)sender;
                 // Fields are matched by their Name string, not by reference. Each Name assigned in
                 // InitializeComponent must stay unique and match its field, or the menu request
                 // for that field is silently skipped.
-                if (var1Unit.Name.Equals(te.Name))
+                if (var1Unit.Name.Equals(field.Name))
                 {
                     if (userAccountState == MenuStateList.UserAccountState.Operator)
                     {
@@ -217,8 +217,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             }
             if (sender is Agilent.B1500.GuiModels.TextBoxStringField)
             {
-                Agilent.B1500.GuiModels.TextBoxStringField te = (Agilent.B1500.GuiModels.TextBoxStringField)sender;
-                if (var1Name.Name.Equals(te.Name))
+                Agilent.B1500.GuiModels.TextBoxStringField field = (Agilent.B1500.GuiModels.TextBoxStringField)sender;
+                if (var1Name.Name.Equals(field.Name))
                 {
                     if (userAccountState == MenuStateList.UserAccountState.Operator)
                     {
@@ -232,25 +232,25 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             }
             if (sender is Agilent.B1500.GuiModels.ComboBoxDescriptorField)
             {
-                Agilent.B1500.GuiModels.ComboBoxDescriptorField te = (Agilent.B1500.GuiModels.ComboBoxDescriptorField)sender;
+                Agilent.B1500.GuiModels.ComboBoxDescriptorField field = (Agilent.B1500.GuiModels.ComboBoxDescriptorField)sender;
                 if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
-                    if (var1Direction.Name.Equals(te.Name))
+                    if (var1Direction.Name.Equals(field.Name))
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, var1Direction);
                     }
-                    if (var1LinearLog.Name.Equals(te.Name))
+                    if (var1LinearLog.Name.Equals(field.Name))
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, var1LinearLog);
                     }
                 }
                 else
                 {
-                    if (var1Direction.Name.Equals(te.Name))
+                    if (var1Direction.Name.Equals(field.Name))
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectState, var1Direction);
                     }
-                    if (var1LinearLog.Name.Equals(te.Name))
+                    if (var1LinearLog.Name.Equals(field.Name))
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectState, var1LinearLog);
                     }
@@ -258,57 +258,57 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             }
             if (sender is Agilent.B1500.GuiModels.TextBoxNumericField)
             {
-                Agilent.B1500.GuiModels.TextBoxNumericField te = (Agilent.B1500.GuiModels.TextBoxNumericField)sender;
+                Agilent.B1500.GuiModels.TextBoxNumericField field = (Agilent.B1500.GuiModels.TextBoxNumericField)sender;
                 if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
-                    if (var1Start.Name.Equals(te.Name))
+                    if (var1Start.Name.Equals(field.Name))
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, var1Start);
                     }
-                    if (var1Stop.Name.Equals(te.Name))
+                    if (var1Stop.Name.Equals(field.Name))
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, var1Stop);
                     }
-                    if (var1Step.Name.Equals(te.Name))
+                    if (var1Step.Name.Equals(field.Name))
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, var1Step);
                     }
-                    if (var1NoOfStep.Name.Equals(te.Name))
+                    if (var1NoOfStep.Name.Equals(field.Name))
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, var1NoOfStep);
                     }
-                    if (var1Compliance.Name.Equals(te.Name))
+                    if (var1Compliance.Name.Equals(field.Name))
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, var1Compliance);
                     }
-                    if (var1PwrComp.Name.Equals(te.Name))
+                    if (var1PwrComp.Name.Equals(field.Name))
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, var1PwrComp);
                     }
                 }
                 else
                 {
-                    if (var1Start.Name.Equals(te.Name))
+                    if (var1Start.Name.Equals(field.Name))
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectState, var1Start);
                     }
-                    if (var1Stop.Name.Equals(te.Name))
+                    if (var1Stop.Name.Equals(field.Name))
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectState, var1Stop);
                     }
-                    if (var1Step.Name.Equals(te.Name))
+                    if (var1Step.Name.Equals(field.Name))
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectState, var1Step);
                     }
-                    if (var1NoOfStep.Name.Equals(te.Name))
+                    if (var1NoOfStep.Name.Equals(field.Name))
                     {
                         changeMenu(stateList.MenuEditReadOnlyBoxNoSelectAllState, var1NoOfStep);
                     }
-                    if (var1Compliance.Name.Equals(te.Name))
+                    if (var1Compliance.Name.Equals(field.Name))
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectState, var1Compliance);
                     }
-                    if (var1PwrComp.Name.Equals(te.Name))
+                    if (var1PwrComp.Name.Equals(field.Name))
                     {
                         changeMenu(stateList.MenuEditVariousBoxSelectState, var1PwrComp);
                     }
@@ -323,56 +323,56 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             if (sender is Agilent.B1500.GuiModels.TextBoxDescriptorField)
             {
-                Agilent.B1500.GuiModels.TextBoxDescriptorField te = (Agilent.B1500.GuiModels.TextBoxDescriptorField)sender;
-                if (var1Unit.Name.Equals(te.Name))
+                Agilent.B1500.GuiModels.TextBoxDescriptorField field = (Agilent.B1500.GuiModels.TextBoxDescriptorField)sender;
+                if (var1Unit.Name.Equals(field.Name))
                 {
                     changeMenu(stateList.MenuEditInitState, var1Unit);
                 }
             }
             if (sender is Agilent.B1500.GuiModels.TextBoxStringField)
             {
-                Agilent.B1500.GuiModels.TextBoxStringField te = (Agilent.B1500.GuiModels.TextBoxStringField)sender;
-                if (var1Name.Name.Equals(te.Name))
+                Agilent.B1500.GuiModels.TextBoxStringField field = (Agilent.B1500.GuiModels.TextBoxStringField)sender;
+                if (var1Name.Name.Equals(field.Name))
                 {
                     changeMenu(stateList.MenuEditInitState, var1Name);
                 }
             }
             if (sender is Agilent.B1500.GuiModels.ComboBoxDescriptorField)
             {
-                Agilent.B1500.GuiModels.ComboBoxDescriptorField te = (Agilent.B1500.GuiModels.ComboBoxDescriptorField)sender;
-                if (var1Direction.Name.Equals(te.Name))
+                Agilent.B1500.GuiModels.ComboBoxDescriptorField field = (Agilent.B1500.GuiModels.ComboBoxDescriptorField)sender;
+                if (var1Direction.Name.Equals(field.Name))
                 {
                     changeMenu(stateList.MenuEditVariousBoxSelectState, var1Direction);
                 }
-                if (var1LinearLog.Name.Equals(te.Name))
+                if (var1LinearLog.Name.Equals(field.Name))
                 {
                     changeMenu(stateList.MenuEditVariousBoxSelectState, var1LinearLog);
                 }
             }
             if (sender is Agilent.B1500.GuiModels.TextBoxNumericField)
             {
-                Agilent.B1500.GuiModels.TextBoxNumericField te = (Agilent.B1500.GuiModels.TextBoxNumericField)sender;
-                if (var1Start.Name.Equals(te.Name))
+                Agilent.B1500.GuiModels.TextBoxNumericField field = (Agilent.B1500.GuiModels.TextBoxNumericField)sender;
+                if (var1Start.Name.Equals(field.Name))
                 {
                     changeMenu(stateList.MenuEditInitState, var1Start);
                 }
-                if (var1Stop.Name.Equals(te.Name))
+                if (var1Stop.Name.Equals(field.Name))
                 {
                     changeMenu(stateList.MenuEditInitState, var1Stop);
                 }
-                if (var1Step.Name.Equals(te.Name))
+                if (var1Step.Name.Equals(field.Name))
                 {
                     changeMenu(stateList.MenuEditInitState, var1Step);
                 }
-                if (var1NoOfStep.Name.Equals(te.Name))
+                if (var1NoOfStep.Name.Equals(field.Name))
                 {
                     changeMenu(stateList.MenuEditInitState, var1NoOfStep);
                 }
-                if (var1Compliance.Name.Equals(te.Name))
+                if (var1Compliance.Name.Equals(field.Name))
                 {
                     changeMenu(stateList.MenuEditInitState, var1Compliance);
                 }
-                if (var1PwrComp.Name.Equals(te.Name))
+                if (var1PwrComp.Name.Equals(field.Name))
                 {
                     changeMenu(stateList.MenuEditInitState, var1PwrComp);
                 }
