@@ -35,38 +35,38 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         #region イベント
 
-        private EditMenuChangeRequestEventHandler ch = null;
+        private EditMenuChangeRequestEventHandler editMenuChangeRequestHandler = null;
 
         private event EditMenuChangeRequestEventHandler editMenuChangeRequest
         {
             add
             {
-                // Lock-free add: read the delegate, combine, and swap it in only if ch is still
-                // the value read. If another thread changed ch in between, CompareExchange returns
+                // Lock-free add: read the delegate, combine, and swap it in only if editMenuChangeRequestHandler is still
+                // the value read. If another thread changed editMenuChangeRequestHandler in between, CompareExchange returns
                 // the newer value and the loop retries on it.
-                EditMenuChangeRequestEventHandler localCh = ch;
+                EditMenuChangeRequestEventHandler current = editMenuChangeRequestHandler;
                 EditMenuChangeRequestEventHandler original;
                 do
                 {
-                    original = localCh;
+                    original = current;
                     System.Delegate d = System.Delegate.Combine(original, value);
-                    localCh = System.Threading.Interlocked.CompareExchange<EditMenuChangeRequestEventHandler>(
-                        ref ch, (EditMenuChangeRequestEventHandler)d, original);
-                } while (localCh != original);
+                    current = System.Threading.Interlocked.CompareExchange<EditMenuChangeRequestEventHandler>(
+                        ref editMenuChangeRequestHandler, (EditMenuChangeRequestEventHandler)d, original);
+                } while (current != original);
             }
 
             remove
             {
                 // Same compare-and-swap retry as add, so a concurrent add or remove is never lost.
-                EditMenuChangeRequestEventHandler localCh = ch;
+                EditMenuChangeRequestEventHandler current = editMenuChangeRequestHandler;
                 EditMenuChangeRequestEventHandler original;
                 do
                 {
-                    original = localCh;
+                    original = current;
                     System.Delegate d = System.Delegate.Remove(original, value);
-                    localCh = System.Threading.Interlocked.CompareExchange<EditMenuChangeRequestEventHandler>(
-                        ref ch, (EditMenuChangeRequestEventHandler)d, original);
-                } while (localCh != original);
+                    current = System.Threading.Interlocked.CompareExchange<EditMenuChangeRequestEventHandler>(
+                        ref editMenuChangeRequestHandler, (EditMenuChangeRequestEventHandler)d, original);
+                } while (current != original);
             }
         }
 
@@ -143,17 +143,17 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// </summary>
         private void delayTime_Enter(object sender, System.EventArgs e)
         {
-            // ch is null while nobody subscribes; raising it then would throw.
-            if (ch != null)
+            // editMenuChangeRequestHandler is null while nobody subscribes; raising it then would throw.
+            if (editMenuChangeRequestHandler != null)
             {
                 // userAccountState holds whatever was passed to the last SetEditMenu call.
                 if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
-                    ch(stateList.MenuEditVariousBoxSelectOperatorState, this.delayTime);    //編集メニュー設定範囲を該当テキストボックスに変更する。
+                    editMenuChangeRequestHandler(stateList.MenuEditVariousBoxSelectOperatorState, this.delayTime);    //編集メニュー設定範囲を該当テキストボックスに変更する。
                 }
                 else
                 {
-                    ch(stateList.MenuEditVariousBoxSelectState, this.delayTime);            //編集メニュー設定範囲を該当テキストボックスに変更する。
+                    editMenuChangeRequestHandler(stateList.MenuEditVariousBoxSelectState, this.delayTime);            //編集メニュー設定範囲を該当テキストボックスに変更する。
                 }
             }
         }
@@ -163,15 +163,15 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// </summary>
         private void holdTime_Enter(object sender, System.EventArgs e)
         {
-            if (ch != null)
+            if (editMenuChangeRequestHandler != null)
             {
                 if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
-                    ch(stateList.MenuEditVariousBoxSelectOperatorState, this.holdTime);     //編集メニュー設定範囲を該当テキストボックスに変更する。
+                    editMenuChangeRequestHandler(stateList.MenuEditVariousBoxSelectOperatorState, this.holdTime);     //編集メニュー設定範囲を該当テキストボックスに変更する。
                 }
                 else
                 {
-                    ch(stateList.MenuEditVariousBoxSelectState, this.holdTime);             //編集メニュー設定範囲を該当テキストボックスに変更する。
+                    editMenuChangeRequestHandler(stateList.MenuEditVariousBoxSelectState, this.holdTime);             //編集メニュー設定範囲を該当テキストボックスに変更する。
                 }
             }
         }
@@ -214,14 +214,14 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
             // Raises nothing unless this panel holds the focus, so a hidden or inactive panel does
             // not take over the edit menu.
-            if ((ch != null) && this.ContainsFocus)        //非表示状態でなければ。
+            if ((editMenuChangeRequestHandler != null) && this.ContainsFocus)        //非表示状態でなければ。
             {
                 //オペレータアカウントならFocusに関係なくオペレータ用の編集メニュー設定にする。
                 if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     // For operators the delay box is always sent, whichever box has focus, and the
                     // method returns before the focus checks.
-                    ch(stateList.MenuEditVariousBoxSelectOperatorState, this.delayTime);
+                    editMenuChangeRequestHandler(stateList.MenuEditVariousBoxSelectOperatorState, this.delayTime);
                     return; //オペレータはディレイタイムのみ
                 }
 
@@ -229,11 +229,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 // at most one request is raised.
                 if (delayTime.Focused)
                 {
-                    ch(stateList.MenuEditVariousBoxSelectState, this.delayTime);
+                    editMenuChangeRequestHandler(stateList.MenuEditVariousBoxSelectState, this.delayTime);
                 }
                 if (holdTime.Focused)
                 {
-                    ch(stateList.MenuEditVariousBoxSelectState, this.holdTime);
+                    editMenuChangeRequestHandler(stateList.MenuEditVariousBoxSelectState, this.holdTime);
                 }
             }
         }
@@ -245,13 +245,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             // On leaving the panel, the edit menu returns to its initial state for whichever box
             // had focus. If neither box is focused, nothing is sent.
-            if (delayTime.Focused && (ch != null))
+            if (delayTime.Focused && (editMenuChangeRequestHandler != null))
             {
-                ch(stateList.MenuEditInitState, delayTime);     //編集範囲設定解除
+                editMenuChangeRequestHandler(stateList.MenuEditInitState, delayTime);     //編集範囲設定解除
             }
-            if (holdTime.Focused && (ch != null))
+            if (holdTime.Focused && (editMenuChangeRequestHandler != null))
             {
-                ch(stateList.MenuEditInitState, holdTime);      //編集範囲設定解除
+                editMenuChangeRequestHandler(stateList.MenuEditInitState, holdTime);      //編集範囲設定解除
             }
         }
 

@@ -36,31 +36,31 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 				editMenuChangeRequest -= value;
 			}
 		}
-		private EditMenuChangeRequestEventHandler db;
+		private EditMenuChangeRequestEventHandler editMenuChangeRequestHandler;
 
 		private event Agilent.B1500.GuiModels.EditMenuChangeRequestEventHandler editMenuChangeRequest
 		{
 			add
 			{
-          EditMenuChangeRequestEventHandler d = this.db;
-          EditMenuChangeRequestEventHandler o;
+          EditMenuChangeRequestEventHandler current = this.editMenuChangeRequestHandler;
+          EditMenuChangeRequestEventHandler original;
           do{
-              o = d;
-              EditMenuChangeRequestEventHandler nd = (EditMenuChangeRequestEventHandler)System.Delegate.Combine(o, value);
-              d = System.Threading.Interlocked.CompareExchange(ref this.db, nd, o);
+              original = current;
+              EditMenuChangeRequestEventHandler combined = (EditMenuChangeRequestEventHandler)System.Delegate.Combine(original, value);
+              current = System.Threading.Interlocked.CompareExchange(ref this.editMenuChangeRequestHandler, combined, original);
           }
-          while(d != o);
+          while(current != original);
 			}
 			remove
 			{
-          EditMenuChangeRequestEventHandler d = this.db;
-          EditMenuChangeRequestEventHandler o;
+          EditMenuChangeRequestEventHandler current = this.editMenuChangeRequestHandler;
+          EditMenuChangeRequestEventHandler original;
           do{
-              o = d;
-              EditMenuChangeRequestEventHandler nd = (EditMenuChangeRequestEventHandler)System.Delegate.Remove(o, value);
-              d = System.Threading.Interlocked.CompareExchange(ref this.db, nd, o);
+              original = current;
+              EditMenuChangeRequestEventHandler remaining = (EditMenuChangeRequestEventHandler)System.Delegate.Remove(original, value);
+              current = System.Threading.Interlocked.CompareExchange(ref this.editMenuChangeRequestHandler, remaining, original);
           }
-          while(d != o);
+          while(current != original);
 			}
 		}
 
@@ -112,7 +112,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		{
 			userAccountState=userState;
 
-			if(this.db!=null)
+			if(this.editMenuChangeRequestHandler!=null)
 			{
 				if (userAccountState==MenuStateList.UserAccountState.Operator)
 				{
@@ -382,9 +382,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		}
 		private void changeMenu(int[] list,Agilent.B1500.GuiModels.IEditMenu menu)
 		{
-			if (this.db !=null)
+			if (this.editMenuChangeRequestHandler !=null)
 			{
-				this.db(list, menu);
+				this.editMenuChangeRequestHandler(list, menu);
 			}
 		}
 		#endregion

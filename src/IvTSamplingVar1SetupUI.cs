@@ -69,18 +69,18 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         }
 
         /// <summary>
-        /// Handlers are kept in dc so that changeMenu can raise the event and SetEditMenu can test
+        /// Handlers are kept in editMenuChangeRequestHandler so that changeMenu can raise the event and SetEditMenu can test
         /// whether anyone listens.
         /// </summary>
         public event EditMenuChangeRequestEventHandler EditMenuChangeRequest
         {
             add
             {
-                this.dc += value;
+                this.editMenuChangeRequestHandler += value;
             }
             remove
             {
-                this.dc -= value;
+                this.editMenuChangeRequestHandler -= value;
             }
         }
 
@@ -97,7 +97,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         public void SetEditMenu(MenuStateList.UserAccountState userState)
         {
             userAccountState = userState;
-            if (dc != null)
+            if (editMenuChangeRequestHandler != null)
             {
                 // For an operator this always reports the operator state against var1LinearLog,
                 // whichever field has focus, and skips the per-field checks below.
@@ -349,7 +349,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// Null until a handler subscribes; every send goes through changeMenu, which checks for
         /// null.
         /// </summary>
-        private EditMenuChangeRequestEventHandler dc;
+        private EditMenuChangeRequestEventHandler editMenuChangeRequestHandler;
 
         /// <summary>
         /// Sends the state list together with the field it applies to, and does nothing when there
@@ -357,8 +357,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// </summary>
         private void changeMenu(int[] list, IEditMenu menu)
         {
-            if (dc != null)
-                dc(list, menu);
+            if (editMenuChangeRequestHandler != null)
+                editMenuChangeRequestHandler(list, menu);
         }
 
         /// <summary>

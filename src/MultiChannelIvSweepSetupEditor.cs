@@ -29,7 +29,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         #region Event Relaying
 
-        private EditMenuChangeRequestEventHandler eh;
+        private EditMenuChangeRequestEventHandler editMenuChangeRequestHandler;
 
         /// <summary>
         /// The handler list is swapped with a compare-exchange loop, so concurrent add and remove
@@ -40,27 +40,27 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             add
             {
-                EditMenuChangeRequestEventHandler originalEh;
-                EditMenuChangeRequestEventHandler newEh;
+                EditMenuChangeRequestEventHandler original;
+                EditMenuChangeRequestEventHandler combined;
 
                 do
                 {
-                    originalEh = this.eh;
-                    newEh = originalEh + value;
+                    original = this.editMenuChangeRequestHandler;
+                    combined = original + value;
                 }
-                while (System.Threading.Interlocked.CompareExchange(ref this.eh, newEh, originalEh) != originalEh);
+                while (System.Threading.Interlocked.CompareExchange(ref this.editMenuChangeRequestHandler, combined, original) != original);
             }
             remove
             {
-                EditMenuChangeRequestEventHandler originalEh;
-                EditMenuChangeRequestEventHandler newEh;
+                EditMenuChangeRequestEventHandler original;
+                EditMenuChangeRequestEventHandler remaining;
 
                 do
                 {
-                    originalEh = this.eh;
-                    newEh = originalEh - value;
+                    original = this.editMenuChangeRequestHandler;
+                    remaining = original - value;
                 }
-                while (System.Threading.Interlocked.CompareExchange(ref this.eh, newEh, originalEh) != originalEh);
+                while (System.Threading.Interlocked.CompareExchange(ref this.editMenuChangeRequestHandler, remaining, original) != original);
             }
         }
 
@@ -332,7 +332,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// The field is read twice, so a handler removed between the check and the call can still
         /// be invoked; a null read at that point would throw.
         /// </summary>
-        private void gui_EditMenuChangeRequest(int[] list, IEditMenu menu) { if (this.eh != null) { this.eh(list, menu); } }
+        private void gui_EditMenuChangeRequest(int[] list, IEditMenu menu) { if (this.editMenuChangeRequestHandler != null) { this.editMenuChangeRequestHandler(list, menu); } }
 
         private void ProcessApplyFunction() { this.abs.ApplyDataProcess(); }
         private void FinishApplyFunction(IAsyncResult asyncResult) { this.FinishAsyncProcess(asyncResult, new System.Windows.Forms.MethodInvoker(this.OnFunctionSetupChanged)); }

@@ -16,19 +16,19 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 	public class MultiChannelIvSweepVar1SetupUI
         : TitledParamCollectionEditPane , IMultiChannelIvSweepVar1SetupUI, IMultiChannelIvSweepRangeCollectionSetupUI, IParamsEditCoordinatorUI
     {
-        private EditMenuChangeRequestEventHandler em;
+        private EditMenuChangeRequestEventHandler editMenuChangeRequestHandler;
         private MenuStateList stateList = new MenuStateList();
         private MenuStateList.UserAccountState userAccountState;
         private bool bPowerCompEnable = true;
 		#region Event delegates
         /// <summary>
-        /// The private event wraps the field em, and the public event forwards to it. Every
-        /// subscriber therefore ends up in em, which is the delegate the handlers invoke.
+        /// The private event wraps the field editMenuChangeRequestHandler, and the public event forwards to it. Every
+        /// subscriber therefore ends up in editMenuChangeRequestHandler, which is the delegate the handlers invoke.
         /// </summary>
         event EditMenuChangeRequestEventHandler editMenuChangeRequest 
         {
-            add    { em += value; }
-            remove { em -= value; }
+            add    { editMenuChangeRequestHandler += value; }
+            remove { editMenuChangeRequestHandler -= value; }
         }
 
         public event EditMenuChangeRequestEventHandler EditMenuChangeRequest
@@ -153,33 +153,33 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             // The account level is saved before the null check so that later focus handlers use it
             // even when nobody has subscribed yet.
             userAccountState = userState;
-			if(null != em)
+			if(null != editMenuChangeRequestHandler)
 			{
                 // A limited user always gets the operator state, reported against the Direction
                 // field whatever control has focus. Other users get a request only for a field
                 // that currently has focus.
                 if( this.userAccountState == MenuStateList.UserAccountState.Operator )
                 {
-                    em(stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_Direction);
+                    editMenuChangeRequestHandler(stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_Direction);
                 }
                 else
                 {
                     
 				    if(this.textBox_Direction.Focused)
                     {
-				        em(stateList.MenuEditVariousBoxSelectState, this.textBox_Direction); 
+				        editMenuChangeRequestHandler(stateList.MenuEditVariousBoxSelectState, this.textBox_Direction); 
                     }
 				    if(this.textBox_LinearLog.Focused)
                     {
-					    em(stateList.MenuEditVariousBoxSelectState, this.textBox_LinearLog);
+					    editMenuChangeRequestHandler(stateList.MenuEditVariousBoxSelectState, this.textBox_LinearLog);
                     }
                     if(this.textBox_NoOfStep.Focused)
                     {
-					    em(stateList.MenuEditVariousBoxSelectState, this.textBox_NoOfStep);
+					    editMenuChangeRequestHandler(stateList.MenuEditVariousBoxSelectState, this.textBox_NoOfStep);
                     }
                 }
 			}
-            // The editors are updated even when em is null, so they keep the same account level as
+            // The editors are updated even when editMenuChangeRequestHandler is null, so they keep the same account level as
             // this pane.
             this.editors.SetEditMenu(userAccountState);
 		}
@@ -219,9 +219,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// </summary>
         private void editors_EditMenuChangeRequest(int[] list, IEditMenu menu)
         {
-			if (em != null)
+			if (editMenuChangeRequestHandler != null)
 			{
-				em(list, menu);
+				editMenuChangeRequestHandler(list, menu);
 			}
         }
 
@@ -268,16 +268,16 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// </summary>
 		private void textBox_Direction_Enter(object sender, System.EventArgs e)
 		{
-			if (em != null)
+			if (editMenuChangeRequestHandler != null)
 			{
                 // A limited user gets the operator menu state and returns early, so the normal
                 // select state is never sent.
                 if( userAccountState == MenuStateList.UserAccountState.Operator )
                 {
-                    em(stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_Direction);
+                    editMenuChangeRequestHandler(stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_Direction);
                     return;
                 }
-				em(stateList.MenuEditVariousBoxSelectState, this.textBox_Direction);
+				editMenuChangeRequestHandler(stateList.MenuEditVariousBoxSelectState, this.textBox_Direction);
 			}
 		}
 
@@ -287,10 +287,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		private void textBox_Direction_Leave(object sender, System.EventArgs e)
 		{
 			// Leaving always reports the normal select state, regardless of the account level.
-			if (em != null)
+			if (editMenuChangeRequestHandler != null)
 			{
                 //when focus is removed set select to various box select
-				em(stateList.MenuEditVariousBoxSelectState, this.textBox_Direction);
+				editMenuChangeRequestHandler(stateList.MenuEditVariousBoxSelectState, this.textBox_Direction);
 			}
 		}
 
@@ -299,14 +299,14 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// </summary>
 		private void textBox_LinearLog_Enter(object sender, System.EventArgs e)
 		{
-			if (em != null)
+			if (editMenuChangeRequestHandler != null)
 			{
                 if( userAccountState == MenuStateList.UserAccountState.Operator )
                 {
-                    em(stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_LinearLog);
+                    editMenuChangeRequestHandler(stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_LinearLog);
                     return;
                 }
-				em(stateList.MenuEditVariousBoxSelectState, this.textBox_LinearLog);
+				editMenuChangeRequestHandler(stateList.MenuEditVariousBoxSelectState, this.textBox_LinearLog);
 			}
 		}
 
@@ -315,10 +315,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// </summary>
 		private void textBox_LinearLog_Leave(object sender, System.EventArgs e)
 		{
-			if (em != null)
+			if (editMenuChangeRequestHandler != null)
 			{
                 //when focus is removed set select to various box select
-				em(stateList.MenuEditVariousBoxSelectState, this.textBox_LinearLog);
+				editMenuChangeRequestHandler(stateList.MenuEditVariousBoxSelectState, this.textBox_LinearLog);
 			}
 		}
 
@@ -329,14 +329,14 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		{
 			// No Leave handler is attached to the No. of Steps field, so only Enter changes the
 			// menu for it.
-			if (em != null)
+			if (editMenuChangeRequestHandler != null)
 			{
                 if( userAccountState == MenuStateList.UserAccountState.Operator )
                 {
-                    em(stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_NoOfStep);
+                    editMenuChangeRequestHandler(stateList.MenuEditVariousBoxSelectOperatorState, this.textBox_NoOfStep);
                     return;
                 }
-				em(stateList.MenuEditVariousBoxSelectState, this.textBox_NoOfStep);
+				editMenuChangeRequestHandler(stateList.MenuEditVariousBoxSelectState, this.textBox_NoOfStep);
 			}
 		}
 
