@@ -140,37 +140,37 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             // Copying the delegate first means that a subscriber removed on another thread between
             // the check and the call does not lead to a null call.
-            EditMenuChangeRequestEventHandler cw = this.editMenuChangeRequest;
-            if (cw != null)
+            EditMenuChangeRequestEventHandler handler = this.editMenuChangeRequest;
+            if (handler != null)
             {
-                cw(list, menu);
+                handler(list, menu);
             }
         }
 
         void ivtSamplingStopConditionSetupUI_EditMenuChangeRequest(int[] list, IEditMenu menu)
         {
-            EditMenuChangeRequestEventHandler cw = this.editMenuChangeRequest;
-            if (cw != null)
+            EditMenuChangeRequestEventHandler handler = this.editMenuChangeRequest;
+            if (handler != null)
             {
-                cw(list, menu);
+                handler(list, menu);
             }
         }
 
         void biasSequenceSetupUI_EditMenuChangeRequest(int[] list, IEditMenu menu)
         {
-            EditMenuChangeRequestEventHandler cw = this.editMenuChangeRequest;
-            if (cw != null)
+            EditMenuChangeRequestEventHandler handler = this.editMenuChangeRequest;
+            if (handler != null)
             {
-                cw(list, menu);
+                handler(list, menu);
             }            
         }
 
         void ivSweepMeasurementOptionButtonsUI_EditMenuChangeRequest(int[] list, IEditMenu menu)
         {
-            EditMenuChangeRequestEventHandler cw = this.editMenuChangeRequest;
-            if (cw != null)
+            EditMenuChangeRequestEventHandler handler = this.editMenuChangeRequest;
+            if (handler != null)
             {
-                cw(list, menu);
+                handler(list, menu);
             }
         }
         #endregion

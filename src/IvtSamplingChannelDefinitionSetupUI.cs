@@ -47,27 +47,27 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 				// Lock-free subscribe: build the new invocation list from a snapshot and publish
 				// it only if no other thread changed the field meanwhile, otherwise retry with the
 				// newer value.
-				ParamEditEventHandler paramEditEventHandler = this.addSpguItemHandler;
-				ParamEditEventHandler paramEditEventHandler2;
+				ParamEditEventHandler current = this.addSpguItemHandler;
+				ParamEditEventHandler original;
 				do
 				{
-					paramEditEventHandler2 = paramEditEventHandler;
-					ParamEditEventHandler obj = (ParamEditEventHandler)Delegate.Combine(paramEditEventHandler2, value);
-					paramEditEventHandler = Interlocked.CompareExchange<ParamEditEventHandler>(ref this.addSpguItemHandler, obj, paramEditEventHandler2);
+					original = current;
+					ParamEditEventHandler combined = (ParamEditEventHandler)Delegate.Combine(original, value);
+					current = Interlocked.CompareExchange<ParamEditEventHandler>(ref this.addSpguItemHandler, combined, original);
 				}
-				while (paramEditEventHandler != paramEditEventHandler2);
+				while (current != original);
 			}
 			remove
 			{
-				ParamEditEventHandler paramEditEventHandler = this.addSpguItemHandler;
-				ParamEditEventHandler paramEditEventHandler2;
+				ParamEditEventHandler current = this.addSpguItemHandler;
+				ParamEditEventHandler original;
 				do
 				{
-					paramEditEventHandler2 = paramEditEventHandler;
-					ParamEditEventHandler obj = (ParamEditEventHandler)Delegate.Remove(paramEditEventHandler2, value);
-					paramEditEventHandler = Interlocked.CompareExchange<ParamEditEventHandler>(ref this.addSpguItemHandler, obj, paramEditEventHandler2);
+					original = current;
+					ParamEditEventHandler remaining = (ParamEditEventHandler)Delegate.Remove(original, value);
+					current = Interlocked.CompareExchange<ParamEditEventHandler>(ref this.addSpguItemHandler, remaining, original);
 				}
-				while (paramEditEventHandler != paramEditEventHandler2);
+				while (current != original);
 			}
 		}
 
@@ -79,27 +79,27 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		{
 			add
 			{
-				EditMenuChangeRequestEventHandler editMenuChangeRequestEventHandler = this.editMenuChangeRequestHandler;
-				EditMenuChangeRequestEventHandler editMenuChangeRequestEventHandler2;
+				EditMenuChangeRequestEventHandler current = this.editMenuChangeRequestHandler;
+				EditMenuChangeRequestEventHandler original;
 				do
 				{
-					editMenuChangeRequestEventHandler2 = editMenuChangeRequestEventHandler;
-					EditMenuChangeRequestEventHandler value2 = (EditMenuChangeRequestEventHandler)Delegate.Combine(editMenuChangeRequestEventHandler2, value);
-					editMenuChangeRequestEventHandler = Interlocked.CompareExchange<EditMenuChangeRequestEventHandler>(ref this.editMenuChangeRequestHandler, value2, editMenuChangeRequestEventHandler2);
+					original = current;
+					EditMenuChangeRequestEventHandler combined = (EditMenuChangeRequestEventHandler)Delegate.Combine(original, value);
+					current = Interlocked.CompareExchange<EditMenuChangeRequestEventHandler>(ref this.editMenuChangeRequestHandler, combined, original);
 				}
-				while (editMenuChangeRequestEventHandler != editMenuChangeRequestEventHandler2);
+				while (current != original);
 			}
 			remove
 			{
-				EditMenuChangeRequestEventHandler editMenuChangeRequestEventHandler = this.editMenuChangeRequestHandler;
-				EditMenuChangeRequestEventHandler editMenuChangeRequestEventHandler2;
+				EditMenuChangeRequestEventHandler current = this.editMenuChangeRequestHandler;
+				EditMenuChangeRequestEventHandler original;
 				do
 				{
-					editMenuChangeRequestEventHandler2 = editMenuChangeRequestEventHandler;
-					EditMenuChangeRequestEventHandler value2 = (EditMenuChangeRequestEventHandler)Delegate.Remove(editMenuChangeRequestEventHandler2, value);
-					editMenuChangeRequestEventHandler = Interlocked.CompareExchange<EditMenuChangeRequestEventHandler>(ref this.editMenuChangeRequestHandler, value2, editMenuChangeRequestEventHandler2);
+					original = current;
+					EditMenuChangeRequestEventHandler remaining = (EditMenuChangeRequestEventHandler)Delegate.Remove(original, value);
+					current = Interlocked.CompareExchange<EditMenuChangeRequestEventHandler>(ref this.editMenuChangeRequestHandler, remaining, original);
 				}
-				while (editMenuChangeRequestEventHandler != editMenuChangeRequestEventHandler2);
+				while (current != original);
 			}
 		}
 

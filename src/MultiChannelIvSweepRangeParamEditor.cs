@@ -64,27 +64,27 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		{
 			add
 			{
-				EditMenuChangeRequestEventHandler editMenuChangeRequestEventHandler = editMenuChangeRequestHandler;
-				EditMenuChangeRequestEventHandler editMenuChangeRequestEventHandler2;
+				EditMenuChangeRequestEventHandler current = editMenuChangeRequestHandler;
+				EditMenuChangeRequestEventHandler original;
 				do
 				{
-					editMenuChangeRequestEventHandler2 = editMenuChangeRequestEventHandler;
-					EditMenuChangeRequestEventHandler value2 = (EditMenuChangeRequestEventHandler)Delegate.Combine(editMenuChangeRequestEventHandler2, value);
-					editMenuChangeRequestEventHandler = System.Threading.Interlocked.CompareExchange(ref editMenuChangeRequestHandler, value2, editMenuChangeRequestEventHandler2);
+					original = current;
+					EditMenuChangeRequestEventHandler combined = (EditMenuChangeRequestEventHandler)Delegate.Combine(original, value);
+					current = System.Threading.Interlocked.CompareExchange(ref editMenuChangeRequestHandler, combined, original);
 				}
-				while ((object)editMenuChangeRequestEventHandler != editMenuChangeRequestEventHandler2);
+				while ((object)current != original);
 			}
 			remove
 			{
-				EditMenuChangeRequestEventHandler editMenuChangeRequestEventHandler = editMenuChangeRequestHandler;
-				EditMenuChangeRequestEventHandler editMenuChangeRequestEventHandler2;
+				EditMenuChangeRequestEventHandler current = editMenuChangeRequestHandler;
+				EditMenuChangeRequestEventHandler original;
 				do
 				{
-					editMenuChangeRequestEventHandler2 = editMenuChangeRequestEventHandler;
-					EditMenuChangeRequestEventHandler value2 = (EditMenuChangeRequestEventHandler)Delegate.Remove(editMenuChangeRequestEventHandler2, value);
-					editMenuChangeRequestEventHandler = System.Threading.Interlocked.CompareExchange(ref editMenuChangeRequestHandler, value2, editMenuChangeRequestEventHandler2);
+					original = current;
+					EditMenuChangeRequestEventHandler remaining = (EditMenuChangeRequestEventHandler)Delegate.Remove(original, value);
+					current = System.Threading.Interlocked.CompareExchange(ref editMenuChangeRequestHandler, remaining, original);
 				}
-				while ((object)editMenuChangeRequestEventHandler != editMenuChangeRequestEventHandler2);
+				while ((object)current != original);
 			}
 		}
 
@@ -281,7 +281,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// Lays the six boxes out left to right, each one margin apart. The first five get widths
 		/// in proportion to their basis. The last box takes whatever width is left, so integer
 		/// truncation never leaves a gap at the right edge. Example at the designer size: Width 560
-		/// and Unit.Left 2 give num 558. Each scaled width is 558 * 92 / 557 = 92. Power compliance
+		/// and Unit.Left 2 give availableWidth 558. Each scaled width is 558 * 92 / 557 = 92. Power compliance
 		/// then starts at 467 and gets 560 - 467 = 93.
 		/// </summary>
 		private void AdjustWidth()
@@ -290,16 +290,16 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			// skipped until all six exist.
 			if (textBox_Unit != null && textBox_Name != null && textBox_Start != null && textBox_Stop != null && textBox_Compliance != null && textBox_PowerCompliance != null)
 			{
-				int num = base.Width - textBox_Unit.Left;
-				textBox_Unit.Width = num * unitWidthBasis / totalWidthBasis;
+				int availableWidth = base.Width - textBox_Unit.Left;
+				textBox_Unit.Width = availableWidth * unitWidthBasis / totalWidthBasis;
 				textBox_Name.Left = textBox_Unit.Right + marginWidth;
-				textBox_Name.Width = num * nameWidthBasis / totalWidthBasis;
+				textBox_Name.Width = availableWidth * nameWidthBasis / totalWidthBasis;
 				textBox_Start.Left = textBox_Name.Right + marginWidth;
-				textBox_Start.Width = num * startWidthBasis / totalWidthBasis;
+				textBox_Start.Width = availableWidth * startWidthBasis / totalWidthBasis;
 				textBox_Stop.Left = textBox_Start.Right + marginWidth;
-				textBox_Stop.Width = num * stopWidthBasis / totalWidthBasis;
+				textBox_Stop.Width = availableWidth * stopWidthBasis / totalWidthBasis;
 				textBox_Compliance.Left = textBox_Stop.Right + marginWidth;
-				textBox_Compliance.Width = num * complianceWidthBasis / totalWidthBasis;
+				textBox_Compliance.Width = availableWidth * complianceWidthBasis / totalWidthBasis;
 				textBox_PowerCompliance.Left = textBox_Compliance.Right + marginWidth;
 				textBox_PowerCompliance.Width = base.Width - textBox_PowerCompliance.Left;
 			}

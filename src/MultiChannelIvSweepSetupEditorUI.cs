@@ -68,27 +68,27 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
         /// </summary>
         private event EditMenuChangeRequestEventHandler editMenuChangeRequest {
             add {
-                EditMenuChangeRequestEventHandler handler2;
+                EditMenuChangeRequestEventHandler original;
                 EditMenuChangeRequestEventHandler current = this.editMenuChangeRequestHandlers;
                 do {
-                    handler2 = current;
-                    EditMenuChangeRequestEventHandler handler3 = (EditMenuChangeRequestEventHandler)Delegate.Combine(handler2, value);
+                    original = current;
+                    EditMenuChangeRequestEventHandler combined = (EditMenuChangeRequestEventHandler)Delegate.Combine(original, value);
                     // The swap succeeds only if the field still holds the snapshot taken above.
                     // Otherwise the loop retries with the newer value, so a handler combined on
                     // another thread is never overwritten.
-                    current = System.Threading.Interlocked.CompareExchange<EditMenuChangeRequestEventHandler>(ref this.editMenuChangeRequestHandlers, handler3, handler2);
+                    current = System.Threading.Interlocked.CompareExchange<EditMenuChangeRequestEventHandler>(ref this.editMenuChangeRequestHandlers, combined, original);
                 }
-                while (current != handler2);
+                while (current != original);
             }
             remove {
-                EditMenuChangeRequestEventHandler handler2;
+                EditMenuChangeRequestEventHandler original;
                 EditMenuChangeRequestEventHandler current = this.editMenuChangeRequestHandlers;
                 do {
-                    handler2 = current;
-                    EditMenuChangeRequestEventHandler handler3 = (EditMenuChangeRequestEventHandler)Delegate.Remove(handler2, value);
-                    current = System.Threading.Interlocked.CompareExchange<EditMenuChangeRequestEventHandler>(ref this.editMenuChangeRequestHandlers, handler3, handler2);
+                    original = current;
+                    EditMenuChangeRequestEventHandler remaining = (EditMenuChangeRequestEventHandler)Delegate.Remove(original, value);
+                    current = System.Threading.Interlocked.CompareExchange<EditMenuChangeRequestEventHandler>(ref this.editMenuChangeRequestHandlers, remaining, original);
                 }
-                while (current != handler2);
+                while (current != original);
             }
         }
 
@@ -98,24 +98,24 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
         /// </summary>
         public event Func<bool> CheckPage {
             add {
-                Func<bool> func2;
+                Func<bool> original;
                 Func<bool> current = this.checkPageHandlers;
                 do {
-                    func2 = current;
-                    Func<bool> func3 = (Func<bool>)Delegate.Combine(func2, value);
-                    current = System.Threading.Interlocked.CompareExchange<Func<bool>>(ref this.checkPageHandlers, func3, func2);
+                    original = current;
+                    Func<bool> combined = (Func<bool>)Delegate.Combine(original, value);
+                    current = System.Threading.Interlocked.CompareExchange<Func<bool>>(ref this.checkPageHandlers, combined, original);
                 }
-                while (current != func2);
+                while (current != original);
             }
             remove {
-                Func<bool> func2;
+                Func<bool> original;
                 Func<bool> current = this.checkPageHandlers;
                 do {
-                    func2 = current;
-                    Func<bool> func3 = (Func<bool>)Delegate.Remove(func2, value);
-                    current = System.Threading.Interlocked.CompareExchange<Func<bool>>(ref this.checkPageHandlers, func3, func2);
+                    original = current;
+                    Func<bool> remaining = (Func<bool>)Delegate.Remove(original, value);
+                    current = System.Threading.Interlocked.CompareExchange<Func<bool>>(ref this.checkPageHandlers, remaining, original);
                 }
-                while (current != func2);
+                while (current != original);
             }
         }
 
