@@ -184,14 +184,14 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		/// <summary>
 		/// Update specified list item.
 		/// </summary>
-		/// <param name="ohs"></param>
+		/// <param name="item"></param>
 		/// <param name="index"></param>
-		public void ReplaceListItem(MatrixOperationItem ohs, int index) {
+		public void ReplaceListItem(MatrixOperationItem item, int index) {
 			// Update name.
-			this.matrixOperationListView.Items[index].SubItems[0].Text = ohs.Name;
+			this.matrixOperationListView.Items[index].SubItems[0].Text = item.Name;
 
 			// Update data.
-			this.matrixOperationListView.Items[index].Tag = ohs;
+			this.matrixOperationListView.Items[index].Tag = item;
 		}
 
 		/// <summary>
@@ -417,11 +417,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 				ListView lv = (ListView)sender;
 
 				// Get item been dragged.
-				ListViewItem insertItem = (ListViewItem)e.Data.GetData(typeof(ListViewItem));
+				ListViewItem draggedItem = (ListViewItem)e.Data.GetData(typeof(ListViewItem));
 
 				// Get new pisition (inserted location) of dragged item.
 				Point p = lv.PointToClient(new Point(e.X, e.Y));
-				ListViewItem draggedItem = lv.GetItemAt(p.X, p.Y);
+				ListViewItem targetItem = lv.GetItemAt(p.X, p.Y);
 
 				// Reset position of horizontal line
 				if (this.previousPointItem != null) {
@@ -429,12 +429,12 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 					this.previousPointItem = null;
 				}
 
-				int newIndex = (draggedItem == null) ? lv.Items.Count : draggedItem.Index;
+				int newIndex = (targetItem == null) ? lv.Items.Count : targetItem.Index;
 				// The controller gets the item's index before the drop and the index of the item
 				// under the cursor, or the item count when dropped below the last row; it is
 				// expected to reorder the list, so focus is taken from the list as it stands
 				// afterwards.
-				this.dragAndDropped(this, new DragAndDropEventArgs(((MatrixOperationItem)insertItem.Tag).Tag, insertItem.Index, newIndex));
+				this.dragAndDropped(this, new DragAndDropEventArgs(((MatrixOperationItem)draggedItem.Tag).Tag, draggedItem.Index, newIndex));
 				// Clamped to the last row because newIndex may equal the item count; on an empty
 				// list focusIndex is -1 and nothing is focused.
 				int focusIndex = Math.Min(newIndex, this.matrixOperationListView.Items.Count - 1);

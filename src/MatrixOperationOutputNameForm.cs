@@ -31,21 +31,21 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
       private System.Windows.Forms.Button buttonCancel;
 
       /// <summary>
-      /// portNo is one-based: port 1 maps to names[0]. A portNo above args.Count throws
+      /// portNo is one-based: port 1 maps to names[0]. A portNo above names.Count throws
       /// ArgumentException.
       /// </summary>
-      public MatrixOperationOutputNameForm(IMatrixOutputNames args, int portNo)
+      public MatrixOperationOutputNameForm(IMatrixOutputNames names, int portNo)
          {
          //
          // Required for Windows Form Designer support
          //
          InitializeComponent();
 
-         if (args == null)
+         if (names == null)
             throw new ArgumentNullException();
 
          // Equal to Count is allowed, since it is the last one-based port.
-         if (args.Count < portNo)
+         if (names.Count < portNo)
             {
             throw new ArgumentException();
             }
@@ -53,7 +53,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
          // 
          // Initialize parameters for edit
          // 
-         this.names = args;
+         this.names = names;
          this.portNo = portNo;
 
          this.okEntered = false;

@@ -255,10 +255,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 			}
 			if (i < n)
 				for (; i < n; ++i) {
-					var e = editors.Add(new FreqParamProxy(frequencies[i]));
-					this.editors[e].SetItemizer(itemizer);
-					this.editors[e].SetMessenger(messenger);
-					this.editors[e].SetKeypad(keypad);
+					var index = editors.Add(new FreqParamProxy(frequencies[i]));
+					this.editors[index].SetItemizer(itemizer);
+					this.editors[index].SetMessenger(messenger);
+					this.editors[index].SetKeypad(keypad);
 				}
 			else while (editors.Count > m)
 					this.editors.RemoveAt(i);
@@ -275,12 +275,12 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		/// limit is reached.
 		/// </summary>
 		private void AddItem(object sender, ParamEditEventArgs e) {
-			var s = this.editors.Add(new FreqParamProxy(this.frequencies.Add()));
-			this.editors[s].SetItemizer(itemizer);
-			this.editors[s].SetMessenger(messenger);
-			this.editors[s].SetKeypad(keypad);
-			this.editors[s].Focus();
-			this.UpdateCollectionOperabilities(s);
+			var index = this.editors.Add(new FreqParamProxy(this.frequencies.Add()));
+			this.editors[index].SetItemizer(itemizer);
+			this.editors[index].SetMessenger(messenger);
+			this.editors[index].SetKeypad(keypad);
+			this.editors[index].Focus();
+			this.UpdateCollectionOperabilities(index);
 		}
 
 		/// <summary>

@@ -302,7 +302,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         AgS.IDescriptorFieldCoordinator GroupCoordinator { get; }
         bool Enabled { get; set; }
 
-        void Refresh(MatrixOperationItemCollection ohsList);
+        void Refresh(MatrixOperationItemCollection matrixList);
         void ReplaceListItem(MatrixOperationItem item, int index);
         /// <summary>
         /// Indices refer to positions before any removal.
