@@ -65,7 +65,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
                 if (i < this.uiEditors.Count) {
                     //editor数が足りてれば
                     this.uiEditors[i].Proxy = proxy;
-                    // Every row is deselected, which is why line 78 passes -1 as the target.
+                    // Every row is deselected, which is why the UpdateButtonEnabled call below passes -1 as the target.
                     this.uiEditors[i].Selected = false;
                 } else {
                     //editor数が足りなければ

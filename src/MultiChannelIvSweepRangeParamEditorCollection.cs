@@ -34,7 +34,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         // Field: IMessaging
         private IMessenger messenger = null;
 
-        // Field: IKeypadClientFundament
+        // Field: IKeypadClient
         private NumericKeyPad keypad = null;
 
         //------------------------------------------------------------------
