@@ -46,10 +46,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             {
                 try
                 {
-                    IIvSweepTestSetup measSetup = setup;
                     // Uses the spare form when one is ready, otherwise builds one now.
                     IvSweepSetupEditorUI sessionGui = this.gui == null ? this.gui = new IvSweepSetupEditorUI( this.configuration ) : this.gui;
-                    sessionEditor = new IvSweepSetupEditor( measSetup, sessionGui, this.configuration );
+                    sessionEditor = new IvSweepSetupEditor( setup, sessionGui, this.configuration );
                 }
                 finally
                 {

@@ -449,8 +449,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             {
                 // A new FieldLocations is built on every read from the live fields. It reflects
                 // the layout from the last OnResize at the moment of the call.
-                FieldLocations fieldLocation = new FieldLocations(unitTextBox, vNameTextBox, iNameTextBox, modeTextBox, baseTextBox, sourceTextBox, complianceTextBox);
-                return fieldLocation;
+                return new FieldLocations(unitTextBox, vNameTextBox, iNameTextBox, modeTextBox, baseTextBox, sourceTextBox, complianceTextBox);
             }
         }
         #endregion //プロパティ

@@ -174,9 +174,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		{
 			get
 			{
-				FieldLocations locations = new FieldLocations(comboBox_Unit, textBox_VName, textBox_IName, comboBox_Mode);
-
-				return locations;
+				return new FieldLocations(comboBox_Unit, textBox_VName, textBox_IName, comboBox_Mode);
 			}
 		}
 

@@ -182,8 +182,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// </summary>
         public override void UpdateSetupUI()
         {
-            var fs = abs as IIvtSamplingTestSetup;
-            gui.ApplyFunctionButtonEnabled = fs.DataProcessApplicable;
+            gui.ApplyFunctionButtonEnabled = abs.DataProcessApplicable;
         }
 
         public override void SetupTitleValidateField()
@@ -223,34 +222,34 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             if (previousPageEditor == channelEditor)
             {
-                gui.SelectTabPage(((IIvtSamplingSetupEditorUI)gui).ChannelPage);
+                gui.SelectTabPage(gui.ChannelPage);
                 return;
             }
             if (previousPageEditor == measureEditor)
             {
-                gui.SelectTabPage(((IIvtSamplingSetupEditorUI)gui).MeasurementPage);
+                gui.SelectTabPage(gui.MeasurementPage);
                 return;
             }
             if (previousPageEditor == functionEditor)
             {
-                gui.SelectTabPage(((IIvtSamplingSetupEditorUI)gui).FunctionPage);
+                gui.SelectTabPage(gui.FunctionPage);
                 return;
             }
             if (previousPageEditor == analysisEditor)
             {
-                gui.SelectTabPage(((IIvtSamplingSetupEditorUI)gui).AnalysisPage);
+                gui.SelectTabPage(gui.AnalysisPage);
                 return;
             }
             if (previousPageEditor == displayEditor)
             {
-                gui.SelectTabPage(((IIvtSamplingSetupEditorUI)gui).DisplayPage);
+                gui.SelectTabPage(gui.DisplayPage);
                 return;
             }
         }
 
         protected override void OpenFunctionSetupPage()
         {
-            gui.SelectTabPage(((IIvtSamplingSetupEditorUI)gui).FunctionPage);
+            gui.SelectTabPage(gui.FunctionPage);
         }
 
         protected override void InstallEventHandlers()
@@ -359,8 +358,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         private void ProcessApplyFunction()
         {
-            var fs = abs as IIvtSamplingTestSetup;
-            fs.ApplyDataProcess();
+            abs.ApplyDataProcess();
         }
 
         private void FinishApplyFunction(IAsyncResult asyncResult)
@@ -387,8 +385,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// </summary>
         private void ProcessApplyAutoAnalysis()
         {
-            var fs = abs as IIvtSamplingTestSetup;
-            fs.ApplyAutoAnalysis();
+            abs.ApplyAutoAnalysis();
         }
 
         private void FinishApplyAutoAnalysis(IAsyncResult asyncResult)
