@@ -118,7 +118,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			// first row's field offsets, shifted by where the editors panel sits.
 			if(editors.Count != 0)
 			{
-				IBiasParamEditorManipulator first = (IBiasParamEditorManipulator)editors[0];
+				IBiasParamEditorManipulator first = editors[0];
 				label_Unit.Left			= editors.Location.X + first.FieldLocations.UnitTextBoxLeft;
 				label_VName.Left		= editors.Location.X + first.FieldLocations.VNameLeft;
 				label_IName.Left		= editors.Location.X + first.FieldLocations.INameLeft;

@@ -88,11 +88,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
         }
 
         public void SetItemizer(GuiModels.IItemizer itemizer) {
-            ((GuiModels.IItemizing)this.uiEditors).SetItemizer(itemizer);
+            this.uiEditors.SetItemizer(itemizer);
         }
 
         public void SetMessenger(GuiModels.IMessenger messenger) {
-            ((GuiModels.IMessaging)this.uiEditors).SetMessenger(messenger);
+            this.uiEditors.SetMessenger(messenger);
             // The same messenger is kept here and also handed to the editors.
             this.messenger = messenger;
         }

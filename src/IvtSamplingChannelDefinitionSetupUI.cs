@@ -106,8 +106,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		public IvtSamplingChannelDefinitionSetupUI()
 		{
 			InitializeComponent();
-			((Control)editors).ControlAdded += editors_EditorAdded;
-			((Control)editors).ControlRemoved += editors_EditorRemoved;
+			editors.ControlAdded += editors_EditorAdded;
+			editors.ControlRemoved += editors_EditorRemoved;
 			editors.EditMenuChangeRequest += editors_EditMenuChangeRequest;
 		}
 
@@ -210,7 +210,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		{
 			if (editors.Count != 0)
 			{
-				int left = ((Control)editors).Left;
+				int left = editors.Left;
 				label_Unit.Left = left + editors[0].FieldLocations.UnitComboBoxLeft;
 				label_VName.Left = left + editors[0].FieldLocations.VNameLeft;
 				label_IName.Left = left + editors[0].FieldLocations.INameLeft;
@@ -224,7 +224,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			// headers are aligned once.
 			if (e.Control is IIvtSamplingChannelParamEditor && editors.Count == 1)
 			{
-				((Control)base.basepanel).Controls.Remove(label_NoEntry);
+				base.basepanel.Controls.Remove(label_NoEntry);
 				AdjustLocationOfLabels();
 			}
 		}
@@ -235,8 +235,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			// editors panel. Focus moves to Add so it does not stay on a control that was removed.
 			if (editors.Count == 0)
 			{
-				((Control)base.basepanel).Controls.Add(label_NoEntry);
-				((Control)base.basepanel).Controls.SetChildIndex(label_NoEntry, 0);
+				base.basepanel.Controls.Add(label_NoEntry);
+				base.basepanel.Controls.SetChildIndex(label_NoEntry, 0);
 				button_Add.Focus();
 			}
 			// After any removal nothing is selected, so only the add buttons stay enabled.
@@ -467,8 +467,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			label_Unit = new System.Windows.Forms.Label();
 			editors = new IvtSamplingChannelParamEditorCollection();
 			button_AddSpgu = new System.Windows.Forms.Button();
-			((System.Windows.Forms.Control)base.basepanel).SuspendLayout();
-			((System.Windows.Forms.Control)this).SuspendLayout();
+			base.basepanel.SuspendLayout();
+			this.SuspendLayout();
 			this.label_Caption.BackColor = System.Drawing.Color.FromArgb(195, 194, 185);
 			this.label_Caption.Font = new System.Drawing.Font("Tahoma", 10f, System.Drawing.FontStyle.Bold);
 			this.label_Caption.Size = new System.Drawing.Size(665, 22);
@@ -494,26 +494,26 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			this.button_Down.TabIndex = 5;
 			this.button_Down.Enter += new System.EventHandler(button_Down_Enter);
 			this.button_Down.Leave += new System.EventHandler(button_Down_Leave);
-			((System.Windows.Forms.Control)base.basepanel).BackColor = System.Drawing.Color.FromArgb(234, 234, 234);
-			((System.Windows.Forms.Control)base.basepanel).Controls.Add((System.Windows.Forms.Control)button_AddSpgu);
-			((System.Windows.Forms.Control)base.basepanel).Controls.Add((System.Windows.Forms.Control)label_NoEntry);
-			((System.Windows.Forms.Control)base.basepanel).Controls.Add((System.Windows.Forms.Control)editors);
-			((System.Windows.Forms.Control)base.basepanel).Controls.Add((System.Windows.Forms.Control)label_Mode);
-			((System.Windows.Forms.Control)base.basepanel).Controls.Add((System.Windows.Forms.Control)label_IName);
-			((System.Windows.Forms.Control)base.basepanel).Controls.Add((System.Windows.Forms.Control)label_VName);
-			((System.Windows.Forms.Control)base.basepanel).Controls.Add((System.Windows.Forms.Control)label_Unit);
-			((System.Windows.Forms.Control)base.basepanel).Size = new System.Drawing.Size(665, 418);
-			((System.Windows.Forms.Control)base.basepanel).Controls.SetChildIndex((System.Windows.Forms.Control)button_Delete, 0);
-			((System.Windows.Forms.Control)base.basepanel).Controls.SetChildIndex((System.Windows.Forms.Control)button_Add, 0);
-			((System.Windows.Forms.Control)base.basepanel).Controls.SetChildIndex((System.Windows.Forms.Control)button_Down, 0);
-			((System.Windows.Forms.Control)base.basepanel).Controls.SetChildIndex((System.Windows.Forms.Control)button_Up, 0);
-			((System.Windows.Forms.Control)base.basepanel).Controls.SetChildIndex((System.Windows.Forms.Control)label_Unit, 0);
-			((System.Windows.Forms.Control)base.basepanel).Controls.SetChildIndex((System.Windows.Forms.Control)label_VName, 0);
-			((System.Windows.Forms.Control)base.basepanel).Controls.SetChildIndex((System.Windows.Forms.Control)label_IName, 0);
-			((System.Windows.Forms.Control)base.basepanel).Controls.SetChildIndex((System.Windows.Forms.Control)label_Mode, 0);
-			((System.Windows.Forms.Control)base.basepanel).Controls.SetChildIndex((System.Windows.Forms.Control)editors, 0);
-			((System.Windows.Forms.Control)base.basepanel).Controls.SetChildIndex((System.Windows.Forms.Control)label_NoEntry, 0);
-			((System.Windows.Forms.Control)base.basepanel).Controls.SetChildIndex((System.Windows.Forms.Control)button_AddSpgu, 0);
+			base.basepanel.BackColor = System.Drawing.Color.FromArgb(234, 234, 234);
+			base.basepanel.Controls.Add(button_AddSpgu);
+			base.basepanel.Controls.Add(label_NoEntry);
+			base.basepanel.Controls.Add(editors);
+			base.basepanel.Controls.Add(label_Mode);
+			base.basepanel.Controls.Add(label_IName);
+			base.basepanel.Controls.Add(label_VName);
+			base.basepanel.Controls.Add(label_Unit);
+			base.basepanel.Size = new System.Drawing.Size(665, 418);
+			base.basepanel.Controls.SetChildIndex(button_Delete, 0);
+			base.basepanel.Controls.SetChildIndex(button_Add, 0);
+			base.basepanel.Controls.SetChildIndex(button_Down, 0);
+			base.basepanel.Controls.SetChildIndex(button_Up, 0);
+			base.basepanel.Controls.SetChildIndex(label_Unit, 0);
+			base.basepanel.Controls.SetChildIndex(label_VName, 0);
+			base.basepanel.Controls.SetChildIndex(label_IName, 0);
+			base.basepanel.Controls.SetChildIndex(label_Mode, 0);
+			base.basepanel.Controls.SetChildIndex(editors, 0);
+			base.basepanel.Controls.SetChildIndex(label_NoEntry, 0);
+			base.basepanel.Controls.SetChildIndex(button_AddSpgu, 0);
 			this.label_NoEntry.Font = new System.Drawing.Font("Tahoma", 9.75f);
 			this.label_NoEntry.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.label_NoEntry.Location = new System.Drawing.Point(112, 199);
@@ -553,13 +553,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			this.label_Unit.TabIndex = 21;
 			this.label_Unit.Text = "Unit :";
 			this.label_Unit.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
-			((System.Windows.Forms.Control)editors).Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-			((System.Windows.Forms.ScrollableControl)editors).AutoScroll = true;
-			((System.Windows.Forms.Control)editors).Location = new System.Drawing.Point(16, 50);
-			((System.Windows.Forms.Control)editors).Name = "editors";
-			((System.Windows.Forms.Control)editors).Size = new System.Drawing.Size(632, 355);
-			((System.Windows.Forms.Control)editors).TabIndex = 26;
-			((System.Windows.Forms.Control)editors).Resize += new System.EventHandler(editors_Resize);
+			editors.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+			editors.AutoScroll = true;
+			editors.Location = new System.Drawing.Point(16, 50);
+			editors.Name = "editors";
+			editors.Size = new System.Drawing.Size(632, 355);
+			editors.TabIndex = 26;
+			editors.Resize += new System.EventHandler(editors_Resize);
 			this.button_AddSpgu.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
 			this.button_AddSpgu.BackColor = System.Drawing.SystemColors.Control;
 			this.button_AddSpgu.Font = new System.Drawing.Font("Tahoma", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
@@ -572,11 +572,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			this.button_AddSpgu.Click += new System.EventHandler(button_AddSpgu_Click);
 			this.button_AddSpgu.Enter += new System.EventHandler(button_AddSpgu_Enter);
 			this.button_AddSpgu.Leave += new System.EventHandler(button_AddSpgu_Leave);
-			((System.Windows.Forms.Control)this).Name = "IvtSamplingChannelDefinitionSetupUI";
-			((System.Windows.Forms.Control)this).Size = new System.Drawing.Size(665, 440);
-			((System.Windows.Forms.Control)this).Click += new System.EventHandler(button_AddSpgu_Click);
-			((System.Windows.Forms.Control)base.basepanel).ResumeLayout(false);
-			((System.Windows.Forms.Control)this).ResumeLayout(false);
+			this.Name = "IvtSamplingChannelDefinitionSetupUI";
+			this.Size = new System.Drawing.Size(665, 440);
+			this.Click += new System.EventHandler(button_AddSpgu_Click);
+			base.basepanel.ResumeLayout(false);
+			this.ResumeLayout(false);
 		}
 	}
 

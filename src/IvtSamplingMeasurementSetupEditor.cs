@@ -214,7 +214,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         void UpdateSpguSetupButton()
         {
             // SPGU PULSE
-            if (abs.Function.Spgu.Pulse != null && (abs.Function.Spgu.Pulse.Sequence as ISpguPulseSetupSequence).Count > 0)
+            if (abs.Function.Spgu.Pulse != null && abs.Function.Spgu.Pulse.Sequence.Count > 0)
             {
                 gui.OptionButtonsUI.SpguSetupButtonEnabled = true;
                 gui.OptionButtonsUI.SwitchToSpguPulseButton();
