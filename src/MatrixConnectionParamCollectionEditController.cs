@@ -70,12 +70,12 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 
         // IItemizing 実装
         public void SetItemizer(IItemizer itemizer) {
-            ((IItemizing)uiEditors).SetItemizer(itemizer);
+            uiEditors.SetItemizer(itemizer);
         }
 
         // IMessaging 実装
         public void SetMessenger(IMessenger messenger) {
-            ((IMessaging)uiEditors).SetMessenger(messenger);
+            uiEditors.SetMessenger(messenger);
             // Kept so later messages go to the supplied messenger instead of the default dialog.
             this.messenger = messenger;
         }

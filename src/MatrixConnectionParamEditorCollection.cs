@@ -35,7 +35,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 // Every child is expected to be a MatrixConnectionParamEditor; the foreach loops
                 // in this class cast the same way, and any other control type would throw
                 // InvalidCastException.
-                return (IMatrixConnectionParamEditor)(object)this.Controls[index];
+                return (IMatrixConnectionParamEditor)this.Controls[index];
             }
         }
 
@@ -99,7 +99,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             if (!(argProxy is MatrixConnectionParamProxy)) { throw new ArgumentException(); }
 
             MatrixConnectionParamEditor newEditor =
-                new MatrixConnectionParamEditor((object)argProxy as MatrixConnectionParamProxy);
+                new MatrixConnectionParamEditor(argProxy as MatrixConnectionParamProxy);
             // An itemizer or messenger that has not been set yet is passed on as null; a later
             // SetItemizer or SetMessenger call reaches this editor through the Controls loop.
             newEditor.SetItemizer(this.itemizer);

@@ -94,11 +94,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 			listCoordinator.SetMatrixOperationList(abs.EffectiveList);
 		}
 		public void SetItemizer( IItemizer itemizer ) {
-			( (ITextFieldCoordinator)gui.GroupCoordinator ).Itemizer = itemizer;
+			gui.GroupCoordinator.Itemizer = itemizer;
 			this.itemizer = itemizer;
 		}
 		public void SetMessenger( IMessenger messenger ) {
-			( (ITextFieldCoordinator)gui.GroupCoordinator ).Messenger = messenger;
+			gui.GroupCoordinator.Messenger = messenger;
 			listCoordinator.SetMessenger( messenger );
 			this.messenger = messenger;
 		}

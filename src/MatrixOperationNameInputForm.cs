@@ -106,7 +106,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
       public void SetItemizer(IItemizer itemizer)
          {
-         ((ITextFieldCoordinator)this.textBoxString.Coordinator).Itemizer = itemizer;
+         this.textBoxString.Coordinator.Itemizer = itemizer;
          }
 
       public void SetMessenger(IMessenger messenger)

@@ -102,7 +102,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
       /// <param name="itemizer">Specifies an object representing an itemizing system.</param>
       public void SetItemizer(IItemizer itemizer)
          {
-         ((ITextFieldCoordinator)this.textBoxString.Coordinator).Itemizer = itemizer;
+         this.textBoxString.Coordinator.Itemizer = itemizer;
          }
 
       /// <summary>

@@ -92,7 +92,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
           inputProxy = new StringReadProxy( inputGetValueMethod );
         }
 
-        return (IStringReadProxy)inputProxy;
+        return inputProxy;
       }
     }
 
@@ -115,7 +115,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
           labelProxy = new StringReadProxy( labelGetValueMethod );
         }
 
-        return (IStringReadProxy)labelProxy;
+        return labelProxy;
       }
     }
   }

@@ -125,7 +125,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             // Only a MatrixOperationParamProxy carries Outputs, which is why other proxy types are
             // rejected above.
             newEditor.Outputs = ((MatrixOperationParamProxy)argProxy).Outputs;
-            ((IMatrixOperationSwitchEditor)newEditor).SwitchCount = this.switchCount;
+            newEditor.SwitchCount = this.switchCount;
             // Clicks are re-raised as this collection's Item_Clicked so callers need not subscribe
             // to each editor.
             newEditor.Item_Clicked += new Agilent.B1500.GuiModels.Composition.ParamEditEventHandler(editor_Item_Clicked);
