@@ -110,15 +110,14 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         protected override void Dispose(bool disposing)
         {
-            // The page editors are disposed in the reverse order of their creation. Each is cast
-            // to IDisposable, so every page editor type must implement it or the cast throws.
+            // The page editors are disposed in the reverse order of their creation.
             if (disposing)
             {
-                ((IDisposable)this.displayEditor).Dispose();
-                ((IDisposable)this.analysisEditor).Dispose();
-                ((IDisposable)this.functionEditor).Dispose();
-                ((IDisposable)this.measureEditor).Dispose();
-                ((IDisposable)this.channelEditor).Dispose();
+                this.displayEditor.Dispose();
+                this.analysisEditor.Dispose();
+                this.functionEditor.Dispose();
+                this.measureEditor.Dispose();
+                this.channelEditor.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -153,11 +152,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         public override void SetItemizer(IItemizer itemizer)
         {
-            ((IItemizing)this.channelEditor).SetItemizer(itemizer);
-            ((IItemizing)this.measureEditor).SetItemizer(itemizer);
-            ((IItemizing)this.functionEditor).SetItemizer(itemizer);
-            ((IItemizing)this.analysisEditor).SetItemizer(itemizer);
-            ((IItemizing)this.displayEditor).SetItemizer(itemizer);
+            this.channelEditor.SetItemizer(itemizer);
+            this.measureEditor.SetItemizer(itemizer);
+            this.functionEditor.SetItemizer(itemizer);
+            this.analysisEditor.SetItemizer(itemizer);
+            this.displayEditor.SetItemizer(itemizer);
             this.testTitle.Itemizer = itemizer;
 
             this.itemizer = itemizer;
@@ -168,11 +167,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             // Reject null before any page editor receives it, so the pages never end up with some
             // set and some not.
             if (messenger == null) { throw new ArgumentNullException(); }
-            ((IMessaging)this.channelEditor).SetMessenger(messenger);
-            ((IMessaging)this.measureEditor).SetMessenger(messenger);
-            ((IMessaging)this.functionEditor).SetMessenger(messenger);
-            ((IMessaging)this.analysisEditor).SetMessenger(messenger);
-            ((IMessaging)this.displayEditor).SetMessenger(messenger);
+            this.channelEditor.SetMessenger(messenger);
+            this.measureEditor.SetMessenger(messenger);
+            this.functionEditor.SetMessenger(messenger);
+            this.analysisEditor.SetMessenger(messenger);
+            this.displayEditor.SetMessenger(messenger);
             this.testTitle.Messenger = messenger;
             this.messenger = messenger;
         }
