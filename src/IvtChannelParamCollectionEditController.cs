@@ -65,7 +65,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
                 if (i < this.uiEditors.Count) {
                     //editor数が足りてれば
                     this.uiEditors[i].Proxy = proxy;
-                    // Every row is deselected, which is why line 78 passes -1 as the target.
+                    // Every row is deselected, which is why the UpdateButtonEnabled call below passes -1 as the target.
                     this.uiEditors[i].Selected = false;
                 } else {
                     //editor数が足りなければ
@@ -88,11 +88,11 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
         }
 
         public void SetItemizer(GuiModels.IItemizer itemizer) {
-            ((GuiModels.IItemizing)this.uiEditors).SetItemizer(itemizer);
+            this.uiEditors.SetItemizer(itemizer);
         }
 
         public void SetMessenger(GuiModels.IMessenger messenger) {
-            ((GuiModels.IMessaging)this.uiEditors).SetMessenger(messenger);
+            this.uiEditors.SetMessenger(messenger);
             // The same messenger is kept here and also handed to the editors.
             this.messenger = messenger;
         }
