@@ -18,7 +18,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             // the pair of forcing/compliance values
         private int index;
             // the GUI index of this pair
-        private IDescriptor tempDsc;
+        private IDescriptor resDscr;
             // temporary resource descriptor
         private bool baseEnabled;
             // do setting trigger enabled state
@@ -58,7 +58,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         public IDescriptor Unit
         {
             // The setter ignores its value: the unit comes from the setup's own ResDscr. A choice
-            // made from the unit list is kept separately in ResDscr (tempDsc) and never written to
+            // made from the unit list is kept separately in ResDscr (resDscr) and never written to
             // the setup.
             set { }
             get { return ((IChannelUnitBiasSetup)setup).ResDscr; }
@@ -242,8 +242,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         public IDescriptor ResDscr
         {
-            set { tempDsc = value; }
-            get { return tempDsc; }
+            set { resDscr = value; }
+            get { return resDscr; }
         }
 
         /// <summary>
@@ -271,7 +271,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         protected void SetUnitValue(IDescriptor dsc)
         {
-            // A choice equal to the current unit is ignored, so tempDsc only ever holds a unit
+            // A choice equal to the current unit is ignored, so resDscr only ever holds a unit
             // that differs from the setup's one at the time of the call.
             if (!dsc.Equals(Unit)) ResDscr = dsc;
         }

@@ -29,7 +29,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         #endregion
 
         #region Instance Fields
-        private EditMenuChangeRequestEventHandler al;
+        private EditMenuChangeRequestEventHandler editMenuChangeRequestHandler;
         private EventHandler onAdvanced;
         private EventHandler onInteg;
         private EventHandler onRange;
@@ -48,7 +48,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             {
                 EditMenuChangeRequestEventHandler original, latest;
 
-                original = al;
+                original = editMenuChangeRequestHandler;
                 do
                 {
                     latest = original;
@@ -57,14 +57,14 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                             Delegate.Combine(latest, value);
 
                     original = System.Threading.Interlocked
-                        .CompareExchange(ref al, desired, latest);
+                        .CompareExchange(ref editMenuChangeRequestHandler, desired, latest);
                 } while (original != latest);
             }
             remove
             {
                 EditMenuChangeRequestEventHandler original, latest;
 
-                original = al;
+                original = editMenuChangeRequestHandler;
                 do
                 {
                     latest = original;
@@ -73,7 +73,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                             Delegate.Remove(latest, value);
 
                     original = System.Threading.Interlocked
-                        .CompareExchange(ref al, desired, latest);
+                        .CompareExchange(ref editMenuChangeRequestHandler, desired, latest);
                 } while (original != latest);
             }
         }
@@ -322,9 +322,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         private void changeMenu(int[] list, IEditMenu menu)
         {
             // If nothing is subscribed, the menu change request is dropped.
-            if (al != null)
+            if (editMenuChangeRequestHandler != null)
             {
-                al(list, menu);
+                editMenuChangeRequestHandler(list, menu);
             }
         }
         #endregion
@@ -371,18 +371,18 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// </summary>
         void IEditMenu.Select()
         {
-            EventArgs EventArgs = new EventArgs();
+            EventArgs args = new EventArgs();
             if (this.rangeSetupButton.Focused)
             {
-                onRange(this, EventArgs);
+                onRange(this, args);
             }
             if (this.integTimeSetupButton.Focused)
             {
-                onInteg(this, EventArgs);
+                onInteg(this, args);
             }
             if (this.advancedSetupButton.Focused)
             {
-                onAdvanced(this, EventArgs);
+                onAdvanced(this, args);
             }
 
         }
