@@ -83,29 +83,29 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// </summary>
 		private void UpdateParamEditors()
 		{
-			var lc = sequence.Count;
+			var count = sequence.Count;
 
-			for (int i = 0; i < lc; i++)
+			for (int i = 0; i < count; i++)
 			{
 				// Each row gets a new proxy bound to its sequence position, so earlier proxies are
 				// not reused.
-				var lpp = new CmuLevelParamProxy(i, (Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface.ICmuCMonitorScript)(object)sequence[i]);
+				var proxy = new CmuLevelParamProxy(i, (Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface.ICmuCMonitorScript)(object)sequence[i]);
 
 				if (i < uiEditors.Count)
 				{
-					uiEditors[i].Proxy = lpp;
+					uiEditors[i].Proxy = proxy;
 				}
 				else
 				{
-					AddItem(lpp);
+					AddItem(proxy);
 				}
 			}
 
 
-			if (lc < uiEditors.Count)
+			if (count < uiEditors.Count)
 			{
 				// Removed from the end so the indexes still to be removed stay valid.
-				for (int i = uiEditors.Count - 1; i >= lc; i--)
+				for (int i = uiEditors.Count - 1; i >= count; i--)
 				{
 					RemoveItem(i);
 				}

@@ -89,18 +89,18 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 				throw new ArgumentException();
 			}
 
-			var lpie = new CmuLevelParamEditor(argProxy as CmuLevelParamProxy);
+			var editor = new CmuLevelParamEditor(argProxy as CmuLevelParamProxy);
 
 			// The itemizer and messenger are set before the proxy so that the coordinators have
 			// them when the binding happens.
-			lpie.SetItemizer(itemizer);
-			lpie.SetMessenger(messenger);
+			editor.SetItemizer(itemizer);
+			editor.SetMessenger(messenger);
 
-			lpie.Proxy = argProxy as CmuLevelParamProxy;
+			editor.Proxy = argProxy as CmuLevelParamProxy;
 
-			this.Controls.Add(lpie);
+			this.Controls.Add(editor);
 
-			return lpie.Index;
+			return editor.Index;
 		}
 
 		/// <summary>

@@ -135,10 +135,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// </summary>
 		protected void SetUnitValue(DataModels.IDescriptor argItem)
 		{
-			var licw = this.Units;
+			var units = this.Units;
 			try
 			{
-				this.Unit = licw[((DataModels.IDescriptorSet)licw).IndexOf(argItem)];
+				this.Unit = units[((DataModels.IDescriptorSet)units).IndexOf(argItem)];
 			}
 			catch (ArgumentOutOfRangeException)
 			{
