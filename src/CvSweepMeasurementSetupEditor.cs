@@ -6,7 +6,6 @@ using Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface;
 using NumericProxy = Agilent.B1500.GuiModels.NumericProxy;
 using DescriptorProxy = Agilent.B1500.GuiModels.DescriptorProxy;
 using MessageDialog = Agilent.B1500.GuiModels.MessageDialog;
-using Itemizer = Agilent.B1500.GuiModels.ItemizerBase;
 
 namespace Agilent.B1500.Test.Operation.PrimitiveTest
 {
@@ -118,7 +117,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			this.conditionSweep = gui.ConditionSetupUI.ConditionCoordinator;
 
 			// デフォルト設定
-			this.itemizer = new Itemizer();
+			this.itemizer = new ItemizerBase();
 			this.messenger = new MessageDialog();
 			this.keypad = new NumericKeyPad();
 			// The keypad gets these as delegates, so the function and variable lists are fetched

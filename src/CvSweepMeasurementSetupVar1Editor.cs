@@ -1,6 +1,5 @@
 using System;
 using Agilent.B1500.GuiModels;
-using MDS = Agilent.B1500.DataModels;
 using AbsTest = Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface;
 using AbsInstr = Agilent.B1500.Instrumentation.Models.AgB1500A.Primitives.ServiceInterface;
 using Agilent.B1500.DataModels;
@@ -358,7 +357,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         private string GetVar1StartUnit()
         {
-            return MDS.PhysicalUnit.Voltage.ToString();
+            return PhysicalUnit.Voltage.ToString();
         }
 
         private void SetVar1StopValue(IQualifiedDouble value)
@@ -390,7 +389,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         private string GetVar1StopUnit()
         {
-            return MDS.PhysicalUnit.Voltage.ToString();
+            return PhysicalUnit.Voltage.ToString();
         }
 
         private void SetVar1StepValue(IQualifiedDouble value)
@@ -431,7 +430,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         private string GetVar1StepUnit()
         {
-            return MDS.PhysicalUnit.Voltage.ToString();
+            return PhysicalUnit.Voltage.ToString();
         }
 
         private void SetVar1ComplianceValue(IQualifiedDouble value)
@@ -472,7 +471,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         private string GetVar1ComplianceUnit()
         {
             // Compliance is a current limit, while start, stop and step are voltages.
-            return MDS.PhysicalUnit.Current.ToString();
+            return PhysicalUnit.Current.ToString();
         }
 
         /// <summary>
@@ -486,7 +485,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         private string GetVar1NoOfStepUnit()
         {
-            return MDS.PhysicalUnit.None.ToString();
+            return PhysicalUnit.None.ToString();
         }
 
         public void CreateProxies()
