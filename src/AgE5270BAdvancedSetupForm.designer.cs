@@ -15,7 +15,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         #endregion
 
 
-        #region ConFen3: Methods
+        #region Methods
 
         public AgE5270BAdvancedSetupForm()
         {
@@ -25,7 +25,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         #endregion
 
 
-        #region ConFen6: Properites
+        #region Properties
 
         public IChannelSettingParamCollectionEditPane ChannelSettingsUI {
             get { return channelSettingsUI; }
@@ -60,7 +60,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         #endregion
 
 
-        #region ConFen7: Event Handlers
+        #region Event Handlers
 
         /// <summary>
         /// Handle Click event of Close button.
@@ -183,7 +183,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         #endregion
 
 
-        #region ConFen5: Variables
+        #region Variables
 
         private Button button_Close;
         private AgE5270BChannelSettingsUI channelSettingsUI;
