@@ -173,18 +173,18 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		}
 
 		/// <summary>
-		/// This casts the stored sub-proxies, so all four must already exist, as they do once an
+		/// This uses the stored sub-proxies, so all four must already exist, as they do once an
 		/// editor's Proxy is set. If any is still null, this throws NullReferenceException.
 		/// </summary>
 		public void UpdateValues()
 		{
-			((IDescriptorProxyManip)unitProxy).AssertCandidatesChange();
-			((IDescriptorProxyManip)unitProxy).AssertValueChange();
-			((IStringProxyManip)nameProxy).AssertValueChange();
-			((IDescriptorProxyManip)adcProxy).AssertCandidatesChange();
-			((IDescriptorProxyManip)adcProxy).AssertValueChange();
-			((IDescriptorProxyManip)measurementProxy).AssertCandidatesChange();
-			((IDescriptorProxyManip)measurementProxy).AssertValueChange();
+			unitProxy.AssertCandidatesChange();
+			unitProxy.AssertValueChange();
+			nameProxy.AssertValueChange();
+			adcProxy.AssertCandidatesChange();
+			adcProxy.AssertValueChange();
+			measurementProxy.AssertCandidatesChange();
+			measurementProxy.AssertValueChange();
 		}
 
 		//--------------------

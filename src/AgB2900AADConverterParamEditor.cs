@@ -83,23 +83,22 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         }
 
         /// <summary>
-        /// All four fields share one itemizer. Each coordinator must implement
-        /// ITextFieldCoordinator or the cast throws.
+        /// All four fields share one itemizer.
         /// </summary>
         public void SetItemizer(GuiModels.IItemizer itemizer)
         {
-            ((GuiModels.ITextFieldCoordinator)this.textBox_Unit.Coordinator).Itemizer = itemizer;
-            ((GuiModels.ITextFieldCoordinator)this.textBox_Name.Coordinator).Itemizer = itemizer;
-            ((GuiModels.ITextFieldCoordinator)this.comboBox_Adc.Coordinator).Itemizer = itemizer;
-            ((GuiModels.ITextFieldCoordinator)this.comboBox_Measurement.Coordinator).Itemizer = itemizer;
+            this.textBox_Unit.Coordinator.Itemizer = itemizer;
+            this.textBox_Name.Coordinator.Itemizer = itemizer;
+            this.comboBox_Adc.Coordinator.Itemizer = itemizer;
+            this.comboBox_Measurement.Coordinator.Itemizer = itemizer;
         }
 
         public void SetMessenger(GuiModels.IMessenger messenger)
         {
-            ((GuiModels.ITextFieldCoordinator)this.textBox_Unit.Coordinator).Messenger = messenger;
-            ((GuiModels.ITextFieldCoordinator)this.textBox_Name.Coordinator).Messenger = messenger;
-            ((GuiModels.ITextFieldCoordinator)this.comboBox_Adc.Coordinator).Messenger = messenger;
-            ((GuiModels.ITextFieldCoordinator)this.comboBox_Measurement.Coordinator).Messenger = messenger;
+            this.textBox_Unit.Coordinator.Messenger = messenger;
+            this.textBox_Name.Coordinator.Messenger = messenger;
+            this.comboBox_Adc.Coordinator.Messenger = messenger;
+            this.comboBox_Measurement.Coordinator.Messenger = messenger;
         }
 
 

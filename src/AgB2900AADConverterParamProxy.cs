@@ -24,15 +24,14 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         StringProxy nameProxy;
 
 		/// <summary>
-		/// argSetup must also implement the AgB2900A ISmuIvMonitorSetup. Otherwise the as-cast
-		/// yields null and reading Monitor throws. The monitor, its ADC type set and every
-		/// descriptor in that set are registered with AddAutoRef.
+		/// The monitor, its ADC type set and every descriptor in that set are registered with
+		/// AddAutoRef.
 		/// </summary>
 		public AgB2900AADConverterParamProxy(int argIndex, IAgB2900ASmuIvMonitorScript argSetup) : base(argSetup)
 		{
 			index = argIndex;
 			setup = argSetup;
-            this.AddAutoRef(this.monitor = (setup as Instrumentation.Models.AgB2900A.Primitives.ServiceInterface.ISmuIvMonitorSetup).Monitor);
+            this.AddAutoRef(this.monitor = setup.Monitor);
             // Evaluated once here. Name returns IName when the monitor is an ISmuIMonitorScript
             // and VName otherwise.
             this.isIMonitor = this.monitor is ISmuIMonitorScript;
@@ -67,7 +66,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// </summary>
         public IResourceDescriptor Unit
         {
-            get { return (this.setup as Instrumentation.Models.AgB2900A.Primitives.ServiceInterface.ISmuIvMonitorSetup).SmuDscr; }
+            get { return this.setup.SmuDscr; }
             set { }
         }
 
@@ -83,9 +82,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             get
             {
                 if (this.isIMonitor)
-                    return (this.setup as Instrumentation.Models.AgB2900A.Primitives.ServiceInterface.ISmuIvMonitorSetup).SmuDscr.IName;
+                    return this.setup.SmuDscr.IName;
                 else
-                    return (this.setup as Instrumentation.Models.AgB2900A.Primitives.ServiceInterface.ISmuIvMonitorSetup).SmuDscr.VName;
+                    return this.setup.SmuDscr.VName;
             }
             set { }
         }
@@ -207,7 +206,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             IAdcTypeSet adcs = this.Adcs;
             try
             {
-                this.Adc = (IAdcType)adcs[adcs.IndexOf(dsc)];
+                this.Adc = adcs[adcs.IndexOf(dsc)];
             }
             catch (System.ArgumentOutOfRangeException) { }
         }
