@@ -88,7 +88,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			int cur = 0;
 			for (int idx = 0, count = this.biasSetupSeq.Count; idx < count; idx++)
 			{
-				ISmuIvBiasScript ivBiasSetup = this.biasSetupSeq[idx] as ISmuIvBiasScript;
+				ISmuIvBiasScript ivBiasSetup = this.biasSetupSeq[idx];
 				if (ivBiasSetup == null ||
 					ivBiasSetup.Mutable == false) continue;
 
@@ -123,13 +123,12 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			int selectedIndex = this.uiEditors.IndexOf(e.Target);
 			if (selectedIndex >= 0)
 			{
-				// The cast assumes every selected proxy's setup also implements the channel-unit
-				// bias interface; a dependent channel cannot be deleted.
-				this.uiPane.Delete_Enabled = ((Spa.IChannelUnitBiasSetup)uiEditors[selectedIndex].Proxy.Setup).Dependent == false;
+				// A dependent channel cannot be deleted.
+				this.uiPane.Delete_Enabled = uiEditors[selectedIndex].Proxy.Setup.Dependent == false;
 				// Moving up or down needs at least two entries in the whole sequence, counting
 				// non-editable ones.
-				this.uiPane.Up_Enabled = ((Spa.IBiasSetupSequence)this.setup.Sequence).Count >= 2;
-				this.uiPane.Down_Enabled = ((Spa.IBiasSetupSequence)this.setup.Sequence).Count >= 2;
+				this.uiPane.Up_Enabled = this.setup.Sequence.Count >= 2;
+				this.uiPane.Down_Enabled = this.setup.Sequence.Count >= 2;
 			}
 		}
 		#endregion

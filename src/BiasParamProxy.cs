@@ -61,7 +61,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             // made from the unit list is kept separately in ResDscr (resDscr) and never written to
             // the setup.
             set { }
-            get { return ((IChannelUnitBiasSetup)setup).ResDscr; }
+            get { return setup.ResDscr; }
         }
 
         /// <summary>
@@ -76,19 +76,19 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         public string VName
         {
             set { }
-            get { return ((ISmuIvBiasSetup)setup).VName; }
+            get { return setup.VName; }
         }
 
         public string IName
         {
             set { }
-            get { return ((ISmuIvBiasSetup)setup).IName; }
+            get { return setup.IName; }
         }
 
         public IDescriptor Mode
         {
-            set { ((ISmuIvBiasSetup)setup).SourceMode = value; }
-            get { return ((ISmuIvBiasSetup)setup).SourceMode; }
+            set { setup.SourceMode = value; }
+            get { return setup.SourceMode; }
         }
 
         public IQualifiedDouble Base
@@ -102,13 +102,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 // other value goes to the voltage setting. The same test picks the target in every
                 // accessor below, so switching Mode changes which setting all of them read and
                 // write.
-                if (((ISmuIvBiasSetup)setup).Bias.Equals(setup.IBias))
+                if (setup.Bias.Equals(setup.IBias))
                 {
-                    ((ISmuIBiasSetup)setup.IBias).Base = value;
+                    setup.IBias.Base = value;
                 }
                 else
                 {
-                    ((ISmuVBiasSetup)setup.VBias).Base = value;
+                    setup.VBias.Base = value;
                 }
             }
             get
@@ -116,15 +116,15 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 // Reading the base also refreshes baseEnabled from the validity of the active
                 // setting's base value. Reading Base after a mode change can therefore turn it off
                 // again.
-                if (((ISmuIvBiasSetup)setup).Bias.Equals(setup.IBias))
+                if (setup.Bias.Equals(setup.IBias))
                 {
-                    IQualifiedDouble bas = ((ISmuIBiasSetup)setup.IBias).Base;
+                    IQualifiedDouble bas = setup.IBias.Base;
                     baseEnabled = bas.Validity.Valid;
                     return bas;
                 }
                 else
                 {
-                    IQualifiedDouble bas = ((ISmuVBiasSetup)setup.VBias).Base;
+                    IQualifiedDouble bas = setup.VBias.Base;
                     baseEnabled = bas.Validity.Valid;
                     return bas;
                 }
@@ -136,13 +136,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// changes.
         /// </summary>
         public IQualifiedDouble[] Bases
-        { get { return ((ISmuIvBiasSetup)setup).Bias.Equals(setup.IBias) ? ((ISmuIBiasSetup)setup.IBias).Bases : ((ISmuVBiasSetup)setup.VBias).Bases; } }
+        { get { return setup.Bias.Equals(setup.IBias) ? setup.IBias.Bases : setup.VBias.Bases; } }
 
         public string BaseScript
         {
             set
             {
-                if (((ISmuIvBiasSetup)setup).Bias.Equals(setup.IBias))
+                if (setup.Bias.Equals(setup.IBias))
                 {
                     setup.IBias.BaseScript = value;
                 }
@@ -156,7 +156,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 // Reading the script marks the base as enabled even though nothing is written to
                 // the setup.
                 baseEnabled = true;
-                return ((ISmuIvBiasSetup)setup).Bias.Equals(setup.IBias) ? setup.IBias.BaseScript : setup.VBias.BaseScript;
+                return setup.Bias.Equals(setup.IBias) ? setup.IBias.BaseScript : setup.VBias.BaseScript;
             }
         }
 
@@ -164,29 +164,29 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             set
             {
-                if (((ISmuIvBiasSetup)setup).Bias.Equals(setup.IBias))
+                if (setup.Bias.Equals(setup.IBias))
                 {
-                    ((ISmuIBiasSetup)setup.IBias).Source = value;
+                    setup.IBias.Source = value;
                 }
                 else
                 {
-                    ((ISmuVBiasSetup)setup.VBias).Source = value;
+                    setup.VBias.Source = value;
                 }
             }
             get
             {
-                return ((ISmuIvBiasSetup)setup).Bias.Equals(setup.IBias) ? ((ISmuIBiasSetup)setup.IBias).Source : ((ISmuVBiasSetup)setup.VBias).Source;
+                return setup.Bias.Equals(setup.IBias) ? setup.IBias.Source : setup.VBias.Source;
             }
         }
 
         public IQualifiedDouble[] Sources
-        { get { return ((ISmuIvBiasSetup)setup).Bias.Equals(setup.IBias) ? ((ISmuIBiasSetup)setup.IBias).Sources : ((ISmuVBiasSetup)setup.VBias).Sources; } }
+        { get { return setup.Bias.Equals(setup.IBias) ? setup.IBias.Sources : setup.VBias.Sources; } }
 
         public string SourceScript
         {
             set
             {
-                if (((ISmuIvBiasSetup)setup).Bias.Equals(setup.IBias))
+                if (setup.Bias.Equals(setup.IBias))
                 {
                     setup.IBias.SourceScript = value;
                 }
@@ -196,36 +196,36 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 }
             }
             get
-            { return ((ISmuIvBiasSetup)setup).Bias.Equals(setup.IBias) ? setup.IBias.SourceScript : setup.VBias.SourceScript; }
+            { return setup.Bias.Equals(setup.IBias) ? setup.IBias.SourceScript : setup.VBias.SourceScript; }
         }
 
         public IQualifiedDouble Compliance
         {
             set
             {
-                if (((ISmuIvBiasSetup)setup).Bias.Equals(setup.IBias))
+                if (setup.Bias.Equals(setup.IBias))
                 {
-                    ((ISmuIBiasSetup)setup.IBias).Compliance = value;
+                    setup.IBias.Compliance = value;
                 }
                 else
                 {
-                    ((ISmuVBiasSetup)setup.VBias).Compliance = value;
+                    setup.VBias.Compliance = value;
                 }
             }
             get
             {
-                return ((ISmuIvBiasSetup)setup).Bias.Equals(setup.IBias) ? ((ISmuIBiasSetup)setup.IBias).Compliance : ((ISmuVBiasSetup)setup.VBias).Compliance;
+                return setup.Bias.Equals(setup.IBias) ? setup.IBias.Compliance : setup.VBias.Compliance;
             }
         }
 
         public IQualifiedDouble[] Compliances
-        { get { return ((ISmuIvBiasSetup)setup).Bias.Equals(setup.IBias) ? ((ISmuIBiasSetup)setup.IBias).Compliances : ((ISmuVBiasSetup)setup.VBias).Compliances; } }
+        { get { return setup.Bias.Equals(setup.IBias) ? setup.IBias.Compliances : setup.VBias.Compliances; } }
 
         public string ComplianceScript
         {
             set
             {
-                if (((ISmuIvBiasSetup)setup).Bias.Equals(setup.IBias))
+                if (setup.Bias.Equals(setup.IBias))
                 {
                     setup.IBias.ComplianceScript = value;
                 }
@@ -235,7 +235,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 }
             }
             get
-            { return ((ISmuIvBiasSetup)setup).Bias.Equals(setup.IBias) ? setup.IBias.ComplianceScript : setup.VBias.ComplianceScript; }
+            { return setup.Bias.Equals(setup.IBias) ? setup.IBias.ComplianceScript : setup.VBias.ComplianceScript; }
         }
 
         #endregion
@@ -253,15 +253,15 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// </summary>
         public void UpdateValues()
         {
-            ((IDescriptorProxyManip)unitProxy).AssertCandidatesChange();
-            ((IDescriptorProxyManip)unitProxy).AssertValueChange();
-            ((IStringProxyManip)vNameProxy).AssertValueChange();
-            ((IStringProxyManip)iNameProxy).AssertValueChange();
-            ((IDescriptorProxyManip)modeProxy).AssertCandidatesChange();
-            ((IDescriptorProxyManip)modeProxy).AssertValueChange();
-            ((INumericProxyManip)baseProxy).AssertValueChange();
-            ((INumericProxyManip)sourceProxy).AssertValueChange();
-            ((INumericProxyManip)complianceProxy).AssertValueChange();
+            unitProxy.AssertCandidatesChange();
+            unitProxy.AssertValueChange();
+            vNameProxy.AssertValueChange();
+            iNameProxy.AssertValueChange();
+            modeProxy.AssertCandidatesChange();
+            modeProxy.AssertValueChange();
+            baseProxy.AssertValueChange();
+            sourceProxy.AssertValueChange();
+            complianceProxy.AssertValueChange();
         }
 
 
@@ -386,8 +386,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         protected void SetModeValue(IDescriptor dsc)
         {
             Mode = dsc;
-            ((INumericProxyManip)sourceProxy).AssertValueChange();
-            ((INumericProxyManip)complianceProxy).AssertValueChange();
+            sourceProxy.AssertValueChange();
+            complianceProxy.AssertValueChange();
         }
 
         protected IDescriptor GetModeValue()
@@ -455,7 +455,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             // The base unit follows the forcing kind: current when IBias is active, voltage
             // otherwise.
-            return ((ISmuIvBiasSetup)setup).Bias.Equals(setup.IBias) ? PhysicalUnit.Current.ToString() : PhysicalUnit.Voltage.ToString();
+            return setup.Bias.Equals(setup.IBias) ? PhysicalUnit.Current.ToString() : PhysicalUnit.Voltage.ToString();
         }
 
         protected NumericProxy baseProxy;
@@ -539,7 +539,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         protected string GetSourceUnit()
         {
-            return ((ISmuIvBiasSetup)setup).Bias.Equals(setup.IBias) ? PhysicalUnit.Current.ToString() : PhysicalUnit.Voltage.ToString();
+            return setup.Bias.Equals(setup.IBias) ? PhysicalUnit.Current.ToString() : PhysicalUnit.Voltage.ToString();
         }
 
         protected NumericProxy sourceProxy;
@@ -622,7 +622,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         {
             // The compliance unit is the opposite of the source unit: forcing current limits
             // voltage, and forcing voltage limits current.
-            return ((ISmuIvBiasSetup)setup).Bias.Equals(setup.IBias) ? PhysicalUnit.Voltage.ToString() : PhysicalUnit.Current.ToString();
+            return setup.Bias.Equals(setup.IBias) ? PhysicalUnit.Voltage.ToString() : PhysicalUnit.Current.ToString();
         }
 
         protected NumericProxy complianceProxy;
