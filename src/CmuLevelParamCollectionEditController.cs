@@ -37,9 +37,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		{
 			this.setup = argParams;
 
-			// Any sequence that is not an IMonitorSetupSequence gives null here, and
-			// UpdateParamEditors would then fail on sequence.Count.
-			sequence = setup.Sequence as Agilent.B1500.Instrumentation.Models.Spa.Primitives.ServiceInterface.IMonitorSetupSequence;
+			sequence = setup.Sequence;
 
 			AddAutoRef(sequence);
 
@@ -89,7 +87,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			{
 				// Each row gets a new proxy bound to its sequence position, so earlier proxies are
 				// not reused.
-				var proxy = new CmuLevelParamProxy(i, (Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface.ICmuCMonitorScript)(object)sequence[i]);
+				var proxy = new CmuLevelParamProxy(i, (Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface.ICmuCMonitorScript)sequence[i]);
 
 				if (i < uiEditors.Count)
 				{

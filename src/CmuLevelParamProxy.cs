@@ -114,15 +114,15 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
 		/// <summary>
 		/// Tells every bound field to re-read its value. It must only be called after all three
-		/// proxies have been created, since the fields are cast without a null check.
+		/// proxies have been created, since the fields are used without a null check.
 		/// </summary>
 		public void UpdateValues()
 		{
-			((IDescriptorProxyManip)unitProxy).AssertCandidatesChange();
-			((IDescriptorProxyManip)unitProxy).AssertValueChange();
+			unitProxy.AssertCandidatesChange();
+			unitProxy.AssertValueChange();
 
-			((IStringProxyManip)acMonitorProxy).AssertValueChange();
-			((IStringProxyManip)dcMonitorProxy).AssertValueChange();
+			acMonitorProxy.AssertValueChange();
+			dcMonitorProxy.AssertValueChange();
 		}
 
 		#region GUI Proxy
@@ -138,7 +138,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			var units = this.Units;
 			try
 			{
-				this.Unit = units[((DataModels.IDescriptorSet)units).IndexOf(argItem)];
+				this.Unit = units[units.IndexOf(argItem)];
 			}
 			catch (ArgumentOutOfRangeException)
 			{

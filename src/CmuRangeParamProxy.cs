@@ -34,9 +34,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		protected NumericProxy.GettingUnitMethod rangeGetUnitMethod;
 
 		/// <summary>
-		/// The setup is passed both to the base and kept here; the properties below cast it to
-		/// ICmuMonitorSetup or ICmuCMonitorSetup, so a setup lacking either throws
-		/// InvalidCastException on first access.
+		/// The setup is passed both to the base and kept here.
 		/// </summary>
 		public CmuRangeParamProxy(int argIndex, ICmuCMonitorScript argSetup) : base(new object[]{argSetup}) {
 			index = argIndex;
@@ -54,7 +52,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		/// </summary>
 		public IResourceDescriptor Unit {
 			get {
-				return ((ICmuMonitorSetup)setup).CmuDscr;
+				return setup.CmuDscr;
 			}
 			set {}
 		}
@@ -71,10 +69,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 
 		public IDescriptor Mode {
 			get {
-				return ((ICmuCMonitorSetup)setup).RangingMode;
+				return setup.RangingMode;
 			}
 			set {
-				((ICmuCMonitorSetup)setup).RangingMode = value;
+				setup.RangingMode = value;
 			}
 		}
 		public string ModeScript {
@@ -87,17 +85,17 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		}
 		public IDescriptorSet Modes {
 			get {
-				return ((ICmuCMonitorSetup)setup).RangingModes;
+				return setup.RangingModes;
 			}
 			set {}
 		}
 
 		public IQualifiedDouble RangeBoundary {
 			get {
-				return ((ICmuCMonitorSetup)setup).RangeBoundary;
+				return setup.RangeBoundary;
 			}
 			set {
-				((ICmuCMonitorSetup)setup).RangeBoundary = value;
+				setup.RangeBoundary = value;
 			}
 		}
 		public string RangeBoundaryScript {
@@ -113,7 +111,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		/// </summary>
 		public IQualifiedDouble[] RangeBoundaries {
 			get {
-				return ((ICmuCMonitorSetup)setup).RangeBoundaries;
+				return setup.RangeBoundaries;
 			}
 			set {}
 		}
@@ -123,12 +121,12 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		/// before selecting the current value in it.
 		/// </summary>
 		public void UpdateValues() {
-			((IDescriptorProxyManip)unitProxy).AssertCandidatesChange();
-			((IDescriptorProxyManip)unitProxy).AssertValueChange();
-			((IDescriptorProxyManip)modeProxy).AssertCandidatesChange();
-			((IDescriptorProxyManip)modeProxy).AssertValueChange();
-			((INumericProxyManip)rangeProxy).AssertCandidatesChange();
-			((INumericProxyManip)rangeProxy).AssertValueChange();
+			unitProxy.AssertCandidatesChange();
+			unitProxy.AssertValueChange();
+			modeProxy.AssertCandidatesChange();
+			modeProxy.AssertValueChange();
+			rangeProxy.AssertCandidatesChange();
+			rangeProxy.AssertValueChange();
 		}
 
 		/// <summary>
@@ -139,7 +137,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		protected void SetUnitValue(IDescriptor dsc) {
 			IResourceDescriptorSet set = Units;
 			try {
-				Unit = set[((IDescriptorSet)set).IndexOf(dsc)];
+				Unit = set[set.IndexOf(dsc)];
 			} catch(ArgumentOutOfRangeException) {}
 			// Runs even when the lookup failed, so the controls fall back to showing the setup's
 			// actual unit.
