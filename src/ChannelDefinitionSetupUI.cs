@@ -36,9 +36,9 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 			//
 			// Windows フォーム デザイナでは、コンポーネントを初期化する InitializeComponent 呼び出しが必要です
 			InitializeComponent();
-			((ChannelParamEditorCollection)this.editors).ControlAdded += new ControlEventHandler(editors_EditorAdded);
-			((ChannelParamEditorCollection)this.editors).ControlRemoved += new ControlEventHandler(editors_EditorRemoved);
-			((ChannelParamEditorCollection)this.editors).EditMenuChangeRequest += new EditMenuChangeRequestEventHandler(editors_EditMenuChangeRequest);
+			this.editors.ControlAdded += new ControlEventHandler(editors_EditorAdded);
+			this.editors.ControlRemoved += new ControlEventHandler(editors_EditorRemoved);
+			this.editors.EditMenuChangeRequest += new EditMenuChangeRequestEventHandler(editors_EditMenuChangeRequest);
 		}
 		/// <summary>
 		/// Editorを提供する。

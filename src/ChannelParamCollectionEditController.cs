@@ -124,8 +124,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		#region ParamCollectionEditPane上のイベントで呼ばれるハンドラ
 
 		private void uiEditors_Item_Clicked(object sender, ParamEditEventArgs e) {
-			int target = this.uiEditors.IndexOf(e.Target);
-			this.UpdateButtonEnabled(target);
+			this.UpdateButtonEnabled(this.uiEditors.IndexOf(e.Target));
 		}
 		// 追加ボタンが押された
 		private void uiPane_AddItem(object sender, ParamEditEventArgs e) {

@@ -43,14 +43,14 @@ public class ChannelSettingParamCollectionEditController: ParamCollectionEditCon
 	/// <param name="itemizer">The itemizer to receipt item pick up of the component's UI data.</param>
 	public void SetItemizer(IItemizer itemizer)
 	{
-		((IItemizing)uiEditors).SetItemizer(itemizer);
+		uiEditors.SetItemizer(itemizer);
 	}
 
 	/// <summary>Sets a messenger for sending error messages.</summary>
 	/// <param name="messenger">A messenger to which this controller sends error messages.</param>
 	public void SetMessenger(IMessenger messenger)
 	{
-		((IMessaging)uiEditors).SetMessenger(messenger);
+		uiEditors.SetMessenger(messenger);
 		this.messenger = messenger;
 	}
 
@@ -76,7 +76,7 @@ public class ChannelSettingParamCollectionEditController: ParamCollectionEditCon
 		int mutableIndex = 0;
 
 		for(int i=0, iCount=smus.Count; i<iCount; i++){
-			Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface.ISmuPortScript setup_ = (Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface.ISmuPortScript)smus[i];
+			Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface.ISmuPortScript setup_ = smus[i];
 			
 			if(setup_.Mutable){
 				ChannelSettingParamProxy proxy = new ChannelSettingParamProxy(i, setup_);
