@@ -100,11 +100,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			this.biasParamController = new BiasParamCollectionEditController(
 				abs.Function.Bias, gui.BiasSequenceSetupUI);
 			this.advancedSetupEditor = new CvSweepAdvancedSetupFormEditor(abs.Function);
-			// The cast throws InvalidCastException if Monitor does not implement
-			// IMultiChannelSmuMonitorScript. Construction then fails after the GUI events above
-			// are already subscribed.
 			this.integSetupEditor = new AdcIntegrationTimeSetupFormEditor(
-				(IMultiChannelSmuMonitorScript)abs.Function.Monitor, abs.Function.SmuAdc);
+				abs.Function.Monitor, abs.Function.SmuAdc);
 			// The same Monitor object is passed for both parameters.
 			this.rangeSetupEditor = new CvSweepRangeSetupFormEditor(
 				abs.Function.Monitor, abs.Function.Monitor);

@@ -417,32 +417,32 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         /// </summary>
         private void rangeSetupButton_Enter(object sender, System.EventArgs e)
         {
-            changeMenu(statelist.MenuEditButtonSelectState, (IEditMenu)this);
+            changeMenu(statelist.MenuEditButtonSelectState, this);
         }
 
         private void rangeSetupButton_Leave(object sender, System.EventArgs e)
         {
-            changeMenu(statelist.MenuEditInitState, (IEditMenu)this);
+            changeMenu(statelist.MenuEditInitState, this);
         }
 
         private void integTimeSetupButton_Enter(object sender, System.EventArgs e)
         {
-		    changeMenu(statelist.MenuEditButtonSelectState, (IEditMenu)this);
+		    changeMenu(statelist.MenuEditButtonSelectState, this);
         }
 
         private void integTimeSetupButton_Leave(object sender, System.EventArgs e)
         {
-            changeMenu(statelist.MenuEditInitState, (IEditMenu)this);
+            changeMenu(statelist.MenuEditInitState, this);
         }
 
         private void advancedSetupButton_Enter(object sender, System.EventArgs e)
         {
-		    changeMenu(statelist.MenuEditButtonSelectState, (IEditMenu)this);
+		    changeMenu(statelist.MenuEditButtonSelectState, this);
         }
 
         private void advancedSetupButton_Leave(object sender, System.EventArgs e)
         {
-            changeMenu(statelist.MenuEditInitState, (IEditMenu)this);
+            changeMenu(statelist.MenuEditInitState, this);
         }
 
         #endregion

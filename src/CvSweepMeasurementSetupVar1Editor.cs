@@ -491,17 +491,17 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         public void CreateProxies()
         {
             // The null delegates mean these text fields accept no script and offer no candidate
-            // list. The casts are there to choose the matching constructor delegate types.
+            // list.
             vNameProxy = new
                 StringProxy(SetVar1VNameValue, GetVar1VNameValue,
-                (StringProxy.SetScriptMethod) null,
-                (StringProxy.GetScriptMethod) null,
-                (StringProxy.EnumeratingMethod) null);
+                null,
+                null,
+                null);
 
             modelProxy = new
                 DescriptorProxy(SetVar1ModelValue, GetVar1ModelValue,
-                (DescriptorProxy.SetScriptMethod) null,
-                (DescriptorProxy.GetScriptMethod) null,
+                null,
+                null,
                 GetVar1ModelCandidates);
 
             // The labels are read-only proxies. They change only when the model changes, and
@@ -511,18 +511,18 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
             nameAProxy = new
                 StringProxy(SetVar1NameAValue, GetVar1NameAValue,
-                (StringProxy.SetScriptMethod) null,
-                (StringProxy.GetScriptMethod) null,
-                (StringProxy.EnumeratingMethod) null);
+                null,
+                null,
+                null);
 
             nameLabelBProxy = new
                 StringReadProxy(GetLabelNameBValue);
 
             nameBProxy = new
                 StringProxy(SetVar1NameBValue, GetVar1NameBValue,
-                (StringProxy.SetScriptMethod) null,
-                (StringProxy.GetScriptMethod) null,
-                (StringProxy.EnumeratingMethod) null);
+                null,
+                null,
+                null);
 
             directionProxy = new
                 DescriptorProxy(SetVar1DirectionValue, GetVar1DirectionValue,
@@ -565,10 +565,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 GetVar1ComplianceUnit);
 
             noOfStepProxy = new
-                NumericProxy((NumericProxy.SetValueMethod) null, GetVar1NoOfStepValue,
-                (NumericProxy.SetScriptMethod) null,
-                (NumericProxy.GetScriptMethod) null,
-                (NumericProxy.EnumeratingMethod) null,
+                NumericProxy(null, GetVar1NoOfStepValue,
+                null,
+                null,
+                null,
                 GetVar1NoOfStepUnit);
         }
 
