@@ -6,7 +6,6 @@ using Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface;
 using NumericProxy = Agilent.B1500.GuiModels.NumericProxy;
 using DescriptorProxy = Agilent.B1500.GuiModels.DescriptorProxy;
 using MessageDialog = Agilent.B1500.GuiModels.MessageDialog;
-using Itemizer = Agilent.B1500.GuiModels.ItemizerBase;
 
 namespace Agilent.B1500.Test.Operation.PrimitiveTest
 {
@@ -101,11 +100,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			this.biasParamController = new BiasParamCollectionEditController(
 				abs.Function.Bias, gui.BiasSequenceSetupUI);
 			this.advancedSetupEditor = new CvSweepAdvancedSetupFormEditor(abs.Function);
-			// The cast throws InvalidCastException if Monitor does not implement
-			// IMultiChannelSmuMonitorScript. Construction then fails after the GUI events above
-			// are already subscribed.
 			this.integSetupEditor = new AdcIntegrationTimeSetupFormEditor(
-				(IMultiChannelSmuMonitorScript)abs.Function.Monitor, abs.Function.SmuAdc);
+				abs.Function.Monitor, abs.Function.SmuAdc);
 			// The same Monitor object is passed for both parameters.
 			this.rangeSetupEditor = new CvSweepRangeSetupFormEditor(
 				abs.Function.Monitor, abs.Function.Monitor);
@@ -118,7 +114,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			this.conditionSweep = gui.ConditionSetupUI.ConditionCoordinator;
 
 			// デフォルト設定
-			this.itemizer = new Itemizer();
+			this.itemizer = new ItemizerBase();
 			this.messenger = new MessageDialog();
 			this.keypad = new NumericKeyPad();
 			// The keypad gets these as delegates, so the function and variable lists are fetched

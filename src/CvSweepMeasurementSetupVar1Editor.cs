@@ -1,6 +1,5 @@
 using System;
 using Agilent.B1500.GuiModels;
-using MDS = Agilent.B1500.DataModels;
 using AbsTest = Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface;
 using AbsInstr = Agilent.B1500.Instrumentation.Models.AgB1500A.Primitives.ServiceInterface;
 using Agilent.B1500.DataModels;
@@ -358,7 +357,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         private string GetVar1StartUnit()
         {
-            return MDS.PhysicalUnit.Voltage.ToString();
+            return PhysicalUnit.Voltage.ToString();
         }
 
         private void SetVar1StopValue(IQualifiedDouble value)
@@ -390,7 +389,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         private string GetVar1StopUnit()
         {
-            return MDS.PhysicalUnit.Voltage.ToString();
+            return PhysicalUnit.Voltage.ToString();
         }
 
         private void SetVar1StepValue(IQualifiedDouble value)
@@ -431,7 +430,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         private string GetVar1StepUnit()
         {
-            return MDS.PhysicalUnit.Voltage.ToString();
+            return PhysicalUnit.Voltage.ToString();
         }
 
         private void SetVar1ComplianceValue(IQualifiedDouble value)
@@ -472,7 +471,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
         private string GetVar1ComplianceUnit()
         {
             // Compliance is a current limit, while start, stop and step are voltages.
-            return MDS.PhysicalUnit.Current.ToString();
+            return PhysicalUnit.Current.ToString();
         }
 
         /// <summary>
@@ -486,23 +485,23 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
         private string GetVar1NoOfStepUnit()
         {
-            return MDS.PhysicalUnit.None.ToString();
+            return PhysicalUnit.None.ToString();
         }
 
         public void CreateProxies()
         {
             // The null delegates mean these text fields accept no script and offer no candidate
-            // list. The casts are there to choose the matching constructor delegate types.
+            // list.
             vNameProxy = new
                 StringProxy(SetVar1VNameValue, GetVar1VNameValue,
-                (StringProxy.SetScriptMethod) null,
-                (StringProxy.GetScriptMethod) null,
-                (StringProxy.EnumeratingMethod) null);
+                null,
+                null,
+                null);
 
             modelProxy = new
                 DescriptorProxy(SetVar1ModelValue, GetVar1ModelValue,
-                (DescriptorProxy.SetScriptMethod) null,
-                (DescriptorProxy.GetScriptMethod) null,
+                null,
+                null,
                 GetVar1ModelCandidates);
 
             // The labels are read-only proxies. They change only when the model changes, and
@@ -512,18 +511,18 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
             nameAProxy = new
                 StringProxy(SetVar1NameAValue, GetVar1NameAValue,
-                (StringProxy.SetScriptMethod) null,
-                (StringProxy.GetScriptMethod) null,
-                (StringProxy.EnumeratingMethod) null);
+                null,
+                null,
+                null);
 
             nameLabelBProxy = new
                 StringReadProxy(GetLabelNameBValue);
 
             nameBProxy = new
                 StringProxy(SetVar1NameBValue, GetVar1NameBValue,
-                (StringProxy.SetScriptMethod) null,
-                (StringProxy.GetScriptMethod) null,
-                (StringProxy.EnumeratingMethod) null);
+                null,
+                null,
+                null);
 
             directionProxy = new
                 DescriptorProxy(SetVar1DirectionValue, GetVar1DirectionValue,
@@ -566,10 +565,10 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 GetVar1ComplianceUnit);
 
             noOfStepProxy = new
-                NumericProxy((NumericProxy.SetValueMethod) null, GetVar1NoOfStepValue,
-                (NumericProxy.SetScriptMethod) null,
-                (NumericProxy.GetScriptMethod) null,
-                (NumericProxy.EnumeratingMethod) null,
+                NumericProxy(null, GetVar1NoOfStepValue,
+                null,
+                null,
+                null,
                 GetVar1NoOfStepUnit);
         }
 
