@@ -387,7 +387,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 				gui.BeginInvoke( new PrimitiveTestSetupEditor.NotifyNlsExceptionMethod( this.NotifyResultException ), new object[]{ex} );
 			}
 			catch( Exception ex ){
-				gui.BeginInvoke( new PrimitiveTestSetupEditor.NotifyExceptionMethod( this.NotifyOtherException ), new object[]{ex} );
+				gui.BeginInvoke( new PrimitiveTestSetupEditor.NotifyExceptionMethod( this.NotifyResultException ), new object[]{ex} );
 			}
 			finally{
 				// Notify UI of asynchronous process end. //
@@ -399,12 +399,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 		/// <summary>
 		/// Notify result exception
 		/// </summary>
-		private void NotifyResultException( Agilent.B1500.Nls.NlsException e )
-		{
-			messenger.Notify( e );
-		}
-
-		private void NotifyOtherException( Exception e )
+		private void NotifyResultException( Exception e )
 		{
 			messenger.Notify( e );
 		}
