@@ -53,15 +53,14 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
       this.pulseEditor = new MultiChannelIvPulseSetupEditor(abs.Function.Adc, abs.Function.Pulse, mainFrameType) ;
       gui.OptionButtonsUI.PulseSetupClicked += new EventHandler(OptionButtonsUI_PulseSetupClicked);
       // When there is no SPGU pulse, a parameterless SpguPulseSetupFormEditor is still created.
-      // This means Lock/Unlock, Dispose and the Set* methods never meet a null field, and the SPGU
-      // click handler is still attached in this case.
+      // This means Lock/Unlock, Dispose and the Set* methods never meet a null field; the SPGU
+      // click handler is attached in either case.
+      gui.OptionButtonsUI.SpguSetupClicked += new EventHandler(OptionButtonsUI_SpguSetupClicked);
       if (null != abs.Function.Spgu.Pulse) {
         this.spguSetupEditor = new SpguPulseSetupFormEditor(abs.Function.Spgu);
-        gui.OptionButtonsUI.SpguSetupClicked += new EventHandler(OptionButtonsUI_SpguSetupClicked);
         gui.OptionButtonsUI.SpguSetupButtonEnabled = true;
       } else {
         this.spguSetupEditor = new SpguPulseSetupFormEditor();
-        gui.OptionButtonsUI.SpguSetupClicked += new EventHandler(OptionButtonsUI_SpguSetupClicked);
         gui.OptionButtonsUI.SpguSetupButtonEnabled = false;
       }
       timingDelayScalar  = gui.TimingSetupUI.DelaySclrCoordinator ;

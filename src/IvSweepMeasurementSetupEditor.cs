@@ -141,12 +141,12 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			this.gui.OptionButtonsUI.AdvancedClicked += new EventHandler( OptionButtonsUI_AdvancedClicked ) ;
 
 			// SpguSetup Editor
+			// The click handler is attached whatever data the setup starts with, so the button
+			// works whenever UpdateSpguSetupButton later enables it.
+			this.gui.OptionButtonsUI.SpguSetupClicked += new EventHandler( OptionButtonsUI_SpguSetupClicked ) ;
 			if( abs.Function.Spgu.Pulse != null )
 			{
 				this.spguSetupEditor			= new SpguPulseSetupFormEditor( abs.Function.Spgu ) ;
-				// The click handler is attached in both branches, so the button works whenever
-				// UpdateSpguSetupButton later enables it.
-				this.gui.OptionButtonsUI.SpguSetupClicked += new EventHandler( OptionButtonsUI_SpguSetupClicked ) ;
 				this.gui.OptionButtonsUI.SpguSetupButtonEnabled = true ;
 			}
 			else
@@ -154,7 +154,6 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 				// A parameterless editor is still created when no pulse data exists, so Lock,
 				// Unlock, Set* and Dispose can call spguSetupEditor without a null check.
 				this.spguSetupEditor = new SpguPulseSetupFormEditor() ;
-				this.gui.OptionButtonsUI.SpguSetupClicked += new EventHandler( OptionButtonsUI_SpguSetupClicked ) ;
 				this.gui.OptionButtonsUI.SpguSetupButtonEnabled = false ;
 			}
 			#endregion

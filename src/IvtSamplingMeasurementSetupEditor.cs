@@ -85,19 +85,18 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
                 modelTypeId);
             gui.OptionButtonsUI.AdvancedClicked += new EventHandler(OptionButtonsUI_AdvancedClicked);
 
+            // The generator button handler is wired whatever data the setup starts with; when no
+            // pulse setup exists a placeholder editor fills the field so lock, unlock and dispose
+            // calls have an object.
+            gui.OptionButtonsUI.SpguSetupClicked += new EventHandler(OptionButtonsUI_SpguClicked);
             if (abs.Function.Spgu.Pulse != null)
             {
-                // The generator button handler is wired in both branches; when no pulse setup
-                // exists a placeholder editor fills the field so lock, unlock and dispose calls
-                // have an object.
                 spguSetupEditor = new SpguPulseSetupFormEditor(
                     abs.Function.Spgu);
-                gui.OptionButtonsUI.SpguSetupClicked += new EventHandler(OptionButtonsUI_SpguClicked);
             }
             else
             {
                 spguSetupEditor = new SpguPulseSetupFormEditor();
-                gui.OptionButtonsUI.SpguSetupClicked += new EventHandler(OptionButtonsUI_SpguClicked);
             }
 
             itemizer = new ItemizerBase();

@@ -121,16 +121,15 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             this.pulseEditor = new MultiChannelIvPulseSetupEditor(abs.Function.Adc, abs.Function.Pulse, configurationFlag);
             gui.OptionButtonsUI.PulseSetupClicked += new EventHandler(OptionButtonsUI_PulseSetupClicked);
 
+            gui.OptionButtonsUI.SpguSetupClicked += new EventHandler(OptionButtonsUI_SpguSetupClicked);
             if (abs.Function.Spgu.Pulse != null)
             {
                 spguSetupEditor = new SpguPulseSetupFormEditor(abs.Function.Spgu);
-                gui.OptionButtonsUI.SpguSetupClicked += new EventHandler(OptionButtonsUI_SpguSetupClicked);
                 gui.OptionButtonsUI.SpguSetupButtonEnabled = true;
             }
             else
             {
                 spguSetupEditor = new SpguPulseSetupFormEditor();
-                gui.OptionButtonsUI.SpguSetupClicked += new EventHandler(OptionButtonsUI_SpguSetupClicked);
                 gui.OptionButtonsUI.SpguSetupButtonEnabled = false;
             }
 
