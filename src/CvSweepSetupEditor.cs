@@ -176,7 +176,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
          this.testTitle.FieldEnabled = true;
 
-         this.gui.ApplyFunctionButtonEnabled = this.testSetup.DataProcessApplicable;
+         this.UpdateSetupUI();
       }
 
       public override void UpdateSetupUI()

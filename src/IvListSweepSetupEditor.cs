@@ -166,7 +166,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 
 			testTitle.FieldEnabled = true;
 			// Unlocking enables apply only when the setup allows data processing.
-			gui.ApplyFunctionButtonEnabled = abs.DataProcessApplicable;
+			UpdateSetupUI();
 		}
 		
 		public override void UpdateSetupUI() {

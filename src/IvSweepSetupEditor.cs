@@ -227,7 +227,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 
             this.testTitle.FieldEnabled = true;
             // Unlocking enables apply only when the setup allows data processing.
-            this.gui.ApplyFunctionButtonEnabled = this.abs.DataProcessApplicable;
+            this.UpdateSetupUI( );
         }
 
         /// <summary>

@@ -173,7 +173,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             displayEditor.UnlockCurrentSetup();
             testTitle.FieldEnabled = true;
             // Unlocking enables the apply button only when data processing is applicable.
-            gui.ApplyFunctionButtonEnabled = abs.DataProcessApplicable;
+            UpdateSetupUI();
         }
 
         /// <summary>

@@ -200,7 +200,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             this.displayEditor.UnlockCurrentSetup();
             this.testTitle.FieldEnabled = true;
             // Unlocking enables Apply Function only when DataProcessApplicable allows it.
-            this.gui.ApplyFunctionButtonEnabled = this.abs.DataProcessApplicable;
+            this.UpdateSetupUI();
         }
 
         public override void UpdateSetupUI()

@@ -162,7 +162,7 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
             this.analysisEditor.UnlockCurrentSetup();
             this.displayEditor.UnlockCurrentSetup();
             this.testTitle.FieldEnabled = true;
-            this.gui.ApplyFunctionButtonEnabled = this.abs.DataProcessApplicable;
+            this.UpdateSetupUI();
         }
 
         public override void UpdateSetupUI()
