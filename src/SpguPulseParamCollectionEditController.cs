@@ -159,11 +159,13 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest
 			if (e.Direction == ParamEditSortEventArgs.SortDirection.Up)
 			{
 				uiEditors.MoveTo(targetIndex, targetIndex - 1);
+				sequence.Move(sequence[targetIndex], -1);
 				UpdateButtonEnabled(targetIndex - 1);
 			}
 			if (e.Direction == ParamEditSortEventArgs.SortDirection.Down)
 			{
 				uiEditors.MoveTo(targetIndex, targetIndex + 1);
+				sequence.Move(sequence[targetIndex], +1);
 				UpdateButtonEnabled(targetIndex + 1);
 			}
 		}

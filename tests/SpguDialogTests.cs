@@ -49,7 +49,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
         [Fact]
         public void PulseDialogHoldsWhatIsChangedThereAndPreviewsIt()
         {
-            IMultiChannelSpguScript spgu = new SpguControlTestSetup().Function.Spgu;
+            SpguControlTestSetup setup = new SpguControlTestSetup();
+            IMultiChannelSpguScript spgu = setup.Function.Spgu;
             SpguPulseSetupFormEditor editor = new SpguPulseSetupFormEditor(spgu);
 
             Ui.InDialog(editor.ShowForm, "close_button", form =>
@@ -76,6 +77,19 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest.Tests
                 Assert.Equal("20 us", Ui.Text(form, "textBoxNumericField_Period"));
                 Assert.Equal("12 us", Ui.Text(form, "textBox_PrimaryWidth"));
             });
+
+            // With a second channel, Up on its row moves it first in the setup, and the reopened dialog lists it first.
+            setup.Channels.Add();
+            setup.DefineChannels();
+            Ui.InDialog(editor.ShowForm, "close_button", form =>
+            {
+                Ui.Rows<RadioButton>(form, "radioButton_Selected")[1].PerformClick();
+                Ui.Click(form, "button_Up");
+            });
+            Assert.Equal("SPGU2", spgu.Pulse.Sequence[0].SpguDscr.Name);
+            setup.DefineChannels();  // as the SPGU button does before each opening
+            Ui.InDialog(editor.ShowForm, "close_button", form =>
+                Assert.Equal(new[] { "SPGU2", "SPGU1" }, Ui.Rows<Control>(form, "textBox_Unit").Select(c => c.Text)));
         }
 
         [Fact]

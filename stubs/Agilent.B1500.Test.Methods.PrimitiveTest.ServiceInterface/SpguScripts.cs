@@ -29,6 +29,7 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest.ServiceInterface
     // The SPGU pulse channels; Count comes from the setup sequence.
     public interface ISpguPulseScriptSequence : Spa.ISpguPulseSetupSequence
     {
+        void Move(ISpguPulseScript item, int offset);
         ISpguPulseScript this[int index] { get; }
     }
 

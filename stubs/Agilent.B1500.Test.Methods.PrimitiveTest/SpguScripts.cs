@@ -328,12 +328,14 @@ namespace Agilent.B1500.Test.Methods.PrimitiveTest
         public IMultiChannelSpguPulseScript Pulse { get { return PulseScript; } }
         public ISpguRunControlScript RunControl { get; } = new SpguRunControlScript();
 
-        // Pulse items for the channels in pulse mode, ALWG sequences for those in ALWG mode,
-        // load and impedance items for all.
+        // Pulse items for the channels in pulse mode, in the view order the pulse dialog gave them
+        // (new units last), ALWG sequences for those in ALWG mode, load and impedance items for all.
         public void Bind(IEnumerable<ChannelAssignment> spguChannels)
         {
             List<ChannelAssignment> channels = spguChannels.ToList();
-            ChannelParts.Rebuild(PulseScript.Channels, channels.Where(c => !Values.Is(c.Mode, "ALWG")), () => new SpguPulseScript());
+            List<string> viewOrder = PulseScript.Channels.Select(p => ((IChannelPart)p).UnitName).ToList();
+            ChannelParts.Rebuild(PulseScript.Channels, channels.Where(c => !Values.Is(c.Mode, "ALWG"))
+                .OrderBy(c => viewOrder.Contains(c.Unit.Name) ? viewOrder.IndexOf(c.Unit.Name) : int.MaxValue), () => new SpguPulseScript());
             AlwgScript.Bind(channels.Where(c => Values.Is(c.Mode, "ALWG")));
             ChannelParts.Rebuild(LoadScript.Channels, channels, () => new SpguLoadScript());
             ChannelParts.Rebuild(OutputImpedanceScript.Channels, channels, () => new SpguOutputImpedanceScript());
