@@ -26,6 +26,8 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		private enum PeekMsgOption : int {
 			PM_NOREMOVE = 0,
 			PM_REMOVE = 1,
+			PM_QS_INPUT = 0x04070000,
+			PM_QS_PAINT = 0x00200000,
 		}
 
 		#region Event Descriptions
@@ -89,16 +91,16 @@ namespace Agilent.B1500.Test.Operation.PrimitiveTest {
 		}
 
 		/// <summary>
-		/// Drains every pending message in the thread's queue after a button handler returns,
-		/// dispatching only WM_PAINT. Clicks and key presses queued while the operation ran are
-		/// discarded, so they never fire a second operation.
+		/// Drains the pending input and paint messages in the thread's queue after a button handler
+		/// returns, dispatching only WM_PAINT. Clicks and key presses queued while the operation ran
+		/// are discarded, so they never fire a second operation; posted messages stay queued.
 		/// </summary>
 		private void removalWindowsMessage() {
 			MSG lpMsg = new MSG();
-			// Window handle 0 with filter range 0..0 matches all messages of this thread, and
-			// PM_REMOVE takes each one off the queue as it is read.
+			// Window handle 0 with filter range 0..0 matches all windows of this thread, the PM_QS
+			// flags limit it to input and paint messages, and PM_REMOVE takes each one off the queue.
 			try {
-				while (PeekMessage(ref lpMsg, 0, 0, 0, PeekMsgOption.PM_REMOVE)) {
+				while (PeekMessage(ref lpMsg, 0, 0, 0, PeekMsgOption.PM_REMOVE | PeekMsgOption.PM_QS_INPUT | PeekMsgOption.PM_QS_PAINT)) {
 					int msg = lpMsg.Msg;
 					if (msg == WM_PAINT) {
 						DispatchMessage(ref lpMsg);
